@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using ZnDatabaseConnection.ZnPub;
+using ZnTcProc.MyClass;
+
+namespace PribeVel
+{
+    /// <summary>
+    /// 公共Class类。
+    /// </summary>
+    public class JjMainClass
+    {
+        /// <summary>
+        /// 检查权限修改控件。
+        /// </summary>
+        public static void SysTemQx(ToolStripButton toolStripButton)
+        {
+            // Shows the button only when the configured business code is one of the listed codes.
+            toolStripButton.Visible = GetWeiXiuYeWu();
+        }
+
+        public static void SysTemQx(Button button)
+        {
+            button.Visible = GetWeiXiuYeWu();
+        }
+
+        /// <summary>
+        /// Reads the setting again on every call, so a change to dbconfig.ini applies to buttons
+        /// set up after it.
+        /// </summary>
+        private static bool GetWeiXiuYeWu()
+        {
+            // The test is a substring check on the comma-joined list, done after upper-casing the
+            // value.
+            return "DS,DX,JT,JW,TX,QB,PA,SA,DD,QA".Contains(DataPublic._znrw.IniReadN("dbconfig.ini", "SysNameYw").ToUpper());
+        }
+    }
+}
