@@ -2,6 +2,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using C1.Win.C1FlexGrid;
 using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnCommon.ZnForm;
@@ -11,7 +12,7 @@ using ZnTcProc.MyControl;
 
 namespace ErpMain
 {
-    public partial class MainMenuForm : DockContent
+    public partial class MainMenuForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private Hashtable _hsMenuTool;
         private Hashtable _hsMenuLeft;

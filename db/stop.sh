@@ -1,0 +1,6 @@
+#!/bin/sh
+# Stops the project's private PostgreSQL cluster.
+DB_DIR=$(cd "$(dirname "$0")" && pwd)
+DATA=$(cd "${PGDATA_DIR:-$DB_DIR/../.pgdata}" && pwd)
+BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+if [ "$(id -u)" = 0 ]; then su postgres -s /bin/sh -c "$BIN/pg_ctl -D '$DATA' -m fast stop"; else "$BIN/pg_ctl" -D "$DATA" -m fast stop; fi

@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+
+namespace SkqExtensions
+{
+    /// <summary>The maker's message boxes: a plain notice and an OK/Cancel question.</summary>
+    public static class SkqMess
+    {
+        /// <summary>Shows a notice; type 1 marks it as an error, 2 as a warning.</summary>
+        public static void Message(this string text, int type = 0, IWin32Window owner = null)
+        {
+            var icon = type == 1 ? MessageBoxIcon.Error : type == 2 ? MessageBoxIcon.Warning : MessageBoxIcon.Information;
+            MessageBox.Show(owner, text, Application.ProductName, MessageBoxButtons.OK, icon);
+        }
+
+        public static void Message(object text)
+        {
+            Message(text == null ? "" : text.ToString());
+        }
+
+        public static bool MessageOKCancel(this string text)
+        {
+            return MessageBox.Show(text, Application.ProductName, MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question) == DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ZnCommon.MyControl
+{
+    /// <summary>
+    /// A main-menu button. Its name is its menu id, checked against the operator's rights;
+    /// FrmName names the form it opens in the main window, FrmArgs the text its constructor takes.
+    /// </summary>
+    public class ButtonTool : Button
+    {
+        public string FrmName { get; set; } = "";
+
+        public string FrmArgs { get; set; } = "";
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            MenuOpen.Open(this, FrmName, FrmArgs);
+        }
+    }
+
+    /// <summary>A main-menu entry drawn as a label.</summary>
+    public class ButtonLabel : Label
+    {
+        public string FrmName { get; set; } = "";
+
+        public string FrmArgs { get; set; } = "";
+
+        public ButtonLabel()
+        {
+            Cursor = Cursors.Hand;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            MenuOpen.Open(this, FrmName, FrmArgs);
+        }
+    }
+
+    /// <summary>Opens a form by its type name in the main window that holds the menu.</summary>
+    public static class MenuOpen
+    {
+        public static Form Open(Control owner, string frmName, string frmArgs)
+        {
+            if (string.IsNullOrEmpty(frmName)) return null;
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .Select(a => a.GetType(frmName, false)).FirstOrDefault(t => t != null);
+            if (type == null) return null;
+            var frm = (Form)(string.IsNullOrEmpty(frmArgs)
+                ? Activator.CreateInstance(type)
+                : Activator.CreateInstance(type, frmArgs.Split(',').Cast<object>().ToArray()));
+            var host = owner.FindForm();
+            if (host != null && host.MdiParent != null) frm.MdiParent = host.MdiParent;
+            else if (host != null && host.IsMdiContainer) frm.MdiParent = host;
+            frm.Show();
+            return frm;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Drawing;
+using System.Windows.Forms;
+using SkqExtensions;
+using ZnDatabaseConnection;
+
+namespace ZnCommon.ZnClass
+{
+    public static class ZnMenuClass
+    {
+        /// <summary>Starts the system calculator; where there is none, nothing happens.</summary>
+        public static void RunJsq()
+        {
+            SkqSystem.RunFile("calc.exe");
+        }
+
+        /// <summary>Asks for the company name, saves it in JC_USERDW and shows it on the label.</summary>
+        public static void DwSet(Label label)
+        {
+            using (var frm = new Form { Text = "单位设置", Name = "FrmDwSet", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(360, 90), MaximizeBox = false, MinimizeBox = false })
+            {
+                var text = new TextBox { Name = "TxtDw", Text = label.Text, Location = new Point(12, 14), Width = 336 };
+                var ok = new Button { Name = "ButOk", Text = "确定", DialogResult = DialogResult.OK, Location = new Point(192, 50) };
+                var cancel = new Button { Name = "ButCancel", Text = "取消", DialogResult = DialogResult.Cancel, Location = new Point(273, 50) };
+                frm.Controls.AddRange(new Control[] { text, ok, cancel });
+                frm.AcceptButton = ok;
+                frm.CancelButton = cancel;
+                if (frm.ShowDialog() != DialogResult.OK) return;
+                string name = text.Text.Trim();
+                var sql = new RunSqlCommon();
+                if (sql.ExecuteNonQuery("update JC_USERDW set MC=@p0", name) == 0)
+                {
+                    sql.ExecuteNonQuery("insert into JC_USERDW (MC) values (@p0)", name);
+                }
+                label.Text = name;
+            }
+        }
+    }
+}

@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Npgsql;
+using ZnDatabaseConnection.ZnPub;
+
+namespace ZnDatabaseConnection
+{
+    /// <summary>
+    /// The data layer over PostgreSQL. The connection comes from the [Database] section of
+    /// dbconfig.ini beside the program. Rows are written to the table named by the DataTable.
+    /// </summary>
+    public class RunSqlCommon
+    {
+        private static readonly Dictionary<string, string[]> Columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+        private static readonly Dictionary<string, string[]> Keys = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+
+        public static string ConnectionString
+        {
+            get
+            {
+                var ini = DataPublic._znrw;
+                string Get(string key, string def)
+                {
+                    var v = ini.IniReadN("Database", key);
+                    return v == "" ? def : v;
+                }
+                return new NpgsqlConnectionStringBuilder
+                {
+                    Host = Get("Server", "127.0.0.1"),
+                    Port = int.Parse(Get("Port", "5432")),
+                    Database = Get("Database", "erp"),
+                    Username = Get("User", "erp"),
+                    Password = Get("Password", ""),
+                    Timeout = 5
+                }.ConnectionString;
+            }
+        }
+
+        public bool IsDataConnection()
+        {
+            try
+            {
+                using (var conn = new NpgsqlConnection(ConnectionString))
+                {
+                    conn.Open();
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Runs a query; values, where given, bind to @p0, @p1, ... in the text.</summary>
+        public DataTable GetDataTableSql(string sql, string tableName, params object[] values)
+        {
+            var dt = new DataTable(string.IsNullOrEmpty(tableName) ? "Table" : tableName);
+            using (var conn = Open())
+            using (var cmd = Command(conn, sql, values))
+            using (var da = new NpgsqlDataAdapter(cmd))
+            {
+                da.Fill(dt);
+            }
+            return dt;
+        }
+
+        public int ExecuteNonQuery(string sql, params object[] values)
+        {
+            using (var conn = Open())
+            using (var cmd = Command(conn, sql, values))
+            {
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        public object ExecuteScalar(string sql, params object[] values)
+        {
+            using (var conn = Open())
+            using (var cmd = Command(conn, sql, values))
+            {
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Inserts the row into its table and returns the new key (or the row's key value).</summary>
+        public object RunDataAdd(DataRow row)
+        {
+            using (var conn = Open())
+            {
+                return Insert(conn, row.Table.TableName, row);
+            }
+        }
+
+        public void RunDataAddAll(DataTable dt)
+        {
+            using (var conn = Open())
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    if (row.RowState != DataRowState.Deleted) Insert(conn, dt.TableName, row);
+                }
+            }
+        }
+
+        /// <summary>Updates the row in its table by the table's primary key.</summary>
+        public void RunDataEdit(DataRow row)
+        {
+            using (var conn = Open())
+            {
+                Update(conn, row.Table.TableName, row);
+            }
+        }
+
+        /// <summary>Deletes from a table: the second argument is a condition, a WHERE clause or a whole DELETE.</summary>
+        public void RunDataDel(string table, string where)
+        {
+            string w = (where ?? "").Trim();
+            string sql;
+            if (w.StartsWith("delete", StringComparison.OrdinalIgnoreCase)) sql = w;
+            else if (w.StartsWith("where", StringComparison.OrdinalIgnoreCase)) sql = "delete from " + table + " " + w;
+            else if (w == "") sql = "delete from " + table;
+            else sql = "delete from " + table + " where " + w;
+            ExecuteNonQuery(sql);
+        }
+
+        /// <summary>
+        /// Saves a DataTable's changes: added rows inserted, changed rows updated and deleted rows
+        /// deleted by primary key. The second argument names the table when it is a bare table
+        /// name, else the DataTable's own name is used.
+        /// </summary>
+        public void RunUpData(ref DataTable dt, string table)
+        {
+            string t = table != null && Regex.IsMatch(table.Trim(), @"^[A-Za-z_][A-Za-z0-9_\.]*$") ? table.Trim() : dt.TableName;
+            using (var conn = Open())
+            using (var tr = conn.BeginTransaction())
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    switch (row.RowState)
+                    {
+                        case DataRowState.Added:
+                            Insert(conn, t, row);
+                            break;
+                        case DataRowState.Modified:
+                            Update(conn, t, row);
+                            break;
+                        case DataRowState.Deleted:
+                            Delete(conn, t, row);
+                            break;
+                    }
+                }
+                tr.Commit();
+            }
+            dt.AcceptChanges();
+        }
+
+        private static NpgsqlConnection Open()
+        {
+            var conn = new NpgsqlConnection(ConnectionString);
+            conn.Open();
+            return conn;
+        }
+
+        private static NpgsqlCommand Command(NpgsqlConnection conn, string sql, object[] values)
+        {
+            var cmd = new NpgsqlCommand(Adapt(sql), conn);
+            for (int i = 0; values != null && i < values.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+            }
+            return cmd;
+        }
+
+        /// <summary>
+        /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
+        /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
+        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type).
+        /// </summary>
+        public static string Adapt(string sql)
+        {
+            if (string.IsNullOrEmpty(sql)) return sql;
+            sql = Regex.Replace(sql, @"\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\[([^\]'\r\n]+)\]", "$1");
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
+                m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
+            var top = Regex.Match(sql, @"^\s*select\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);
+            if (top.Success)
+            {
+                sql = "select " + top.Groups[1].Value + sql.Substring(top.Length) + " limit " + top.Groups[2].Value;
+            }
+            return sql;
+        }
+
+        private static string PgType(string t)
+        {
+            switch (t.ToLower())
+            {
+                case "nvarchar": return "varchar";
+                case "datetime": return "timestamp";
+                default: return t;
+            }
+        }
+
+        private static string[] TableColumns(NpgsqlConnection conn, string table)
+        {
+            table = Bare(table);
+            lock (Columns)
+            {
+                if (!Columns.TryGetValue(table, out var cols))
+                {
+                    var list = new List<string>();
+                    var keys = new List<string>();
+                    using (var cmd = new NpgsqlCommand("select column_name from information_schema.columns where table_name=@t order by ordinal_position", conn))
+                    {
+                        cmd.Parameters.AddWithValue("t", table.ToLower());
+                        using (var r = cmd.ExecuteReader()) while (r.Read()) list.Add(r.GetString(0));
+                    }
+                    using (var cmd = new NpgsqlCommand(
+                        "select k.column_name from information_schema.table_constraints c join information_schema.key_column_usage k " +
+                        "on c.constraint_name=k.constraint_name and c.table_name=k.table_name where c.constraint_type='PRIMARY KEY' and c.table_name=@t order by k.ordinal_position", conn))
+                    {
+                        cmd.Parameters.AddWithValue("t", table.ToLower());
+                        using (var r = cmd.ExecuteReader()) while (r.Read()) keys.Add(r.GetString(0));
+                    }
+                    cols = list.ToArray();
+                    Columns[table] = cols;
+                    Keys[table] = keys.ToArray();
+                }
+                return cols;
+            }
+        }
+
+        private static string[] KeyColumns(NpgsqlConnection conn, string table)
+        {
+            TableColumns(conn, table);
+            lock (Columns)
+            {
+                var keys = Keys[Bare(table)];
+                if (keys.Length == 0) throw new InvalidOperationException("table " + table + " has no primary key");
+                return keys;
+            }
+        }
+
+        private static string Bare(string table)
+        {
+            table = table.Trim();
+            return table.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase) ? table.Substring(4) : table;
+        }
+
+        private static object Insert(NpgsqlConnection conn, string table, DataRow row)
+        {
+            var cols = TableColumns(conn, table)
+                .Where(c => row.Table.Columns.Contains(c) && row[c] != DBNull.Value).ToList();
+            var keys = Keys[Bare(table)];
+            string returning = keys.Length == 1 ? " returning " + keys[0] : "";
+            string sql = "insert into " + Bare(table) + " (" + string.Join(",", cols) + ") values (" +
+                         string.Join(",", cols.Select((c, i) => "@p" + i)) + ")" + returning;
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("p" + i, Value(row[cols[i]]));
+                object key = cmd.ExecuteScalar();
+                return keys.Length == 1 ? key : null;
+            }
+        }
+
+        private static void Update(NpgsqlConnection conn, string table, DataRow row)
+        {
+            var keys = KeyColumns(conn, table);
+            var cols = TableColumns(conn, table)
+                .Where(c => row.Table.Columns.Contains(c) && !keys.Contains(c, StringComparer.OrdinalIgnoreCase)).ToList();
+            string sql = "update " + Bare(table) + " set " + string.Join(",", cols.Select((c, i) => c + "=@p" + i)) +
+                         " where " + string.Join(" and ", keys.Select((k, i) => k + "=@k" + i));
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("p" + i, Value(row[cols[i]]));
+                for (int i = 0; i < keys.Length; i++)
+                {
+                    var version = row.HasVersion(DataRowVersion.Original) ? DataRowVersion.Original : DataRowVersion.Current;
+                    cmd.Parameters.AddWithValue("k" + i, Value(row[keys[i], version]));
+                }
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static void Delete(NpgsqlConnection conn, string table, DataRow row)
+        {
+            var keys = KeyColumns(conn, table);
+            string sql = "delete from " + Bare(table) + " where " + string.Join(" and ", keys.Select((k, i) => k + "=@k" + i));
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < keys.Length; i++) cmd.Parameters.AddWithValue("k" + i, Value(row[keys[i], DataRowVersion.Original]));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Flags are smallint 0/1 in the database.</summary>
+        private static object Value(object v)
+        {
+            return v is bool b ? (object)(short)(b ? 1 : 0) : v;
+        }
+    }
+
+    public static class DataConnectionClass
+    {
+        /// <summary>Checks the database; without it the program cannot go on and ends.</summary>
+        public static bool IsDataConnection()
+        {
+            if (new RunSqlCommon().IsDataConnection()) return true;
+            System.Windows.Forms.MessageBox.Show("Database connection failed: " + ZnPub.DataPublic._znrw.IniReadN("Database", "Server"));
+            return false;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+#!/bin/sh
+# Builds and starts the ERP (001_SoltaRo) under Mono; the database must be running (db/start.sh).
+set -e
+cd "$(dirname "$0")"
+dotnet build 001_SoltaRo/ErpMain.csproj -v q -nologo
+cd bin
+MONO_IOMAP=all exec mono ErpMain.exe

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ErpTests
+{
+    /// <summary>Answers the modal windows that a call opens, in order, while the call runs.</summary>
+    public static class Ui
+    {
+        public static void Answer(Action call, params Action<Form>[] answers)
+        {
+            var queue = new Queue<Action<Form>>(answers);
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !known.Contains(f));
+                if (form == null || queue.Count == 0) return;
+                known.Add(form);
+                // answered after the tick returns, so that a window the answer opens gets its own tick
+                var answer = queue.Dequeue();
+                form.BeginInvoke((MethodInvoker)(() => answer(form)));
+            };
+            timer.Start();
+            try
+            {
+                call();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.Empty(queue);
+        }
+
+        public static T Find<T>(this Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Type(this Form form, string name, string text)
+        {
+            form.Find<TextBox>(name).Text = text;
+        }
+
+        public static void Press(this Form form, string name)
+        {
+            form.Find<Button>(name).PerformClick();
+        }
+
+        /// <summary>Closes a message box with its first button.</summary>
+        public static void Ok(Form box)
+        {
+            box.DialogResult = DialogResult.OK;
+            box.Close();
+        }
+    }
+}
