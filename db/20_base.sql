@@ -447,11 +447,15 @@ CREATE VIEW View_JXS_JSJGYSDY AS
 
 ------------------------------------------------------------------------------------------
 -- Preset texts (Meltavex/FrmComSet, opened by Ekcgl/FrmKcBsyEdit as pop_Code1)
--- GetDataTable("*","pop_Code1","type='...' and field='...'"). The code's value column is
--- literally "*" (Rows[0]["*"], "set * ="). Its real name is unknown, so it is not created.
+-- GetDataTable("*","pop_Code1","type='...' and field='...'"); the text is in the column named
+-- after the table's suffix (Code1), stored with a leading "A" and "#13#10" between lines.
 ------------------------------------------------------------------------------------------
 
 CREATE TABLE pop_Code1 (
     type   varchar(100) NOT NULL DEFAULT '',
-    field  varchar(200) NOT NULL DEFAULT ''
+    field  varchar(200) NOT NULL DEFAULT '',
+    Code1  text NOT NULL DEFAULT 'A',
+    PRIMARY KEY (type, field)
 );
+
+INSERT INTO pop_Code1 (type, field) VALUES ('trrkmx', 'DjNo=@dh');

@@ -220,12 +220,15 @@ namespace ZnDatabaseConnection
                         cmd.Parameters.AddWithValue("t", table.ToLower());
                         using (var r = cmd.ExecuteReader()) while (r.Read()) list.Add(r.GetString(0));
                     }
+                    // A view takes the primary key of the table it shows.
                     using (var cmd = new NpgsqlCommand(
                         "select k.column_name from information_schema.table_constraints c join information_schema.key_column_usage k " +
-                        "on c.constraint_name=k.constraint_name and c.table_name=k.table_name where c.constraint_type='PRIMARY KEY' and c.table_name=@t order by k.ordinal_position", conn))
+                        "on c.constraint_name=k.constraint_name and c.table_name=k.table_name where c.constraint_type='PRIMARY KEY' and " +
+                        "(c.table_name=@t or c.table_name in (select table_name from information_schema.view_table_usage where view_name=@t)) " +
+                        "order by c.table_name=@t desc, k.ordinal_position", conn))
                     {
                         cmd.Parameters.AddWithValue("t", table.ToLower());
-                        using (var r = cmd.ExecuteReader()) while (r.Read()) keys.Add(r.GetString(0));
+                        using (var r = cmd.ExecuteReader()) while (r.Read()) if (list.Contains(r.GetString(0))) keys.Add(r.GetString(0));
                     }
                     cols = list.ToArray();
                     Columns[table] = cols;
@@ -271,8 +274,13 @@ namespace ZnDatabaseConnection
         private static void Update(NpgsqlConnection conn, string table, DataRow row)
         {
             var keys = KeyColumns(conn, table);
+            // Only the changed columns are set, so that a view showing one column under two names
+            // gets one assignment.
+            bool changed = row.HasVersion(DataRowVersion.Original);
             var cols = TableColumns(conn, table)
-                .Where(c => row.Table.Columns.Contains(c) && !keys.Contains(c, StringComparer.OrdinalIgnoreCase)).ToList();
+                .Where(c => row.Table.Columns.Contains(c) && !keys.Contains(c, StringComparer.OrdinalIgnoreCase)
+                            && (!changed || !Equals(row[c, DataRowVersion.Original], row[c]))).ToList();
+            if (cols.Count == 0) return;
             string sql = "update " + Bare(table) + " set " + string.Join(",", cols.Select((c, i) => c + "=@p" + i)) +
                          " where " + string.Join(" and ", keys.Select((k, i) => k + "=@k" + i));
             using (var cmd = new NpgsqlCommand(sql, conn))

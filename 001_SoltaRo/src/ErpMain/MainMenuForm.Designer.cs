@@ -961,7 +961,6 @@ namespace ErpMain
             this.Pkcgl.Controls.Add(this.M112);
             this.Pkcgl.Controls.Add(this.M103);
             this.Pkcgl.Controls.Add(this.M35);
-            this.Pkcgl.Controls.Add(this.M105);
             this.Pkcgl.Controls.Add(this.M101);
             this.Pkcgl.Controls.Add(this.M68);
             this.Pkcgl.Controls.Add(this.M66);
@@ -1037,48 +1036,39 @@ namespace ErpMain
             this.M35.UseVisualStyleBackColor = true;
             this.M35.Name = "M35";
             // 
-            // M105
-            // 
-            this.M105.Location = new System.Drawing.Point(370, 130);
-            this.M105.Size = new System.Drawing.Size(110, 80);
-            this.M105.Text = "M105";
-            this.M105.TabIndex = 7;
-            this.M105.UseVisualStyleBackColor = true;
-            this.M105.Name = "M105";
-            // 
             // M101
             // 
-            this.M101.Location = new System.Drawing.Point(10, 220);
+            this.M101.Location = new System.Drawing.Point(370, 130);
             this.M101.Size = new System.Drawing.Size(110, 80);
             this.M101.Text = "M101";
-            this.M101.TabIndex = 8;
+            this.M101.TabIndex = 7;
             this.M101.UseVisualStyleBackColor = true;
             this.M101.Name = "M101";
             // 
             // M68
             // 
-            this.M68.Location = new System.Drawing.Point(130, 220);
+            this.M68.Location = new System.Drawing.Point(10, 220);
             this.M68.Size = new System.Drawing.Size(110, 80);
             this.M68.Text = "M68";
-            this.M68.TabIndex = 9;
+            this.M68.TabIndex = 8;
             this.M68.UseVisualStyleBackColor = true;
             this.M68.Name = "M68";
             // 
             // M66
             // 
-            this.M66.Location = new System.Drawing.Point(250, 220);
+            this.M66.Location = new System.Drawing.Point(130, 220);
             this.M66.Size = new System.Drawing.Size(110, 80);
             this.M66.Text = "M66";
-            this.M66.TabIndex = 10;
+            this.M66.TabIndex = 9;
             this.M66.UseVisualStyleBackColor = true;
             this.M66.Name = "M66";
             // 
             // M65
             // 
-            this.M65.Location = new System.Drawing.Point(370, 220);
+            this.M65.Location = new System.Drawing.Point(250, 220);
             this.M65.Size = new System.Drawing.Size(110, 80);
             this.M65.Text = "M65";
-            this.M65.TabIndex = 11;
+            this.M65.TabIndex = 10;
             this.M65.UseVisualStyleBackColor = true;
             this.M65.Name = "M65";
             // 
@@ -1208,7 +1198,6 @@ namespace ErpMain
             this.Bxjgl.Controls.Add(this.M117);
             this.Bxjgl.Controls.Add(this.K118);
             this.Bxjgl.Controls.Add(this.M151);
-            this.Bxjgl.Controls.Add(this.M80);
             this.Bxjgl.Controls.Add(this.M82);
             // 
             // label10
@@ -1246,16 +1235,9 @@ namespace ErpMain
             this.M151.Text = "M151";
             this.M151.Name = "M151";
             // 
-            // M80
-            // 
-            this.M80.Location = new System.Drawing.Point(450, 30);
-            this.M80.AutoSize = true;
-            this.M80.Text = "M80";
-            this.M80.Name = "M80";
-            // 
             // M82
             // 
-            this.M82.Location = new System.Drawing.Point(560, 30);
+            this.M82.Location = new System.Drawing.Point(450, 30);
             this.M82.AutoSize = true;
             this.M82.Text = "M82";
             this.M82.Name = "M82";
@@ -1361,7 +1343,6 @@ namespace ErpMain
             this.Btjbb.Name = "Btjbb";
             this.Btjbb.Controls.Add(this.label11);
             this.Btjbb.Controls.Add(this.M79);
-            this.Btjbb.Controls.Add(this.M81);
             this.Btjbb.Controls.Add(this.N83);
             this.Btjbb.Controls.Add(this.M13);
             this.Btjbb.Controls.Add(this.M15);
@@ -1382,44 +1363,37 @@ namespace ErpMain
             this.M79.Text = "M79";
             this.M79.Name = "M79";
             // 
-            // M81
-            // 
-            this.M81.Location = new System.Drawing.Point(120, 30);
-            this.M81.AutoSize = true;
-            this.M81.Text = "M81";
-            this.M81.Name = "M81";
-            // 
             // N83
             // 
-            this.N83.Location = new System.Drawing.Point(230, 30);
+            this.N83.Location = new System.Drawing.Point(120, 30);
             this.N83.AutoSize = true;
             this.N83.Text = "N83";
             this.N83.Name = "N83";
             // 
             // M13
             // 
-            this.M13.Location = new System.Drawing.Point(340, 30);
+            this.M13.Location = new System.Drawing.Point(230, 30);
             this.M13.AutoSize = true;
             this.M13.Text = "M13";
             this.M13.Name = "M13";
             // 
             // M15
             // 
-            this.M15.Location = new System.Drawing.Point(450, 30);
+            this.M15.Location = new System.Drawing.Point(340, 30);
             this.M15.AutoSize = true;
             this.M15.Text = "M15";
             this.M15.Name = "M15";
             // 
             // M16
             // 
-            this.M16.Location = new System.Drawing.Point(560, 30);
+            this.M16.Location = new System.Drawing.Point(450, 30);
             this.M16.AutoSize = true;
             this.M16.Text = "M16";
             this.M16.Name = "M16";
             // 
             // M18
             // 
-            this.M18.Location = new System.Drawing.Point(10, 60);
+            this.M18.Location = new System.Drawing.Point(560, 30);
             this.M18.AutoSize = true;
             this.M18.Text = "M18";
             this.M18.Name = "M18";
@@ -1431,12 +1405,13 @@ namespace ErpMain
             this.Pjcsj.Name = "Pjcsj";
             this.Pjcsj.Controls.Add(this.label5);
             this.Pjcsj.Controls.Add(this.A13);
-            this.Pjcsj.Controls.Add(this.A14);
-            this.Pjcsj.Controls.Add(this.A83);
-            this.Pjcsj.Controls.Add(this.A86);
-            this.Pjcsj.Controls.Add(this.A47);
-            this.Pjcsj.Controls.Add(this.A119);
             this.Pjcsj.Controls.Add(this.A43);
+            this.Pjcsj.Controls.Add(this.A86);
+            this.Pjcsj.Controls.Add(this.A14);
+            this.Pjcsj.Controls.Add(this.A47);
+            this.Pjcsj.Controls.Add(this.A83);
+            this.Pjcsj.Controls.Add(this.A119);
+            this.Pjcsj.Controls.Add(this.M105);
             this.Pjcsj.Controls.Add(this.A138);
             this.Pjcsj.Controls.Add(this.A88);
             this.Pjcsj.Controls.Add(this.B15);
@@ -1452,89 +1427,110 @@ namespace ErpMain
             // 
             this.A13.Location = new System.Drawing.Point(10, 40);
             this.A13.Size = new System.Drawing.Size(110, 80);
-            this.A13.Text = "A13";
+            this.A13.Text = "员工信息";
+            this.A13.FrmName = "SoltaRo.Meltavex.FrmYgBrow";
             this.A13.TabIndex = 0;
             this.A13.UseVisualStyleBackColor = true;
             this.A13.Name = "A13";
             // 
-            // A14
+            // A43
             // 
-            this.A14.Location = new System.Drawing.Point(130, 40);
-            this.A14.Size = new System.Drawing.Size(110, 80);
-            this.A14.Text = "A14";
-            this.A14.TabIndex = 1;
-            this.A14.UseVisualStyleBackColor = true;
-            this.A14.Name = "A14";
-            // 
-            // A83
-            // 
-            this.A83.Location = new System.Drawing.Point(250, 40);
-            this.A83.Size = new System.Drawing.Size(110, 80);
-            this.A83.Text = "A83";
-            this.A83.TabIndex = 2;
-            this.A83.UseVisualStyleBackColor = true;
-            this.A83.Name = "A83";
+            this.A43.Location = new System.Drawing.Point(130, 40);
+            this.A43.Size = new System.Drawing.Size(110, 80);
+            this.A43.Text = "生产厂家";
+            this.A43.FrmName = "SoltaRo.Meltavex.FrmSccjBrow";
+            this.A43.FrmArgs = "N";
+            this.A43.TabIndex = 1;
+            this.A43.UseVisualStyleBackColor = true;
+            this.A43.Name = "A43";
             // 
             // A86
             // 
-            this.A86.Location = new System.Drawing.Point(370, 40);
+            this.A86.Location = new System.Drawing.Point(250, 40);
             this.A86.Size = new System.Drawing.Size(110, 80);
-            this.A86.Text = "A86";
-            this.A86.TabIndex = 3;
+            this.A86.Text = "套餐设置";
+            this.A86.FrmName = "SoltaRo.Meltavex.FrmTcSetBrow";
+            this.A86.TabIndex = 2;
             this.A86.UseVisualStyleBackColor = true;
             this.A86.Name = "A86";
+            // 
+            // A14
+            // 
+            this.A14.Location = new System.Drawing.Point(370, 40);
+            this.A14.Size = new System.Drawing.Size(110, 80);
+            this.A14.Text = "进销商-供货商";
+            this.A14.FrmName = "SoltaRo.Meltavex.RecordBrowseForm";
+            this.A14.FrmArgs = "JXS,";
+            this.A14.TabIndex = 3;
+            this.A14.UseVisualStyleBackColor = true;
+            this.A14.Name = "A14";
             // 
             // A47
             // 
             this.A47.Location = new System.Drawing.Point(10, 130);
             this.A47.Size = new System.Drawing.Size(110, 80);
-            this.A47.Text = "A47";
+            this.A47.Text = "进销商-结算机构";
+            this.A47.FrmName = "SoltaRo.Meltavex.RecordBrowseForm";
+            this.A47.FrmArgs = "JSJG,";
             this.A47.TabIndex = 4;
             this.A47.UseVisualStyleBackColor = true;
             this.A47.Name = "A47";
             // 
+            // A83
+            // 
+            this.A83.Location = new System.Drawing.Point(130, 130);
+            this.A83.Size = new System.Drawing.Size(110, 80);
+            this.A83.Text = "打印磁条";
+            this.A83.FrmName = "SoltaRo.Meltavex.DrugPrintForm";
+            this.A83.FrmArgs = "打印磁条,铭标";
+            this.A83.TabIndex = 5;
+            this.A83.UseVisualStyleBackColor = true;
+            this.A83.Name = "A83";
+            // 
             // A119
             // 
-            this.A119.Location = new System.Drawing.Point(130, 130);
+            this.A119.Location = new System.Drawing.Point(250, 130);
             this.A119.Size = new System.Drawing.Size(110, 80);
-            this.A119.Text = "A119";
-            this.A119.TabIndex = 5;
+            this.A119.Text = "打印标签";
+            this.A119.FrmName = "SoltaRo.Meltavex.DrugPrintForm";
+            this.A119.FrmArgs = "打印标签,";
+            this.A119.TabIndex = 6;
             this.A119.UseVisualStyleBackColor = true;
             this.A119.Name = "A119";
             // 
-            // A43
+            // M105
             // 
-            this.A43.Location = new System.Drawing.Point(250, 130);
-            this.A43.Size = new System.Drawing.Size(110, 80);
-            this.A43.Text = "A43";
-            this.A43.TabIndex = 6;
-            this.A43.UseVisualStyleBackColor = true;
-            this.A43.Name = "A43";
+            this.M105.Location = new System.Drawing.Point(370, 130);
+            this.M105.Size = new System.Drawing.Size(110, 80);
+            this.M105.Text = "M105";
+            this.M105.TabIndex = 7;
+            this.M105.UseVisualStyleBackColor = true;
+            this.M105.Name = "M105";
             // 
             // A138
             // 
-            this.A138.Location = new System.Drawing.Point(370, 130);
+            this.A138.Location = new System.Drawing.Point(10, 220);
             this.A138.Size = new System.Drawing.Size(110, 80);
             this.A138.Text = "A138";
-            this.A138.TabIndex = 7;
+            this.A138.TabIndex = 8;
             this.A138.UseVisualStyleBackColor = true;
             this.A138.Name = "A138";
             // 
             // A88
             // 
-            this.A88.Location = new System.Drawing.Point(10, 220);
+            this.A88.Location = new System.Drawing.Point(130, 220);
             this.A88.Size = new System.Drawing.Size(110, 80);
             this.A88.Text = "A88";
-            this.A88.TabIndex = 8;
+            this.A88.TabIndex = 9;
             this.A88.UseVisualStyleBackColor = true;
             this.A88.Name = "A88";
             // 
             // B15
             // 
-            this.B15.Location = new System.Drawing.Point(130, 220);
+            this.B15.Location = new System.Drawing.Point(250, 220);
             this.B15.Size = new System.Drawing.Size(110, 80);
             this.B15.Text = "B15";
-            this.B15.TabIndex = 9;
+            this.B15.TabIndex = 10;
             this.B15.UseVisualStyleBackColor = true;
             this.B15.Name = "B15";
             // 
@@ -1544,6 +1540,7 @@ namespace ErpMain
             this.Bjcsj.Visible = false;
             this.Bjcsj.Name = "Bjcsj";
             this.Bjcsj.Controls.Add(this.label12);
+            this.Bjcsj.Controls.Add(this.M81);
             this.Bjcsj.Controls.Add(this.A15);
             this.Bjcsj.Controls.Add(this.A126);
             this.Bjcsj.Controls.Add(this.A6);
@@ -1564,86 +1561,95 @@ namespace ErpMain
             this.label12.Text = "基础数据";
             this.label12.Name = "label12";
             // 
+            // M81
+            // 
+            this.M81.Location = new System.Drawing.Point(10, 30);
+            this.M81.AutoSize = true;
+            this.M81.Text = "批量调价";
+            this.M81.FrmName = "SoltaRo.Meltavex.FrmYpAutoJg";
+            this.M81.FrmArgs = "ypxxb";
+            this.M81.Name = "M81";
+            // 
             // A15
             // 
-            this.A15.Location = new System.Drawing.Point(10, 30);
+            this.A15.Location = new System.Drawing.Point(120, 30);
             this.A15.AutoSize = true;
             this.A15.Text = "A15";
             this.A15.Name = "A15";
             // 
             // A126
             // 
-            this.A126.Location = new System.Drawing.Point(120, 30);
+            this.A126.Location = new System.Drawing.Point(230, 30);
             this.A126.AutoSize = true;
             this.A126.Text = "A126";
             this.A126.Name = "A126";
             // 
             // A6
             // 
-            this.A6.Location = new System.Drawing.Point(230, 30);
+            this.A6.Location = new System.Drawing.Point(340, 30);
             this.A6.AutoSize = true;
             this.A6.Text = "A6";
             this.A6.Name = "A6";
             // 
             // A75
             // 
-            this.A75.Location = new System.Drawing.Point(340, 30);
+            this.A75.Location = new System.Drawing.Point(450, 30);
             this.A75.AutoSize = true;
             this.A75.Text = "A75";
             this.A75.Name = "A75";
             // 
             // A130
             // 
-            this.A130.Location = new System.Drawing.Point(450, 30);
+            this.A130.Location = new System.Drawing.Point(560, 30);
             this.A130.AutoSize = true;
             this.A130.Text = "A130";
             this.A130.Name = "A130";
             // 
             // A131
             // 
-            this.A131.Location = new System.Drawing.Point(560, 30);
+            this.A131.Location = new System.Drawing.Point(10, 60);
             this.A131.AutoSize = true;
             this.A131.Text = "A131";
             this.A131.Name = "A131";
             // 
             // A24
             // 
-            this.A24.Location = new System.Drawing.Point(10, 60);
+            this.A24.Location = new System.Drawing.Point(120, 60);
             this.A24.AutoSize = true;
             this.A24.Text = "A24";
             this.A24.Name = "A24";
             // 
             // A59
             // 
-            this.A59.Location = new System.Drawing.Point(120, 60);
+            this.A59.Location = new System.Drawing.Point(230, 60);
             this.A59.AutoSize = true;
             this.A59.Text = "A59";
             this.A59.Name = "A59";
             // 
             // N47
             // 
-            this.N47.Location = new System.Drawing.Point(230, 60);
+            this.N47.Location = new System.Drawing.Point(340, 60);
             this.N47.AutoSize = true;
             this.N47.Text = "N47";
             this.N47.Name = "N47";
             // 
             // M47
             // 
-            this.M47.Location = new System.Drawing.Point(340, 60);
+            this.M47.Location = new System.Drawing.Point(450, 60);
             this.M47.AutoSize = true;
             this.M47.Text = "M47";
             this.M47.Name = "M47";
             // 
             // N14
             // 
-            this.N14.Location = new System.Drawing.Point(450, 60);
+            this.N14.Location = new System.Drawing.Point(560, 60);
             this.N14.AutoSize = true;
             this.N14.Text = "N14";
             this.N14.Name = "N14";
             // 
             // N15
             // 
-            this.N15.Location = new System.Drawing.Point(560, 60);
+            this.N15.Location = new System.Drawing.Point(10, 90);
             this.N15.AutoSize = true;
             this.N15.Text = "N15";
             this.N15.Name = "N15";
@@ -1655,10 +1661,10 @@ namespace ErpMain
             this.Pxtsz.Name = "Pxtsz";
             this.Pxtsz.Controls.Add(this.label4);
             this.Pxtsz.Controls.Add(this.M126);
+            this.Pxtsz.Controls.Add(this.m28);
             this.Pxtsz.Controls.Add(this.M6);
             this.Pxtsz.Controls.Add(this.M11);
             this.Pxtsz.Controls.Add(this.M75);
-            this.Pxtsz.Controls.Add(this.m28);
             this.Pxtsz.Controls.Add(this.m12);
             this.Pxtsz.Controls.Add(this.M67);
             this.Pxtsz.Controls.Add(this.m31);
@@ -1678,46 +1684,49 @@ namespace ErpMain
             // 
             this.M126.Location = new System.Drawing.Point(10, 40);
             this.M126.Size = new System.Drawing.Size(110, 80);
-            this.M126.Text = "M126";
+            this.M126.Text = "基础设置";
+            this.M126.FrmName = "SoltaRo.Meltavex.FrmJxcSysTemSet";
             this.M126.TabIndex = 0;
             this.M126.UseVisualStyleBackColor = true;
             this.M126.Name = "M126";
             // 
+            // m28
+            // 
+            this.m28.Location = new System.Drawing.Point(130, 40);
+            this.m28.Size = new System.Drawing.Size(110, 80);
+            this.m28.Text = "预设文本";
+            this.m28.FrmName = "SoltaRo.Meltavex.FrmComSet";
+            this.m28.FrmArgs = "科室,Code1,trrkmx,DjNo=@dh";
+            this.m28.TabIndex = 1;
+            this.m28.UseVisualStyleBackColor = true;
+            this.m28.Name = "m28";
+            // 
             // M6
             // 
-            this.M6.Location = new System.Drawing.Point(130, 40);
+            this.M6.Location = new System.Drawing.Point(250, 40);
             this.M6.Size = new System.Drawing.Size(110, 80);
             this.M6.Text = "M6";
-            this.M6.TabIndex = 1;
+            this.M6.TabIndex = 2;
             this.M6.UseVisualStyleBackColor = true;
             this.M6.Name = "M6";
             // 
             // M11
             // 
-            this.M11.Location = new System.Drawing.Point(250, 40);
+            this.M11.Location = new System.Drawing.Point(370, 40);
             this.M11.Size = new System.Drawing.Size(110, 80);
             this.M11.Text = "M11";
-            this.M11.TabIndex = 2;
+            this.M11.TabIndex = 3;
             this.M11.UseVisualStyleBackColor = true;
             this.M11.Name = "M11";
             // 
             // M75
             // 
-            this.M75.Location = new System.Drawing.Point(370, 40);
+            this.M75.Location = new System.Drawing.Point(10, 130);
             this.M75.Size = new System.Drawing.Size(110, 80);
             this.M75.Text = "M75";
-            this.M75.TabIndex = 3;
+            this.M75.TabIndex = 4;
             this.M75.UseVisualStyleBackColor = true;
             this.M75.Name = "M75";
-            // 
-            // m28
-            // 
-            this.m28.Location = new System.Drawing.Point(10, 130);
-            this.m28.Size = new System.Drawing.Size(110, 80);
-            this.m28.Text = "m28";
-            this.m28.TabIndex = 4;
-            this.m28.UseVisualStyleBackColor = true;
-            this.m28.Name = "m28";
             // 
             // m12
             // 
@@ -1788,6 +1797,7 @@ namespace ErpMain
             this.Bxtsz.Visible = false;
             this.Bxtsz.Name = "Bxtsz";
             this.Bxtsz.Controls.Add(this.label13);
+            this.Bxtsz.Controls.Add(this.M80);
             this.Bxtsz.Controls.Add(this.B130);
             this.Bxtsz.Controls.Add(this.B59);
             // 
@@ -1798,16 +1808,24 @@ namespace ErpMain
             this.label13.Text = "系统设置";
             this.label13.Name = "label13";
             // 
+            // M80
+            // 
+            this.M80.Location = new System.Drawing.Point(10, 30);
+            this.M80.AutoSize = true;
+            this.M80.Text = "系统设置";
+            this.M80.FrmName = "SoltaRo.Meltavex.FrmSysSet";
+            this.M80.Name = "M80";
+            // 
             // B130
             // 
-            this.B130.Location = new System.Drawing.Point(10, 30);
+            this.B130.Location = new System.Drawing.Point(120, 30);
             this.B130.AutoSize = true;
             this.B130.Text = "B130";
             this.B130.Name = "B130";
             // 
             // B59
             // 
-            this.B59.Location = new System.Drawing.Point(120, 30);
+            this.B59.Location = new System.Drawing.Point(230, 30);
             this.B59.AutoSize = true;
             this.B59.Text = "B59";
             this.B59.Name = "B59";

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -6,7 +7,8 @@ namespace ZnCommon.MyControl
 {
     /// <summary>
     /// A main-menu button. Its name is its menu id, checked against the operator's rights;
-    /// FrmName names the form it opens in the main window, FrmArgs the text its constructor takes.
+    /// FrmName names the form it opens in the main window, FrmArgs its constructor's arguments
+    /// separated by commas.
     /// </summary>
     public class ButtonTool : Button
     {
@@ -49,14 +51,26 @@ namespace ZnCommon.MyControl
             var type = AppDomain.CurrentDomain.GetAssemblies()
                 .Select(a => a.GetType(frmName, false)).FirstOrDefault(t => t != null);
             if (type == null) return null;
-            var frm = (Form)(string.IsNullOrEmpty(frmArgs)
-                ? Activator.CreateInstance(type)
-                : Activator.CreateInstance(type, frmArgs.Split(',').Cast<object>().ToArray()));
+            var args = string.IsNullOrEmpty(frmArgs) ? new string[0] : frmArgs.Split(',');
+            var ctor = type.GetConstructors().First(c => c.GetParameters().Length == args.Length);
+            var frm = (Form)ctor.Invoke(ctor.GetParameters().Select((p, i) => Arg(p.ParameterType, args[i])).ToArray());
             var host = owner.FindForm();
             if (host != null && host.MdiParent != null) frm.MdiParent = host.MdiParent;
             else if (host != null && host.IsMdiContainer) frm.MdiParent = host;
             frm.Show();
             return frm;
+        }
+
+        /// <summary>
+        /// A constructor argument from its text: a DataTable, BindingSource or new DataRow of the
+        /// table it names, else the text itself.
+        /// </summary>
+        private static object Arg(Type type, string text)
+        {
+            if (type == typeof(DataTable)) return ZnClass.MySql.GetDataTable(text);
+            if (type == typeof(BindingSource)) return new BindingSource(ZnClass.MySql.GetDataTable(text), null);
+            if (type == typeof(DataRow)) return ZnClass.MySql.GetDataTable("*", text, "1=2").NewRow();
+            return text;
         }
     }
 }

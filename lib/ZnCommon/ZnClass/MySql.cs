@@ -1,11 +1,31 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
 using ZnDatabaseConnection;
 
 namespace ZnCommon.ZnClass
 {
-    /// <summary>Query helpers that build the SELECT from its parts.</summary>
+    /// <summary>
+    /// Query helpers that build the SELECT from its parts. The first argument of the part forms is
+    /// a field list, a "select ..." clause, a connection key (DB, SJDB, CW, MasterConn: all name the
+    /// one database) or a layout key that is no column of the table; the last two read all fields.
+    /// </summary>
     public static class MySql
     {
+        /// <summary>What a save does: adds a row or edits one.</summary>
+        public enum SqlAddEdit
+        {
+            Add,
+            Edit
+        }
+
+        /// <summary>The connection keys the code passes where the fields go; there is one database.</summary>
+        private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn" };
+
+        private static readonly Dictionary<string, HashSet<string>> TableFields = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+
         /// <summary>A whole SELECT, or a table name whose rows are all read.</summary>
         public static DataTable GetDataTable(string sqlOrTable)
         {
@@ -14,9 +34,16 @@ namespace ZnCommon.ZnClass
             return new RunSqlCommon().GetDataTableSql(isSql ? s : "select * from " + s, isSql ? "" : s);
         }
 
+        /// <summary>A connection key and a whole SELECT.</summary>
+        public static DataTable GetDataTable(string connection, string sql)
+        {
+            return GetDataTable(sql);
+        }
+
         /// <summary>
         /// Fields, table and condition: the fields may be empty (all), a field list or a
-        /// "select ..." clause; the condition may be empty, start with WHERE or be a bare predicate.
+        /// "select ..." clause; the condition may be empty, start with WHERE or AND, be a bare
+        /// predicate, or be a whole SELECT that is run as it stands.
         /// </summary>
         public static DataTable GetDataTable(string fields, string table, string where)
         {
@@ -25,29 +52,148 @@ namespace ZnCommon.ZnClass
 
         public static DataTable GetDataTable(string fields, string table, string where, string order)
         {
-            string f = (fields ?? "").Trim();
-            string t = (table ?? "").Trim();
-            if (!t.StartsWith("from ", System.StringComparison.OrdinalIgnoreCase)) t = "from " + t;
-            string sql = (f.StartsWith("select ", System.StringComparison.OrdinalIgnoreCase) ? f : "select " + (f == "" ? "*" : f))
-                         + " " + t + Where(where);
-            if (!string.IsNullOrEmpty(order) && order.Trim() != "")
-            {
-                sql += order.Trim().StartsWith("order ", System.StringComparison.OrdinalIgnoreCase) ? " " + order : " order by " + order;
-            }
-            return new RunSqlCommon().GetDataTableSql(sql, table.Trim());
+            return GetDataTable(fields, table, where, "", order);
         }
 
+        /// <summary>Fields, table, condition, GROUP BY list and ORDER BY list.</summary>
+        public static DataTable GetDataTable(string fields, string table, string where, string group, string order)
+        {
+            string w = (where ?? "").Trim();
+            if (w.StartsWith("select ", StringComparison.OrdinalIgnoreCase))
+            {
+                return new RunSqlCommon().GetDataTableSql(w, TableOf(table));
+            }
+            string t = (table ?? "").Trim();
+            if (!t.StartsWith("from ", StringComparison.OrdinalIgnoreCase)) t = "from " + t;
+            string sql = SelectClause(fields, table) + " " + t + Where(where);
+            if (!string.IsNullOrEmpty(group) && group.Trim() != "")
+            {
+                sql += group.Trim().StartsWith("group ", StringComparison.OrdinalIgnoreCase) ? " " + group.Trim() : " group by " + group.Trim();
+            }
+            if (!string.IsNullOrEmpty(order) && order.Trim() != "")
+            {
+                sql += order.Trim().StartsWith("order ", StringComparison.OrdinalIgnoreCase) ? " " + order.Trim() : " order by " + order.Trim();
+            }
+            return new RunSqlCommon().GetDataTableSql(sql, TableOf(table));
+        }
+
+        /// <summary>"select ..." for the first argument of the part forms.</summary>
+        private static string SelectClause(string fields, string table)
+        {
+            string f = (fields ?? "").Trim();
+            if (f.StartsWith("select ", StringComparison.OrdinalIgnoreCase)) return f;
+            if (f == "" || f == "*" || ConnectionKeys.Contains(f, StringComparer.OrdinalIgnoreCase)) return "select *";
+            // A single name that is no column of the table is a key of the caller's (a grid
+            // layout or a query name), not a field.
+            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_\u4e00-\u9fa5]*\]?$") && !HasField(table, f.Trim('[', ']')))
+            {
+                return "select *";
+            }
+            return "select " + f;
+        }
+
+        /// <summary>Whether the table or view has a field of this name; a table it cannot find has none.</summary>
+        private static bool HasField(string table, string field)
+        {
+            string t = TableOf(table);
+            HashSet<string> set;
+            lock (TableFields)
+            {
+                if (!TableFields.TryGetValue(t, out set))
+                {
+                    set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                    var dt = new RunSqlCommon().GetDataTableSql(
+                        "select column_name from information_schema.columns where table_name=@p0", "columns", t.ToLower());
+                    foreach (DataRow dr in dt.Rows) set.Add(dr[0].ToString());
+                    TableFields[t] = set;
+                }
+            }
+            return set.Contains(field);
+        }
+
+        /// <summary>The bare table name of a FROM part: "[dbo].[x] a" gives "x".</summary>
+        private static string TableOf(string table)
+        {
+            string t = (table ?? "").Trim();
+            if (t.StartsWith("from ", StringComparison.OrdinalIgnoreCase)) t = t.Substring(5).Trim();
+            int space = t.IndexOfAny(new[] { ' ', '\t', '\r', '\n' });
+            if (space > 0) t = t.Substring(0, space);
+            t = t.Replace("[", "").Replace("]", "");
+            if (t.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) t = t.Substring(4);
+            return t;
+        }
+
+        /// <summary>" where ..." for a condition that is empty, starts with WHERE or AND, or is bare.</summary>
         internal static string Where(string where)
         {
             string w = (where ?? "").Trim();
             if (w == "") return "";
-            return w.StartsWith("where ", System.StringComparison.OrdinalIgnoreCase) ? " " + w : " where " + w;
+            if (w.StartsWith("where ", StringComparison.OrdinalIgnoreCase)) return " " + w;
+            if (Regex.IsMatch(w, @"^and\s", RegexOptions.IgnoreCase)) return " where 1=1 " + w;
+            return " where " + w;
         }
 
         /// <summary>A flag literal as the database stores it.</summary>
         public static string SqlBit(bool value)
         {
             return value ? "1" : "0";
+        }
+
+        /// <summary>The database's substring function, for SQL and for DataTable filters alike.</summary>
+        public static string SqlSubString()
+        {
+            return "SUBSTRING";
+        }
+
+        /// <summary>The part of a field from a 1-based start, as SQL: substring(field,start,length).</summary>
+        public static string SqlSubString(string field, int start, int length)
+        {
+            return string.Format("{0}({1},{2},{3})", SqlSubString(), field, start, length);
+        }
+
+        /// <summary>
+        /// The product list (ypxxb) for the line pickers, read anew into dt, ordered by code.
+        /// </summary>
+        public static void GetYpxxb(ref DataTable dt)
+        {
+            dt = new RunSqlCommon().GetDataTableSql("select * from ypxxb order by ypdm", "ypxxb");
+        }
+
+        /// <summary>
+        /// The product list with each product's stock in the warehouse (KCSL, from 联系_KqKcmx by
+        /// 仓库名 and 商品名称). Products without stock there are left out unless zeroStock allows them.
+        /// </summary>
+        public static void GetYpxxb(ref DataTable dt, string strCkmc, bool zeroStock)
+        {
+            dt = new RunSqlCommon().GetDataTableSql(
+                "select y.*, coalesce(k.KCSL, 0) as KCSL from ypxxb y " +
+                "left join (select 商品名称, sum(数量合计) as KCSL from 联系_KqKcmx where 仓库名=@p0 group by 商品名称) k on k.商品名称=y.YPMC" +
+                (zeroStock ? "" : " where coalesce(k.KCSL, 0)>0") + " order by y.ypdm", "ypxxb", strCkmc ?? "");
+        }
+
+        /// <summary>The product list for the price-label print: every product with its prices, ordered by code.</summary>
+        public static DataTable GetJjYpxxb()
+        {
+            return new RunSqlCommon().GetDataTableSql("select * from ypxxb order by ypdm", "ypxxb");
+        }
+
+        /// <summary>
+        /// An empty table named after the layout key with the layout's saved columns in order
+        /// (SY_SYSGRIDSET.FIELNAME, typed by COLTYPE; an unknown type gives text).
+        /// </summary>
+        public static DataTable GetSY_SYSGRIDSEU(string strKey)
+        {
+            var layout = new RunSqlCommon().GetDataTableSql(
+                "select FIELNAME, COLTYPE from SY_SYSGRIDSET where TABLENAME=@p0 order by XH, ID", "SY_SYSGRIDSET", strKey ?? "");
+            var dt = new DataTable(strKey ?? "");
+            foreach (DataRow dr in layout.Rows)
+            {
+                string name = dr["FIELNAME"].ToString().Trim();
+                if (name == "" || dt.Columns.Contains(name)) continue;
+                Type type = Type.GetType(dr["COLTYPE"].ToString().Trim(), false, true) ?? typeof(string);
+                dt.Columns.Add(name, type);
+            }
+            return dt;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SkqExtensions;
@@ -11,6 +12,15 @@ namespace ZnCommon.ZnClass
         public static void RunJsq()
         {
             SkqSystem.RunFile("calc.exe");
+        }
+
+        /// <summary>
+        /// The system list setting (t_Config, Ord 1, key SyListSy) that names the optional panels
+        /// of the product card; no row when none is set.
+        /// </summary>
+        public static DataTable GetSyListSy()
+        {
+            return new RunSqlCommon().GetDataTableSql("select * from t_Config where BM=@p0 and Ord=1", "t_Config", "SyListSy");
         }
 
         /// <summary>Asks for the company name, saves it in JC_USERDW and shows it on the label.</summary>

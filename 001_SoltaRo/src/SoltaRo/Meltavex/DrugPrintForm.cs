@@ -247,7 +247,7 @@ namespace SoltaRo.Meltavex
 
                 // Matches every medicine whose zjm starts with the chosen category code. A code of
                 // length 4 compares the first 4 characters.
-                DataRow[] dataRows = _dtYp.Select(string.Format("left(zjm,{0})='{1}'", sBm.Length, sBm));
+                DataRow[] dataRows = _dtYp.Select(string.Format("SUBSTRING(zjm,1,{0})='{1}'", sBm.Length, sBm));
 
                 if (dataRows.Length != 0)
                 {

@@ -10,8 +10,8 @@ using SkqExtensions;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection;
 using ZnCommon;
-using SoltaRo.HeXtgl;
-using SoltaRo.Ihygl;
+using ZnCommon.ZnClass;
+using ZnTcProc.MyClass;
 namespace SoltaRo.Meltavex
 {
     /// <summary>
@@ -45,19 +45,19 @@ namespace SoltaRo.Meltavex
                 switch (listView1.SelectedItems[0].Text)
                 {
                     case "商品信息" :
-                        BasicInfoBrowser fmherb = new BasicInfoBrowser();
+                        // A new card in add mode; its table and add marker come from the hidden string table.
+                        FrmYpxxbEdit fmherb = new FrmYpxxbEdit(MySql.GetDataTable("*", "ypxxb", "1=2").NewRow(), StringTable.StringTable.GetString(5754));
                         fmherb.ShowDialog();
                         // A form shown with ShowDialog is not disposed when it closes, so each
                         // dialog is disposed here.
                         fmherb.Dispose();
                         break;
                     case "仓库信息" :
-                        MemberBrowseForm fmckb = new MemberBrowseForm();
-                        fmckb.ShowDialog();
-                        fmckb.Dispose();
+                        // Warehouses are the dictionary 999017.
+                        JxcMyCommon.SetDict(new MyComboBox(), 999017);
                         break;
                     case "经手人信息" :
-                        ProductAssignmentForm fmygb = new ProductAssignmentForm();
+                        FrmYgBrow fmygb = new FrmYgBrow();
                         fmygb.ShowDialog();
                         fmygb.Dispose();
                         break;

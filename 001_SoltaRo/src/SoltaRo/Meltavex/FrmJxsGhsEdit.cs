@@ -311,7 +311,7 @@ namespace SoltaRo.Meltavex
                 strWhere += string.Format(" AND ZBJID <> '{0}'", _drZb[@"ZBJID"]);
             }
 
-            var dtbb = MySql.GetDataTable(@"SELECT ZBJID FROM {0} WHERE {1}", _strMain, strWhere);
+            var dtbb = MySql.GetDataTable(string.Format(@"SELECT ZBJID FROM {0} WHERE {1}", _strMain, strWhere));
             if (dtbb.Rows.Count > 0)
             {
                 SkqMess.Message(string.Format(@"编码为【{0}】已使用，请重新输入！", TxtBm.Text.Trim()));

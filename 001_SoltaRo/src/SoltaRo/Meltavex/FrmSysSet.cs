@@ -603,6 +603,7 @@ namespace SoltaRo.Meltavex
             StartPosition = FormStartPosition.CenterScreen;
             Text = "系统设置";
             Load += FrmSysSetLoad;
+            HelpRequested += ButHelpClick;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             myTabControl1.ResumeLayout(false);

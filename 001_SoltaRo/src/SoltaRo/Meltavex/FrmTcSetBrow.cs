@@ -98,7 +98,7 @@ namespace SoltaRo.Meltavex
         {
             // The form's own table is handed over and no reload follows, so the grid shows a new
             // record only if the edit form adds it to _dtZb.
-            FrmTcSetEdit cg = new FrmTcSetEdit(_dtZb, null, "ADD");
+            FrmTcSetEdit cg = new FrmTcSetEdit(_dtZb, null, "Z");
             cg.ShowDialog();
             cg.Dispose();
         }

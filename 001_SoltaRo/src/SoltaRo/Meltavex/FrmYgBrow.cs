@@ -78,7 +78,7 @@ namespace SoltaRo.Meltavex
 
         private void ButAdd_Click(object sender, EventArgs e)
         {
-            var fmEdit = new FrmYgEdit(_dtZb.NewRow(), "新增");
+            var fmEdit = new FrmYgEdit(_dtZb.NewRow(), "A");
             fmEdit.ShowDialog();
             fmEdit.Dispose();
         }
@@ -89,7 +89,7 @@ namespace SoltaRo.Meltavex
             var dr = MyC1GridClass.IsBsCurrent(_bsZb);
             if (dr != null)
             {
-                var fmEdit = new FrmYgEdit(dr, "修改");
+                var fmEdit = new FrmYgEdit(dr, "E");
                 fmEdit.ShowDialog();
                 fmEdit.Dispose();
             }

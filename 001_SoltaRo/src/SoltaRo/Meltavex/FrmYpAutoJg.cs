@@ -149,8 +149,8 @@ namespace SoltaRo.Meltavex
                         // places: 12.5 × 1.35 = 16.875.
                         dr[j][cb.Name.Substring(1)] =
                             Math.Round(DataConversion.GetValueDecimal(dr[j]["cpzj"]) * tb.Value, 4);
-                        // The database gets the factor itself, not the computed price.
-                        sw += string.Format(",{0}={1}", cb.Name.Substring(1), tb.Value);
+                        // The database gets the same computed price.
+                        sw += string.Format(",{0}={1}", cb.Name.Substring(1), dr[j][cb.Name.Substring(1)]);
                     }
                 }
                 // Skips the UPDATE when nothing is ticked, as SET would otherwise be empty.

@@ -98,7 +98,7 @@ namespace SoltaRo.Meltavex
 
         private void ButRefClick()
         {
-            _dtMain = _runsqlcommon.GetDataTableSql($@"select *from {_strMain} WHERE DWBM='{_strLb}.dwbm'", "");
+            _dtMain = _runsqlcommon.GetDataTableSql($@"select *from {_strMain} WHERE DWBM in (select dwbm from {_strLb})", "");
             _dtMain.TableName = _strMain;
 
             // Copies DWBM into the 单位编码 column, which the query dictionary searches. The view must
@@ -146,7 +146,7 @@ namespace SoltaRo.Meltavex
                 dr["单位编码"] = node.Text;
             }
 
-            var frm = new FrmJxsGhsEdit(dr, "新增",_strJg);
+            var frm = new FrmJxsGhsEdit(dr, "A",_strJg);
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -156,7 +156,7 @@ namespace SoltaRo.Meltavex
             var dr = _bsMain.Current as DataRowView;
             if (dr != null)
             {
-                var frm = new FrmJxsGhsEdit(dr.Row, "修改",_strJg);
+                var frm = new FrmJxsGhsEdit(dr.Row, "E",_strJg);
                 frm.ShowDialog();
                 frm.Dispose();
             }

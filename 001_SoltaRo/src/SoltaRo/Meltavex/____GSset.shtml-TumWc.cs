@@ -31,7 +31,7 @@ namespace SoltaRo.Meltavex
             Text = strText;
             _strTable = strTable;
             _strFiel = strFiel;
-            // The table read and written is always "pop_" plus strTu.
+            // The table read and written is always "pop_" plus strTu, and its text column is strTu.
             _strTu = "pop_" + strTu;
         }
 
@@ -45,7 +45,7 @@ namespace SoltaRo.Meltavex
         {
             // Needs at least one matching row; with none, Rows[0] throws.
             DataTable dt = MySql.GetDataTable("*", _strTu, string.Format("type='{0}' and field='{1}'", SqlQuote(_strTable), SqlQuote(_strFiel)));
-            string st = dt.Rows[0]["*"].ToString();
+            string st = dt.Rows[0][_strTu.Substring(4)].ToString();
             // Only text stored with a leading "A" or "a" is shown, minus that letter; anything
             // else leaves the editor empty.
             if (st.Length > 0 && st.Substring(0, 1).ToUpper() == "A")
@@ -57,10 +57,10 @@ namespace SoltaRo.Meltavex
         private void ButOk_Click(object sender, EventArgs e)
         {
             // The leading "A" is the marker that the load step checks for. Any literal "#13#10"
-            // the user typed is dropped first, so only each "\r" becomes the stored line-break
+            // the user typed is dropped first, so only each "\r\n" becomes the stored line-break
             // marker. Apostrophes are removed.
-            String uistr = "A" + textBox1.Text.Replace("#13#10", "").Replace("'", "").Replace("\r", "#13#10");
-            _runsqlcommon.ExecuteNonQuery(String.Format(@"Update {0} set * ='{1}'  where type='{2}' and field='{3}'", _strTu, uistr, SqlQuote(_strTable), SqlQuote(_strFiel)));
+            String uistr = "A" + textBox1.Text.Replace("#13#10", "").Replace("'", "").Replace("\r\n", "#13#10");
+            _runsqlcommon.ExecuteNonQuery(String.Format(@"Update {0} set {4} ='{1}'  where type='{2}' and field='{3}'", _strTu, uistr, SqlQuote(_strTable), SqlQuote(_strFiel), _strTu.Substring(4)));
             SkqMess.Message("修改成功");
             DialogResult = DialogResult.OK;
             Close();

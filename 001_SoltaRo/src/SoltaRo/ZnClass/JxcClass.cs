@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZnCommon.ZnClass;
 using ZnCommon.MyControl;
 using System.Data;
+using System.Text.RegularExpressions;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 using SkqExtensions;
@@ -84,10 +85,11 @@ namespace SoltaRo.ZnClass
                     {
                         drKc["客户编码"] = drRcx["客户编码"];           
                     }
-                    // Note the direction: "减少" adds the line quantity to the movement column and
-                    // any other value subtracts it. Callers that delete a document pass "新增" and
-                    // callers that restore pass "减少".
-                    if (strJj =="减少")
+                    // The direction tells a posting from its reversal: "-" (an edit's old lines, a
+                    // void), "1" (FrmKcBsyEdit's put-back), "k" and "del" (voids) take the line
+                    // quantity back off the movement column; any other value ("", "+", "*", "-1",
+                    // "j", "hzd") adds it. SumKc gives each movement column its sign.
+                    if (Array.IndexOf(new[] { "-", "1", "k", "del" }, strJj) < 0)
                     {
                         drKc[strKcCol] = DataConversion.GetValueDecimal(drKc[strKcCol]) + DataConversion.GetValueDecimal(drRcx["zsl"]);   
                     }
@@ -124,7 +126,7 @@ namespace SoltaRo.ZnClass
         /// </summary>
         /// <param name="dtRkCk"></param>
         /// <param name="strCkmc">仓库</param>
-        /// <param name="strJj">减少/新增</param>
+        /// <param name="strJj">"-"冲回/其它记账</param>
         public static void KcUpdate(DataTable dtRkCk, string strCkmc, string strJj)
         {
             int intT = 0;
@@ -149,15 +151,15 @@ namespace SoltaRo.ZnClass
         /// 删除或恢复单据时按明细更新库存
         /// </summary>
         /// <param name="drMain"></param>
-        /// <param name="strJj">减少/新增</param>
+        /// <param name="strJj">"-"冲回/其它记账</param>
         public static void UpdateStockForDelete(DataRow drMain, string strJj)
         {
-            // The detail table name is the first two characters of the main table name plus "mx";
-            // rows are matched on Djh.
-            string strTableName = drMain.Table.TableName.Substring(0, 2);
-            string strTableNameMx = strTableName + "mx";
+            // The detail table name is the main table name with "zb" read as "mx" (Xszb gives
+            // Xsmx, cxckzb1 gives cxckmx1); rows are matched on Djh, which holds the list row's
+            // document number.
+            string strTableNameMx = Regex.Replace(drMain.Table.TableName, "zb", "mx", RegexOptions.IgnoreCase);
 
-            DataTable dtRkck = MySql.GetDataTable("DB", strTableNameMx, string.Format(@"Djh='{0}'", SqlStr(drMain["Djh"])));
+            DataTable dtRkck = MySql.GetDataTable("DB", strTableNameMx, string.Format(@"Djh='{0}'", SqlStr(drMain[DelFiel(drMain, 1)])));
             KcUpdate(dtRkck, drMain["仓库名"].ToString(), strJj);
         }
 
@@ -171,7 +173,7 @@ namespace SoltaRo.ZnClass
             // Outgoing movements (transfer out, purchase return, sale, stock loss, consignment
             // out) are subtracted and incoming ones are added. Example: 期初 10, 采购 5, 销售 3 gives
             // 12.
-            return DataConversion.GetValueDecimal(drKc["期初数量"])
+            decimal decSum = DataConversion.GetValueDecimal(drKc["期初数量"])
                 - DataConversion.GetValueDecimal(drKc["调出数量"])
                 - DataConversion.GetValueDecimal(drKc["采购退货数量"])
                 - DataConversion.GetValueDecimal(drKc["销售数量"])
@@ -185,6 +187,17 @@ namespace SoltaRo.ZnClass
 
                 + DataConversion.GetValueDecimal(drKc["委入数量"])
                 - DataConversion.GetValueDecimal(drKc["委出数量"]);
+            // The movement columns KcUpdate writes (line table prefix + "zsl") count too: rk
+            // (transfer in) and Cg (stocktake gain) add, the issues (cx, Ck, Xs, JX, t_) subtract.
+            foreach (DataColumn dc in drKc.Table.Columns)
+            {
+                if (dc.ColumnName.EndsWith("zsl", StringComparison.OrdinalIgnoreCase))
+                {
+                    string strQz = dc.ColumnName.Substring(0, 2).ToUpper();
+                    decSum += (strQz == "RK" || strQz == "CG" ? 1 : -1) * DataConversion.GetValueDecimal(drKc[dc]);
+                }
+            }
+            return decSum;
         }
 
         /// <summary>
@@ -596,15 +609,16 @@ namespace SoltaRo.ZnClass
             DataRow drMain = MyC1GridClass.IsBsCurrent(bsCkZb);
             if (drMain != null)
             {
-                if (! DataConversion.GetValueBool(drMain["Isdel"]))
+                string strDjh = DelFiel(drMain, 1);
+                if (! DataConversion.GetValueBool(drMain[DelFiel(drMain, 0)]))
                 {
                     //是否是债务付款单,客户收款单
-                    if (JxcClass.IsPaymentOrReceipt(drMain["Djh"].ToString(), strKt))//kdkh='客户'
+                    if (JxcClass.IsPaymentOrReceipt(drMain[strDjh].ToString(), strKt))//kdkh='客户'
                     {
-                        SkqMess.Message(string.Format("本单号{0}已经发生资金往来，不能删除", drMain["Djh"]));
+                        SkqMess.Message(string.Format("本单号{0}已经发生资金往来，不能删除", drMain[strDjh]));
                         return;
                     }
-                    if (!SkqMess.MessageOKCancel(string.Format("本单号{0}将被删除，请确认是否要删除", drMain["Djh"])))
+                    if (!SkqMess.MessageOKCancel(string.Format("本单号{0}将被删除，请确认是否要删除", drMain[strDjh])))
                     {
                         return;
                     }
@@ -622,9 +636,9 @@ namespace SoltaRo.ZnClass
             DataRow drMain = MyC1GridClass.IsBsCurrent(bsCkZb);
             if (drMain != null)
             {
-                if (DataConversion.GetValueBool(drMain["Isdel"]))
+                if (DataConversion.GetValueBool(drMain[DelFiel(drMain, 0)]))
                 {
-                    if (!SkqMess.MessageOKCancel(string.Format("本单号{0}将被恢复，请确认是否要恢复", drMain["Djh"])))
+                    if (!SkqMess.MessageOKCancel(string.Format("本单号{0}将被恢复，请确认是否要恢复", drMain[DelFiel(drMain, 1)])))
                     {
                         return;
                     }
@@ -638,27 +652,41 @@ namespace SoltaRo.ZnClass
         }
 
         /// <summary>
+        /// The lists name the void flag and the document number in their own way: Isdel/Djh,
+        /// SFZF/SHDH (purchase receipts) and CkD_bDel/CkD_DjH (issues). i 0 gives the flag, 1 the number.
+        /// </summary>
+        private static string DelFiel(DataRow drMain, int i)
+        {
+            string[][] strFiels = { new[] { "SFZF", "SHDH" }, new[] { "CkD_bDel", "CkD_DjH" }, new[] { "Isdel", "Djh" } };
+            foreach (string[] strFiel in strFiels)
+            {
+                if (drMain.Table.Columns.Contains(strFiel[0])) return strFiel[i];
+            }
+            return strFiels[2][i];
+        }
+
+        /// <summary>
         /// 删除操作
         /// </summary>
         /// <param name="drMain"></param>
         /// <param name="isDel"></param>
         private static void DelDrMain(ref DataRow drMain,  bool isDel, string strKt)
         {
-            string strTableName = drMain.Table.TableName.Substring(0, 2);
+            string strDel = DelFiel(drMain, 0);
+            string strDjh = DelFiel(drMain, 1);
 
-            // The main and detail rows are flagged by Djh, and the tables are named from the
-            // two-character prefix with "zb" and "mx".
-            _runsqlcommon.ExecuteNonQuery(string.Format(@"Update {0} Set IsDel={1} Where Djh='{2}'",
-                strTableName + "zb", MySql.SqlBit(isDel), SqlStr(drMain["Djh"])));
-            _runsqlcommon.ExecuteNonQuery(string.Format(@"Update {0} Set IsDel={1} Where Djh='{2}'",
-                strTableName + "mx", MySql.SqlBit(isDel), SqlStr(drMain["Djh"])));
+            // The row is flagged in the table the list read it from, by its document number.
+            _runsqlcommon.ExecuteNonQuery(string.Format(@"Update {0} Set {1}={2} Where {3}='{4}'",
+                drMain.Table.TableName, strDel, MySql.SqlBit(isDel), strDjh, SqlStr(drMain[strDjh])));
 
-            drMain["Isdel"] = isDel;
+            drMain[strDel] = isDel;
 
             //更改库存信息
-            if (strKt == JxcMyCommon.Xsgl.销售订单.ToString() || strKt == JxcMyCommon.Xsgl.销售单.ToString())
+            // A void takes the posted lines back off stock and a restore posts them again; W6 and
+            // W8 are the sales and outsourced issues whose lines FrmXsCkEdit posts.
+            if (strKt == JxcMyCommon.Xsgl.销售订单.ToString() || strKt == JxcMyCommon.Xsgl.销售单.ToString() || strKt == "W6" || strKt == "W8")
             {
-                UpdateStockForDelete(drMain, isDel?"新增":"减少");    
+                UpdateStockForDelete(drMain, isDel ? "-" : "");    
             }
             SkqMess.Message("本单已恢复\\1", 1, null);     
         }
@@ -697,6 +725,38 @@ namespace SoltaRo.ZnClass
                     break;
                 case "Jsje":
                     strMc = "结算金额";
+                    break;
+                // A price type names the product's price column.
+                case "进价":
+                case "成本价":
+                    strMc = "cpzj";
+                    break;
+                case "零售价":
+                    strMc = "LSJ";
+                    break;
+                case "批发价":
+                    strMc = "PFJ";
+                    break;
+                case "会员价":
+                    strMc = "HYJ";
+                    break;
+                case "调拨价":
+                    strMc = "P1";
+                    break;
+                case "最低售价":
+                case "最低价":
+                    strMc = "P2";
+                    break;
+                case "一级价":
+                case "最高价":
+                    strMc = "P3";
+                    break;
+                case "二级价":
+                case "参考价":
+                    strMc = "P4";
+                    break;
+                case "协议价":
+                    strMc = "P5";
                     break;
                 // Unknown field names fall back to the fifth settlement content caption.
                 default:

@@ -1,0 +1,57 @@
+using System.Drawing;
+
+namespace ErpMain.Properties
+{
+    /// <summary>The program's images. The art is not part of the project: each is a blank placeholder.</summary>
+    internal static class Resources
+    {
+        private static Bitmap Blank()
+        {
+            return new Bitmap(16, 16);
+        }
+
+        internal static Bitmap a00186 => Blank();
+
+        internal static Bitmap a01607 => Blank();
+
+        internal static Bitmap a02018 => Blank();
+
+        internal static Bitmap a05896 => Blank();
+
+        internal static Bitmap a09169 => Blank();
+
+        internal static Bitmap a09984 => Blank();
+
+        internal static Bitmap ajb121 => Blank();
+
+        internal static Bitmap ajb1__617_ => Blank();
+
+        internal static Bitmap exit => Blank();
+
+        internal static Bitmap j00137 => Blank();
+
+        internal static Bitmap j00138 => Blank();
+
+        internal static Bitmap jb590 => Blank();
+
+        internal static Bitmap jb988 => Blank();
+
+        internal static Bitmap jbcx => Blank();
+
+        internal static Bitmap jbedit => Blank();
+
+        internal static Bitmap jbhelp => Blank();
+
+        internal static Bitmap jbno => Blank();
+
+        internal static Bitmap jbok => Blank();
+
+        internal static Bitmap jbprint => Blank();
+
+        internal static Bitmap print => Blank();
+
+        internal static Bitmap save => Blank();
+
+        internal static Bitmap tool => Blank();
+    }
+}
