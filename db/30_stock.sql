@@ -128,9 +128,12 @@ create table cxckzb_all (
     XJ     numeric(18,4) default 0,
     HJ     numeric(18,4) default 0,
     BCFK   numeric(18,4) default 0,     -- paid with this document
-    WFK    numeric(18,4) default 0      -- still unpaid
+    WFK    numeric(18,4) default 0,     -- still unpaid
+    CkD_bDel smallint default 0         -- voided (the list's void flag)
 );
 create index cxckzb_all_dh on cxckzb_all (kt, DH);
+-- The kind views also show RQ, DH, SHBZ and RKMC under the list's names (CkD_Rq, CkD_DjH,
+-- CkD_bShhs, 仓库名) and the lines' DH as Djh, for the list's filters and the void's reversal.
 
 -- Lines: DH YPMC SL ZKL DJ PFJ HJ JE ZKK XJ are written by the editor.
 -- JxcClass.KcUpdate also reads 商品名称, 商品颜色 and zsl from each line. The item picker
@@ -157,17 +160,17 @@ create table cxckmx_all (
 );
 create index cxckmx_all_dh on cxckmx_all (kt, DH);
 
-create view cxckzb1 as select * from cxckzb_all where kt = '1';
+create view cxckzb1 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名 from cxckzb_all where kt = '1';
 alter view cxckzb1 alter column kt set default '1';
-create view cxckzb3 as select * from cxckzb_all where kt = '3';
+create view cxckzb3 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名 from cxckzb_all where kt = '3';
 alter view cxckzb3 alter column kt set default '3';
-create view cxckzb4 as select * from cxckzb_all where kt = '4';
+create view cxckzb4 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名 from cxckzb_all where kt = '4';
 alter view cxckzb4 alter column kt set default '4';
-create view cxckmx1 as select * from cxckmx_all where kt = '1';
+create view cxckmx1 as select *, DH as Djh from cxckmx_all where kt = '1';
 alter view cxckmx1 alter column kt set default '1';
-create view cxckmx3 as select * from cxckmx_all where kt = '3';
+create view cxckmx3 as select *, DH as Djh from cxckmx_all where kt = '3';
 alter view cxckmx3 alter column kt set default '3';
-create view cxckmx4 as select * from cxckmx_all where kt = '4';
+create view cxckmx4 as select *, DH as Djh from cxckmx_all where kt = '4';
 alter view cxckmx4 alter column kt set default '4';
 
 ------------------------------------------------------------------------------------------------
@@ -341,7 +344,7 @@ create view SkdZb as
 create view View_支款数_Kcmx as
     select cast(null as varchar(50)) as 单号, d.日期, d.往来单位, d.经手人, d.原单号,
            coalesce(s.已结, 0) as 付款数, d.未付 - coalesce(s.已结, 0) as 支款数
-    from (select m.XSRQ as 日期, m.LWDH as 往来单位, m.SHR as 经手人, m.SHDH as 原单号,
+    from (select m.XSRQ as 日期, m.GUIDID as 往来单位, m.SHR as 经手人, m.SHDH as 原单号,
                  coalesce(m.YFJE, 0) as 未付
             from d_input_master_all m where m.kt = 'BJCGRKD' and coalesce(m.SFZF, 0) = 0
           union all
@@ -353,7 +356,7 @@ create view View_支款数_Kcmx as
 create view View_付款数_Kcmx as
     select cast(null as varchar(50)) as 单号, d.日期, d.往来单位, d.经手人, d.原单号,
            coalesce(s.已结, 0) as 付款数, d.未付 - coalesce(s.已结, 0) as 支款数
-    from (select m.XSRQ as 日期, m.LWDH as 往来单位, m.SHR as 经手人, m.SHDH as 原单号,
+    from (select m.XSRQ as 日期, m.GUIDID as 往来单位, m.SHR as 经手人, m.SHDH as 原单号,
                  coalesce(m.YFJE, 0) as 未付
             from d_input_master_all m where m.kt = 'QYGHRKD' and coalesce(m.SFZF, 0) = 0
           union all

@@ -24,7 +24,7 @@ if ! $RUN "$BIN/pg_ctl -D '$DATA' status" >/dev/null 2>&1; then
 fi
 if [ -n "$FRESH" ] || [ "$1" = "--reload" ]; then
     PSQL="psql -h 127.0.0.1 -p $PORT -U postgres -v ON_ERROR_STOP=1 -q"
-    $PSQL -c "drop database if exists erp" -c "drop role if exists erp" \
+    $PSQL -c "drop database if exists erp with (force)" -c "drop role if exists erp" \
           -c "create role erp login password 'erp'" -c "create database erp owner erp" postgres
     for f in "$DB_DIR"/*.sql; do
         PGPASSWORD=erp psql -h 127.0.0.1 -p $PORT -U erp -d erp -v ON_ERROR_STOP=1 -q -f "$f"

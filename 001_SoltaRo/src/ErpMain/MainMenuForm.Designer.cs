@@ -727,7 +727,9 @@ namespace ErpMain
             // 
             this.M51.Location = new System.Drawing.Point(10, 40);
             this.M51.Size = new System.Drawing.Size(110, 80);
-            this.M51.Text = "M51";
+            this.M51.Text = "经销商采购入库";
+            this.M51.FrmName = "Inventory.DocumentSelection.FrmCgRkBrow";
+            this.M51.FrmArgs = "BJCGRKD";
             this.M51.TabIndex = 0;
             this.M51.UseVisualStyleBackColor = true;
             this.M51.Name = "M51";
@@ -736,7 +738,9 @@ namespace ErpMain
             // 
             this.M52.Location = new System.Drawing.Point(130, 40);
             this.M52.Size = new System.Drawing.Size(110, 80);
-            this.M52.Text = "M52";
+            this.M52.Text = "企业供货入库";
+            this.M52.FrmName = "Inventory.DocumentSelection.FrmCgRkBrow";
+            this.M52.FrmArgs = "QYGHRKD";
             this.M52.TabIndex = 1;
             this.M52.UseVisualStyleBackColor = true;
             this.M52.Name = "M52";
@@ -745,7 +749,9 @@ namespace ErpMain
             // 
             this.M53.Location = new System.Drawing.Point(250, 40);
             this.M53.Size = new System.Drawing.Size(110, 80);
-            this.M53.Text = "M53";
+            this.M53.Text = "批发客户采购入库";
+            this.M53.FrmName = "Inventory.DocumentSelection.FrmCgRkBrow";
+            this.M53.FrmArgs = "PFKHRKD";
             this.M53.TabIndex = 2;
             this.M53.UseVisualStyleBackColor = true;
             this.M53.Name = "M53";
@@ -845,7 +851,9 @@ namespace ErpMain
             // 
             this.M55.Location = new System.Drawing.Point(10, 40);
             this.M55.Size = new System.Drawing.Size(110, 80);
-            this.M55.Text = "M55";
+            this.M55.Text = "销售出库单";
+            this.M55.FrmName = "SoltaRo.Cxsgl.FrmXsCkBrow";
+            this.M55.FrmArgs = "W6";
             this.M55.TabIndex = 0;
             this.M55.UseVisualStyleBackColor = true;
             this.M55.Name = "M55";
@@ -854,7 +862,9 @@ namespace ErpMain
             // 
             this.M57.Location = new System.Drawing.Point(130, 40);
             this.M57.Size = new System.Drawing.Size(110, 80);
-            this.M57.Text = "M57";
+            this.M57.Text = "委外发料单";
+            this.M57.FrmName = "SoltaRo.Cxsgl.FrmXsCkBrow";
+            this.M57.FrmArgs = "W8";
             this.M57.TabIndex = 1;
             this.M57.UseVisualStyleBackColor = true;
             this.M57.Name = "M57";
@@ -863,7 +873,9 @@ namespace ErpMain
             // 
             this.M58.Location = new System.Drawing.Point(250, 40);
             this.M58.Size = new System.Drawing.Size(110, 80);
-            this.M58.Text = "M58";
+            this.M58.Text = "商品生产单";
+            this.M58.FrmName = "SoltaRo.Cxsgl.FrmXsCkBrow";
+            this.M58.FrmArgs = "W0";
             this.M58.TabIndex = 2;
             this.M58.UseVisualStyleBackColor = true;
             this.M58.Name = "M58";

@@ -13,7 +13,7 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 using SoltaRo;
-using SoltaRo.Pos;
+using Inventory.Pos;
 using SoltaRo.ZnClass;
 using ZnTcProc.MyClass;
 #endregion
@@ -174,7 +174,7 @@ namespace JalveNo.Forms
 
         private void Button1Click(object sender, EventArgs e)
         {
-            var fsf_ml = new FrmMl(_decHj);
+            var fsf_ml = new AmountInputForm(_decHj);
             if (fsf_ml.ShowDialog() == DialogResult.OK)
             {
                 Tml.Text = fsf_ml.RunDec.ToString();

@@ -9,7 +9,7 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.Model;
-using SoltaRo.Pos;
+using Inventory.Pos;
 using JalveNo.Properties;
 using SkqExtensions;
 

@@ -139,6 +139,37 @@ namespace ZnCommon.ZnClass
             return (bs.Current as DataRowView)?.Row;
         }
 
+        /// <summary>
+        /// Adds the totals row under the grid's lines: 合计 in the first shown column and the sum
+        /// of each named column that the grid has.
+        /// </summary>
+        public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols)
+        {
+            int first = myC1FlexGrid1.Rows.Fixed;
+            int last = myC1FlexGrid1.Rows.Count;
+            var row = myC1FlexGrid1.Rows.Add();
+            for (int c = myC1FlexGrid1.Cols.Fixed; c < myC1FlexGrid1.Cols.Count; c++)
+            {
+                if (!myC1FlexGrid1.Cols[c].Visible) continue;
+                myC1FlexGrid1[row.Index, c] = "合计";
+                break;
+            }
+            foreach (string strCol in strCols)
+            {
+                int c = myC1FlexGrid1.Cols.IndexOf(strCol);
+                if (c < 0) continue;
+                decimal sum = 0;
+                for (int r = first; r < last; r++) sum += DataConversion.GetValueDecimal(myC1FlexGrid1[r, c]);
+                myC1FlexGrid1[row.Index, c] = sum;
+            }
+        }
+
+        /// <summary>The totals row, added only when blHj is set.</summary>
+        public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols, bool blHj)
+        {
+            if (blHj) AddRowHj(myC1FlexGrid1, strCols);
+        }
+
         /// <summary>Commits the grid's open edit and the BindingSource's pending row before a save.</summary>
         public static void MyC1FlexGridSave(MyC1FlexGrid myC1FlexGrid1, BindingSource bs, Form form)
         {

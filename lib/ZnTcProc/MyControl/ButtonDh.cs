@@ -12,3 +12,11 @@ namespace ZnTcProc.MyControl
     {
     }
 }
+
+namespace ZnTcProc.MyControl
+{
+    /// <summary>The flat command button of the document and sale screens.</summary>
+    public class MyButton : System.Windows.Forms.Button
+    {
+    }
+}

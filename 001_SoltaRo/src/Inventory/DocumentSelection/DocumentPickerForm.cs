@@ -110,25 +110,25 @@ namespace Inventory.DocumentSelection
                     strMxb = "u9_cgddmx";
                     // A document whose partner or warehouse is empty also matches. Finished
                     // documents and those already recorded in u9_ydd are left out.
-                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and {2} and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='CGD')", SqlText(_strWldw), SqlText(_strCkmc), MySql.SqlBit(true));
+                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='CGD')", SqlText(_strWldw), SqlText(_strCkmc));
                     break;
                 case "CGF":
                     Text = @"单据引用[采购发票]";
                     strZb = "u9_cgzmst";
                     strMxb = "u9_cgzmx";
-                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and {2} and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='CGF')", SqlText(_strWldw), SqlText(_strCkmc), MySql.SqlBit(true));
+                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='CGF')", SqlText(_strWldw), SqlText(_strCkmc));
                     break;
                 case "XSD":
                     Text = @"单据引用[销售订单]";
                     strZb = "u9_xsddmst";
                     strMxb = "u9_xsddmx";
-                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and {2} and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='CGD')", SqlText(_strWldw), SqlText(_strCkmc), MySql.SqlBit(true));
+                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='XSD')", SqlText(_strWldw), SqlText(_strCkmc));
                     break;
                 case "XSF":
                     Text = @"单据引用[销售终端]";
                     strZb = "pos_mst";
                     strMxb = "pos_table";
-                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and {2} and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='XSF')", SqlText(_strWldw), SqlText(_strCkmc), MySql.SqlBit(true));
+                    _strWhere = string.Format(@"and (wldw_no='{0}' or wldw_no='') and (ck_no='{1}' or ck_no='') and iffinish=0 and recordno not in (select sydd_id from u9_ydd where yddlx='XSF')", SqlText(_strWldw), SqlText(_strCkmc));
                     break;
                 case "QT":
                     Text = @"单据引用[采购订单]";

@@ -9,7 +9,7 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
 using SoltaRo.Dzwgl;
-using ErpMain.ZnClass;
+using SoltaRo.ZnClass;
 using ZnTcProc.MyClass;
 using SkqExtensions;
 #endregion
@@ -71,7 +71,7 @@ namespace Inventory.DocumentSelection
                     _iHelp = 57;
                     _iPrint = 1;
                     ButFk.Text = "付款记录";
-                    _strFs = "GYS";
+                    _strFs = "S";
                     query.Add("经销商名称", "LWDH");
                     query.Add("合同编号", "GUIDHTBH");
                     break;
@@ -80,7 +80,7 @@ namespace Inventory.DocumentSelection
                     _iHelp = 65;
                     _iPrint = 6;
                     ButFk.Text = "收款记录";
-                    _strFs = "KH";
+                    _strFs = "C";
                     query.Add("经销商名称", "LWDH");
                     query.Add("合同编号", "GUIDHTBH");
                     break;
@@ -95,9 +95,9 @@ namespace Inventory.DocumentSelection
                     panel4.Visible = false;
                     break;
             }
-            // Only rows whose sfzf is null or 0 are loaded, and the table name comes from the
-            // document kind, e.g. "BJCGRKD" gives d_BJCGRKD_input_master.
-            _strZb = $@" SELECT * from d_{_strKt}_input_master WITH(NOLOCK)  WHERE ISNULL(sfzf,0)=0 ";
+            // Voided rows (sfzf) are loaded too, so that they can be restored, and the table name
+            // comes from the document kind, e.g. "BJCGRKD" gives d_BJCGRKD_input_master.
+            _strZb = $@" SELECT * from d_{_strKt}_input_master WITH(NOLOCK) ";
             Text = _strLx + "查询";
             // Order matters: the query clears the search text and selects "全部", then the
             // dictionary is set and RadioButton4Click builds the filter from that reset state.
@@ -188,7 +188,7 @@ namespace Inventory.DocumentSelection
                 }
                 // A null row opens a new payment, linked to the selected document through its
                 // GUIDID.
-                var fmEdit = new FrmFkdEdit(null, "，添加", _strFs, dr["GUIDID"].ToString());
+                var fmEdit = new FrmFkdEdit(null, "A", _strFs, dr["GUIDID"].ToString());
                 fmEdit.ShowDialog();
                 fmEdit.Dispose();
                 // Requery so amounts paid and still owing reflect the payment just recorded.
@@ -250,7 +250,6 @@ namespace Inventory.DocumentSelection
         //单选按钮
         private void RadioButton4Click(object sender, EventArgs e)
         {
-            _bsRkZb.Filter = "XSRQ>getdate()-365";
             var strTj = myQuery1.StrFilter;
             if (string.IsNullOrEmpty(strTj))
             {

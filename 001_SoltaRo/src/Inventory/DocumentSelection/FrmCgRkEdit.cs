@@ -54,8 +54,8 @@ namespace Inventory.DocumentSelection {
             _strTableMx = string.Format(Strings.GetString(50792), _strKt);
             _strFs = _strKt == Strings.GetString(7972) ? Strings.GetString(45978) : Strings.GetString(44158);
             InitializeComponent();
-            ErpMain.ZnClass.JxcClass.SetYgDict(new MyComboBox[] { TxtJbr, TxtYsr, TxtShr, TxtZdr });
-            ErpMain.ZnClass.JxcClass.SetMyTextButton(Strings.GetString(8654), myTextButton1);
+            SoltaRo.ZnClass.JxcClass.SetYgDict(new MyComboBox[] { TxtJbr, TxtYsr, TxtShr, TxtZdr });
+            SoltaRo.ZnClass.JxcClass.SetMyTextButton(Strings.GetString(8654), myTextButton1);
             mcc.ControlEnter(this);
         }
 
@@ -182,8 +182,8 @@ namespace Inventory.DocumentSelection {
             MySql.GetYpxxb(ref _dtYp, TxtCkmc.Text.Trim(), true);
             // The grid is rebuilt from the detail table with the configured columns, and then item
             // lookup buttons are attached.
-            ErpMain.ZnClass.JxcClass.DataRef(ref myC1FlexGrid1, ref _bsRkmx, _strTableMx, _strColRead.Replace(Strings.GetString(30924), "").Split(new char[] { ',' }));
-            ErpMain.ZnClass.JxcClass.YpButton(_dtYp, ref _hsValue, ref myC1FlexGrid1, this);
+            SoltaRo.ZnClass.JxcClass.DataRef(ref myC1FlexGrid1, ref _bsRkmx, _strTableMx, _strColRead.Replace(Strings.GetString(30924), "").Split(new char[] { ',' }));
+            SoltaRo.ZnClass.JxcClass.YpButton(_dtYp, ref _hsValue, ref myC1FlexGrid1, this);
             JxcMyCommon.FindTsqx(Strings.GetString(6230), myC1FlexGrid1, new string[] { Strings.GetString(22812) }, null);
         }
 
@@ -252,12 +252,12 @@ namespace Inventory.DocumentSelection {
                         // The backup table and old warehouse are captured at load or at the last
                         // save. This call therefore sees the lines as they were stored before this
                         // save, and must run before the call for the current lines.
-                        ErpMain.ZnClass.JxcClass.KcUpdate(_dtRkmxBak, _strOldCkmc, Strings.GetString(7984));
+                        SoltaRo.ZnClass.JxcClass.KcUpdate(_dtRkmxBak, _strOldCkmc, Strings.GetString(7984));
                     }
                     // The current lines are applied to stock against the warehouse now selected,
                     // and then payment is recorded with the amount entered for this time.
-                    ErpMain.ZnClass.JxcClass.KcUpdate(_dtRkmx, TxtCkmc.Text.Trim(), Strings.GetString(5800));
-                    ErpMain.ZnClass.JxcClass.UpdateExpenseRecord(_strFs, _drZb, _strAe, ref _dtFkSk, TxtBcfk.Value, myTextButton1.myTextBox1.Text.Trim());
+                    SoltaRo.ZnClass.JxcClass.KcUpdate(_dtRkmx, TxtCkmc.Text.Trim(), Strings.GetString(5800));
+                    SoltaRo.ZnClass.JxcClass.UpdateExpenseRecord(_strFs, _drZb, _strAe, ref _dtFkSk, TxtBcfk.Value, myTextButton1.myTextBox1.Text.Trim());
                 }
                 // After a successful save the form stays in edit mode. The backup is refreshed so
                 // that the next save compares against what was just stored.
@@ -365,7 +365,7 @@ namespace Inventory.DocumentSelection {
                 SkqExtensions.SkqMess.Message(Strings.GetString(42458));
                 TxtJbr.Focus();
                 return false;
-            } else if (!ErpMain.ZnClass.JxcClass.CkmcCheck(TxtCkmc.Text.Trim())) {
+            } else if (!SoltaRo.ZnClass.JxcClass.CkmcCheck(TxtCkmc.Text.Trim())) {
                 TxtCkmc.Focus();
                 return false;
             } else {
@@ -380,7 +380,7 @@ namespace Inventory.DocumentSelection {
                 if (_dtRkmx.Rows.Count == 0) {
                     SkqExtensions.SkqMess.Message(Strings.GetString(23492));
                     return false;
-                } else if (!ErpMain.ZnClass.JxcClass.CheckGridQuantities(myC1FlexGrid1)) {
+                } else if (!SoltaRo.ZnClass.JxcClass.CheckGridQuantities(myC1FlexGrid1)) {
                     return false;
                 } else {
                     return true;
@@ -615,21 +615,21 @@ namespace Inventory.DocumentSelection {
         }
 
         private void label6_Click(object sender, EventArgs e) {
-            ErpMain.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtJbr, TxtYsr, TxtShr, TxtZdr });
+            SoltaRo.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtJbr, TxtYsr, TxtShr, TxtZdr });
         }
 
         private void label9_Click(object sender, EventArgs e) {
             // Each staff label passes its own box first, so that box is the one being edited while
             // the others are refreshed.
-            ErpMain.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtShr, TxtYsr, TxtJbr, TxtZdr });
+            SoltaRo.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtShr, TxtYsr, TxtJbr, TxtZdr });
         }
 
         private void label7_Click(object sender, EventArgs e) {
-            ErpMain.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtYsr, TxtJbr, TxtShr, TxtZdr });
+            SoltaRo.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtYsr, TxtJbr, TxtShr, TxtZdr });
         }
 
         private void label8_Click(object sender, EventArgs e) {
-            ErpMain.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtZdr, TxtJbr, TxtYsr, TxtShr });
+            SoltaRo.ZnClass.JxcClass.EditYgDict(new MyComboBox[] { TxtZdr, TxtJbr, TxtYsr, TxtShr });
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCommon.MyControl;
 
 // ReSharper disable once CheckNamespace

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZnCommon.ZnClass;
-using ErpMain.ZnClass;
+using SoltaRo.ZnClass;
 
 // ReSharper disable once CheckNamespace
 namespace Inventory.Pos
@@ -37,7 +37,7 @@ namespace Inventory.Pos
             _dtRkmx = MySql.GetDataTable("*", _strTableMx, $@"HID='{Convert.ToString(_drZb["HID"]).Replace("'", "''")}'");
             _bsRkmx.DataSource = _dtRkmx;
 
-            JxcClass.DataRef(ref myC1FlexGrid1, ref _bsRkmx, "YTHID");
+            JxcClass.DataRef(ref myC1FlexGrid1, ref _bsRkmx, _strTableMx, new[] { "YTHID" });
 
             myC1FlexGrid1.AllowSorting = AllowSortingEnum.None;
         }

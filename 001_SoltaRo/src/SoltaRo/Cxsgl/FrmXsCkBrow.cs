@@ -28,6 +28,9 @@ namespace SoltaRo.Cxsgl
         private int _iHelp =0;
         private int _iPrint =0;
         private string _strFs = "";
+        // The editor's kind for this list's kind: W6 → 1, W8 → 3, W0 → 4 (the editor's help and
+        // print numbers follow the list's: 74/75, 76/77; 12/13, 14/15, 44/45).
+        private string StrEditKt => _strKt == "W6" ? "1" : _strKt == "W8" ? "3" : "4";
         /// <summary>
         /// 出库单列表
         /// </summary>
@@ -60,7 +63,7 @@ namespace SoltaRo.Cxsgl
                 _iHelp = 74;
                 _iPrint = 12;
                 ButFk.Text = "销售发货";
-                _strFs = "XsFk";
+                _strFs = "C";
                 dictHjzd.Add("JshjTs", "结算合计天数");
                 dictHjzd.Add("JshjTsWclsj", "结算天数_未完成流水");
             }
@@ -70,7 +73,7 @@ namespace SoltaRo.Cxsgl
                 _iHelp = 76;
                 _iPrint = 14;
                 ButFk.Text = "委外发料收货";
-                _strFs = "WwfllFkd";
+                _strFs = "S";
                 dictHjzd.Add("JshjTs", "结算合计天数");
                 dictHjzd.Add("JshjTsWclsj", "结算天数_未完成流水");
             }
@@ -124,7 +127,8 @@ namespace SoltaRo.Cxsgl
             //取得权限公共方式（1日期联的情况）
             var jzrqStr = ZnGeneral.GetQzrq(mydatetime011, "CkD_Rq");
 
-            _dtCkZb = MySql.GetDataTable("CkZb_sp4", _strZb, jzrqStr);
+            // The list reads the editor's header table, so Add and Edit write the rows it shows.
+            _dtCkZb = MySql.GetDataTable("*", $"cxckzb{StrEditKt}", jzrqStr);
             _bsCkZb.DataSource = _dtCkZb;
 
             // Newest date first; within one date, the highest document number first.
@@ -135,9 +139,9 @@ namespace SoltaRo.Cxsgl
 
         private void ButAddClick(object sender, EventArgs e)
         {
-            // The new row comes from the loaded table so it carries the same columns. "Cs" is
-            // passed here, and "Xg" is passed for an existing row.
-            FrmXsCkEdit myDialog = new FrmXsCkEdit(_dtCkZb.NewRow(), "Cs" ,_strKt);
+            // The new row comes from the loaded table so it carries the same columns. "A" is
+            // passed here, and "E" is passed for an existing row.
+            FrmXsCkEdit myDialog = new FrmXsCkEdit(_dtCkZb.NewRow(), "A" ,StrEditKt);
             myDialog.ShowDialog();
             myDialog.Dispose();
         }
@@ -154,7 +158,7 @@ namespace SoltaRo.Cxsgl
                     SkqMess.Message("本单已经作废状态");
                     return;
                 }
-                FrmXsCkEdit myDialog = new FrmXsCkEdit(dr, "Xg" ,_strKt);
+                FrmXsCkEdit myDialog = new FrmXsCkEdit(dr, "E" ,StrEditKt);
                 myDialog.ShowDialog();
                 myDialog.Dispose();
             }
@@ -198,7 +202,7 @@ namespace SoltaRo.Cxsgl
                 }
 
                 using (Dzwgl.FrmFkdEdit myDialog = new Dzwgl.
-                    FrmFkdEdit(null, "Cs", _strFs, dr["CkD_DjH"].ToString()))
+                    FrmFkdEdit(null, "A", _strFs, dr["CkD_DjH"].ToString()))
                 {
                     myDialog.ShowDialog();
                     // Reloads after the dialog closes so that changes made by the delivery show in

@@ -140,7 +140,7 @@ namespace SoltaRo.Cxsgl
             {
                 _strLb = "采购单";
                 ButDhd.Text = "订货单";
-                _strDhMx = "CGDDMX";
+                _strDhMx = "XSD";
                 _iHelp = 75;
                 _iPrint = 13;
             }
@@ -150,7 +150,7 @@ namespace SoltaRo.Cxsgl
                 ButDhd.Text = "订货单";
                 label11.Text = "收货地址";
                 label4.Text = "联系人";
-                _strDhMx = "WTDDMX";
+                _strDhMx = "CGD";
                 _iHelp = 77;
                 _iPrint = 15;
                 ButDtc.Visible = false;
@@ -348,11 +348,14 @@ namespace SoltaRo.Cxsgl
             }
             TxtDh.Text = _drZb["DH"].ToString();
             // Detail rows added since the last save have no document number yet, so they take the
-            // header's. Deleted rows are skipped because their values cannot be read.
+            // header's. Deleted rows are skipped because their values cannot be read. KcUpdate
+            // posts a line's zsl under its 商品名称, so both follow SL and YPMC.
             foreach (DataRow drv in _dtRkmx.Rows)
             {
                 if (drv.RowState != DataRowState.Deleted)
                 {
+                    drv["zsl"] = drv["SL"];
+                    drv["商品名称"] = drv["YPMC"];
                     if (string.IsNullOrEmpty(drv["DH"].ToString().Trim()))
                     {
                         drv["DH"] = _drZb["DH"];
@@ -717,7 +720,7 @@ namespace SoltaRo.Cxsgl
 
         private void ButDtc_Click(object sender, EventArgs e)
         {
-            DocumentPickerForm fdd = new DocumentPickerForm("CXSBHTZD", "", "", ref _dtRkmx);
+            DocumentPickerForm fdd = new DocumentPickerForm("QT", "", "", ref _dtRkmx);
             fdd.ShowDialog();
             fdd.Dispose();
         }

@@ -86,7 +86,7 @@ namespace SoltaRo.Dzwgl {
             _strFs = strFs.ToUpper();
             InitializeComponent();
 
-            JxcClass.SetYgDict(TxtJbr);
+            JxcClass.SetYgDict(new[] { TxtJbr });
             // The partner lookup's source is set from the combo text, which is still the designer
             // default here; Load selects the item for the type.
             JxcClass.SetMyTextButton(myComboBox1.Text, TxtDwmc);
@@ -138,14 +138,13 @@ namespace SoltaRo.Dzwgl {
             string sql = "";
             foreach (string s in strKc) {
                 // Both views are queried for the same partner, with single quotes doubled, and the
-                // results are concatenated into one statement; the order of strKc decides which
-                // view is read first.
-                sql += string.Format(@" Select * From View_{0}_Kcmx Where 往来单位='{1}'", s, TxtDwmc.myTextBox1.Text.Trim().Replace("'", "''"));
+                // results are joined by union all into one statement; the order of strKc decides
+                // which view is read first.
+                sql += string.Format(@"union all Select * From View_{0}_Kcmx Where 往来单位='{1}' ", s, TxtDwmc.myTextBox1.Text.Trim().Replace("'", "''"));
             }
-            // Each loop pass prepends " Select", and Substring(9) drops the leading " Select *"
-            // text, leaving " From View_..." for the first view. The trailing filter binds only to
-            // the last SELECT's WHERE, so rows from the earlier view are not filtered on non-zero
-            // amounts here.
+            // Each loop pass prepends "union all", and Substring(9) drops the first one. The
+            // trailing filter binds only to the last SELECT's WHERE, so rows from the earlier view
+            // are not filtered on non-zero amounts here.
             sql = sql.Substring(9) + " and (付款数<>0 or 支款数<>0)";
             return _runsqlcommon.GetDataTableSql(sql, "");
         }
@@ -226,8 +225,6 @@ namespace SoltaRo.Dzwgl {
         /// </summary>
         private void ButSaveClick(object sender, EventArgs e) {
             if (DataSave()) {
-                // Balances are updated from the saved detail rows only after the save succeeded.
-                JxcClass.UpdateAllBalances(_dtRkmx);
                 _strAe = "E";
                 Text = Text.Replace("新增", "修改");
                 // Refresh the backup so it matches what was just saved.
@@ -436,7 +433,7 @@ namespace SoltaRo.Dzwgl {
         }
 
         private void label8_Click(object sender, EventArgs e) {
-            JxcClass.EditYgDict(TxtJbr);
+            JxcClass.EditYgDict(new[] { TxtJbr });
         }
     }
 }
