@@ -3,5 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build 001_SoltaRo/ErpMain.csproj -v q -nologo
+if [ "$(id -u)" = 0 ]; then ./print-setup.sh; fi
 cd bin
 MONO_IOMAP=all exec mono ErpMain.exe

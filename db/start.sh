@@ -7,14 +7,17 @@ DB_DIR=$(cd "$(dirname "$0")" && pwd)
 DATA=${PGDATA_DIR:-$DB_DIR/../.pgdata}
 PORT=55432
 BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
-mkdir -p "$DATA"
-DATA=$(cd "$DATA" && pwd)
 if [ "$(id -u)" = 0 ]; then
+    # the postgres user must reach the data folder; where it can't, the cluster lives in /tmp
+    su postgres -s /bin/sh -c "test -x '$DB_DIR'" || DATA=${PGDATA_DIR:-/tmp/erp-pgdata}
+    mkdir -p "$DATA"
     chown postgres "$DATA"
     RUN="su postgres -s /bin/sh -c"
 else
+    mkdir -p "$DATA"
     RUN="sh -c"
 fi
+DATA=$(cd "$DATA" && pwd)
 if [ ! -f "$DATA/PG_VERSION" ]; then
     $RUN "$BIN/initdb -D '$DATA' -U postgres -A trust -E UTF8 --locale=C.UTF-8" >/dev/null
     FRESH=1

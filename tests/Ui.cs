@@ -53,6 +53,13 @@ namespace ErpTests
             form.Find<Button>(name).PerformClick();
         }
 
+        /// <summary>A private field of a form (a ToolStripButton, a BindingSource), by its name.</summary>
+        public static T Field<T>(object obj, string name)
+        {
+            var f = obj.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            return (T)f.GetValue(obj);
+        }
+
         /// <summary>Closes a message box with its first button.</summary>
         public static void Ok(Form box)
         {

@@ -86,12 +86,17 @@ namespace ZnDatabaseConnection
             }
         }
 
-        /// <summary>Inserts the row into its table and returns the new key (or the row's key value).</summary>
+        /// <summary>
+        /// Inserts the row into its table and returns the new key (or the row's key value). A row of
+        /// a table is then saved: later edits of it are written as changes (RunDataEdit).
+        /// </summary>
         public object RunDataAdd(DataRow row)
         {
             using (var conn = Open())
             {
-                return Insert(conn, row.Table.TableName, row);
+                object key = Insert(conn, row.Table.TableName, row);
+                if (row.RowState == DataRowState.Added) row.AcceptChanges();
+                return key;
             }
         }
 
@@ -260,13 +265,25 @@ namespace ZnDatabaseConnection
             var cols = TableColumns(conn, table)
                 .Where(c => row.Table.Columns.Contains(c) && row[c] != DBNull.Value).ToList();
             var keys = Keys[Bare(table)];
-            string returning = keys.Length == 1 ? " returning " + keys[0] : "";
             string sql = "insert into " + Bare(table) + " (" + string.Join(",", cols) + ") values (" +
-                         string.Join(",", cols.Select((c, i) => "@p" + i)) + ")" + returning;
+                         string.Join(",", cols.Select((c, i) => "@p" + i)) + ") returning *";
             using (var cmd = new NpgsqlCommand(sql, conn))
             {
                 for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("p" + i, Value(row[cols[i]]));
-                object key = cmd.ExecuteScalar();
+                object key = null;
+                using (var r = cmd.ExecuteReader())
+                {
+                    for (int i = 0, n = r.Read() ? r.FieldCount : 0; i < n; i++)
+                    {
+                        string name = r.GetName(i);
+                        object v = r.GetValue(i);
+                        if (keys.Length == 1 && string.Equals(name, keys[0], StringComparison.OrdinalIgnoreCase)) key = v;
+                        // The row takes what the database gave the columns it left empty (the key, defaults,
+                        // a view's other name of a column), so that it can be edited and deleted at once.
+                        var dc = row.Table.Columns[name];
+                        if (dc != null && !dc.ReadOnly && row[dc] == DBNull.Value && v != DBNull.Value && dc.DataType == v.GetType()) row[dc] = v;
+                    }
+                }
                 return keys.Length == 1 ? key : null;
             }
         }

@@ -24,6 +24,7 @@ namespace ZnCommon.MyControl
         private readonly List<QueryField> _items = new List<QueryField>();
         private string _filterBefore;
         private bool _filtering;
+        private bool _loading;
 
         public MyQuery()
         {
@@ -37,7 +38,8 @@ namespace ZnCommon.MyControl
             TextQuery.TextChanged += (s, e) => RunQuery();
             _fields.SelectedIndexChanged += (s, e) =>
             {
-                if (TextQuery.Text.Trim() != "") RunQuery();
+                // the list's rebuild on new data keeps the filter the form has set meanwhile
+                if (!_loading && TextQuery.Text.Trim() != "") RunQuery();
             };
         }
 
@@ -92,7 +94,9 @@ namespace ZnCommon.MyControl
                 _fields.Items.Add(f.Caption);
             }
             int i = chosen == null ? -1 : _fields.Items.IndexOf(chosen);
+            _loading = true;
             if (_fields.Items.Count > 0) _fields.SelectedIndex = i < 0 ? 0 : i;
+            _loading = false;
         }
 
         /// <summary>Filters the grid's rows by the text in the chosen field(s).</summary>

@@ -140,7 +140,7 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
-        /// Adds the totals row under the grid's lines: 合计 in the first shown column and the sum
+        /// Adds the totals row under the grid's lines: 合计 in the first shown text column and the sum
         /// of each named column that the grid has.
         /// </summary>
         public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols)
@@ -150,7 +150,8 @@ namespace ZnCommon.ZnClass
             var row = myC1FlexGrid1.Rows.Add();
             for (int c = myC1FlexGrid1.Cols.Fixed; c < myC1FlexGrid1.Cols.Count; c++)
             {
-                if (!myC1FlexGrid1.Cols[c].Visible) continue;
+                // the first shown text column: a number or date column can't hold the word
+                if (!myC1FlexGrid1.Cols[c].Visible || (myC1FlexGrid1.Cols[c].DataType ?? typeof(string)) != typeof(string)) continue;
                 myC1FlexGrid1[row.Index, c] = "合计";
                 break;
             }

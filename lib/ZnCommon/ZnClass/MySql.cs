@@ -9,7 +9,7 @@ namespace ZnCommon.ZnClass
 {
     /// <summary>
     /// Query helpers that build the SELECT from its parts. The first argument of the part forms is
-    /// a field list, a "select ..." clause, a connection key (DB, SJDB, CW, MasterConn: all name the
+    /// a field list, a "select ..." clause, a connection key (DB, SJDB, CW, MasterConn, Text: all name the
     /// one database) or a layout key that is no column of the table; the last two read all fields.
     /// </summary>
     public static class MySql
@@ -22,7 +22,7 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>The connection keys the code passes where the fields go; there is one database.</summary>
-        private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn" };
+        private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn", "Text" };
 
         private static readonly Dictionary<string, HashSet<string>> TableFields = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
 
@@ -31,7 +31,7 @@ namespace ZnCommon.ZnClass
         {
             string s = sqlOrTable.Trim();
             bool isSql = s.IndexOf(' ') > 0;
-            return new RunSqlCommon().GetDataTableSql(isSql ? s : "select * from " + s, isSql ? "" : s);
+            return new RunSqlCommon().GetDataTableSql(isSql ? s : "select * from " + s, isSql ? FromTable(s) : s);
         }
 
         /// <summary>A connection key and a whole SELECT.</summary>
@@ -64,8 +64,22 @@ namespace ZnCommon.ZnClass
                 return new RunSqlCommon().GetDataTableSql(w, TableOf(table));
             }
             string t = (table ?? "").Trim();
-            if (!t.StartsWith("from ", StringComparison.OrdinalIgnoreCase)) t = "from " + t;
-            string sql = SelectClause(fields, table) + " " + t + Where(where);
+            string sql;
+            if (t.StartsWith("select ", StringComparison.OrdinalIgnoreCase))
+            {
+                // A whole SELECT in the table's place (FrmCgRkBrow's list): the condition becomes
+                // its WHERE (or joins the one it has), and the rows are named after the table it
+                // reads, where DelDrMain and the editors write them back.
+                string cond = Where(where);
+                if (cond != "" && Regex.IsMatch(t, @"\bwhere\b", RegexOptions.IgnoreCase)) cond = " and (" + cond.Trim().Substring(6) + ")";
+                sql = t + cond;
+                table = FromTable(t);
+            }
+            else
+            {
+                if (!t.StartsWith("from ", StringComparison.OrdinalIgnoreCase)) t = "from " + t;
+                sql = SelectClause(fields, table) + " " + t + Where(where);
+            }
             if (!string.IsNullOrEmpty(group) && group.Trim() != "")
             {
                 sql += group.Trim().StartsWith("group ", StringComparison.OrdinalIgnoreCase) ? " " + group.Trim() : " group by " + group.Trim();
@@ -89,7 +103,17 @@ namespace ZnCommon.ZnClass
             {
                 return "select *";
             }
+            // A lone unnamed function call is named by its own text, as the code reads it back
+            // (CounterpartySelectForm: Rows[0]["COUNT(*)"]).
+            if (Regex.IsMatch(f, @"^\w+\s*\([^()]*\)$")) return "select " + f + " as \"" + f + "\"";
             return "select " + f;
+        }
+
+        /// <summary>The bare name of the first table a whole SELECT reads ("" when it has no FROM).</summary>
+        private static string FromTable(string sql)
+        {
+            Match m = Regex.Match(sql, @"\bfrom\s+([\w\.\[\]]+)", RegexOptions.IgnoreCase);
+            return m.Success ? TableOf(m.Groups[1].Value) : "";
         }
 
         /// <summary>Whether the table or view has a field of this name; a table it cannot find has none.</summary>
@@ -152,11 +176,13 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
-        /// The product list (ypxxb) for the line pickers, read anew into dt, ordered by code.
+        /// The product list (ypxxb) for the line pickers, read anew into dt, ordered by code. Each
+        /// product's id is also given as YPID, the column by which the print lists (DrugPrintForm)
+        /// name the product their rows are copied from.
         /// </summary>
         public static void GetYpxxb(ref DataTable dt)
         {
-            dt = new RunSqlCommon().GetDataTableSql("select * from ypxxb order by ypdm", "ypxxb");
+            dt = new RunSqlCommon().GetDataTableSql("select *, id as YPID from ypxxb order by ypdm", "ypxxb");
         }
 
         /// <summary>
@@ -171,10 +197,10 @@ namespace ZnCommon.ZnClass
                 (zeroStock ? "" : " where coalesce(k.KCSL, 0)>0") + " order by y.ypdm", "ypxxb", strCkmc ?? "");
         }
 
-        /// <summary>The product list for the price-label print: every product with its prices, ordered by code.</summary>
+        /// <summary>The product list for the price-label print: every product with its prices (and its id as YPID), ordered by code.</summary>
         public static DataTable GetJjYpxxb()
         {
-            return new RunSqlCommon().GetDataTableSql("select * from ypxxb order by ypdm", "ypxxb");
+            return new RunSqlCommon().GetDataTableSql("select *, id as YPID from ypxxb order by ypdm", "ypxxb");
         }
 
         /// <summary>

@@ -19,7 +19,8 @@ namespace ZnCommon.ZnClass
 
         public static string GetQzrq(MyDateTime10 myDateTime10, string strFiel, DateTimeType type)
         {
-            if (!GetRange(myDateTime10.Value, out var first, out var last)) return "1=1";
+            // spaced, since callers append "and ..." straight after it (PostgreSQL refuses "1=1and")
+            if (!GetRange(myDateTime10.Value, out var first, out var last)) return "1=1 ";
             return string.Format("{0}>='{1:yyyy-MM-dd}' and {0}<'{2:yyyy-MM-dd}'", strFiel, first, last.AddDays(1));
         }
 

@@ -13,8 +13,8 @@ namespace ZnTcProc.MyClass
     {
         /// <summary>
         /// On entering a cell: keeps the cell's text in strOldValue, for the AfterEdit change
-        /// check. Returns true when the grid has no line yet, so that the form adds the first one
-        /// (with its key column strKeyCol empty).
+        /// check. Returns true when the user is in the grid and it has no line yet, so that the
+        /// form adds the first one (with its key column strKeyCol empty).
         /// </summary>
         public static bool SaveOldValues(MyC1FlexGrid myC1FlexGrid1, ref string strOldValue, Form form, string strKeyCol)
         {
@@ -22,7 +22,7 @@ namespace ZnTcProc.MyClass
             strOldValue = row >= myC1FlexGrid1.Rows.Fixed && col >= myC1FlexGrid1.Cols.Fixed && myC1FlexGrid1[row, col] != null
                 ? myC1FlexGrid1[row, col].ToString().Trim()
                 : "";
-            return myC1FlexGrid1.Rows.Count <= myC1FlexGrid1.Rows.Fixed;
+            return myC1FlexGrid1.Rows.Count <= myC1FlexGrid1.Rows.Fixed && myC1FlexGrid1.ContainsFocus;
         }
 
         /// <summary>

@@ -130,7 +130,7 @@ namespace Inventory.DocumentSelection
             _dtRkZb = MySql.GetDataTable("Text", _strZb, strQz);
             _bsRkZb.DataSource = _dtRkZb;
             // The loaded table must contain an XH column for this sort.
-            _bsRkZb.Sort = "XH";
+            _bsRkZb.Sort = "xh"; // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             MyC1GridClass.GetC1FlexGrid(McfgRkzb, _bsRkZb, _strZb);
         }
         //新增

@@ -132,7 +132,7 @@ namespace SoltaRo.Cxsgl
             _bsCkZb.DataSource = _dtCkZb;
 
             // Newest date first; within one date, the highest document number first.
-            _bsCkZb.Sort = @"CkD_Rq DESC,CkD_DjH DESC";
+            _bsCkZb.Sort = @"ckd_rq DESC,ckd_djh DESC"; // as PostgreSQL names them: Mono's BindingSource sorts by the exact name
 
             MyC1GridClass.GetC1FlexGrid(McfgCkzb, _bsCkZb, _strZb);
         }
@@ -202,7 +202,7 @@ namespace SoltaRo.Cxsgl
                 }
 
                 using (Dzwgl.FrmFkdEdit myDialog = new Dzwgl.
-                    FrmFkdEdit(null, "A", _strFs, dr["CkD_DjH"].ToString()))
+                    FrmFkdEdit(null, "A", _strFs, dr["JKDW"].ToString())) // the partner (客户单位), not the number
                 {
                     myDialog.ShowDialog();
                     // Reloads after the dialog closes so that changes made by the delivery show in

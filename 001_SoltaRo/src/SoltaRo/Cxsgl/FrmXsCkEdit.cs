@@ -545,7 +545,8 @@ namespace SoltaRo.Cxsgl
                 if (_strCellOldValue != myC1FlexGrid1[e.Row, e.Col].ToString().Trim())
                 {
                     string strColName = myC1FlexGrid1.Cols[e.Col].Name.ToUpper();
-                    if (strColName == "YPMC")
+                    // the item picker (JxcClass.YpButton) fills the line through its 商品名称 column
+                    if (strColName == "YPMC" || strColName == "商品名称")
                     {
                         myC1FlexGrid1.MyC1FlexGridRepeatCheck(false);//重复检查
                         // A newly chosen drug starts with quantity 1, discount rate 100 (no

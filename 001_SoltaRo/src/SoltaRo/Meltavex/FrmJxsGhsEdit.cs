@@ -265,12 +265,10 @@ namespace SoltaRo.Meltavex
         private DataRow UpDataorw(ref DataRow drUp)
         {
             DataTable dt = _dtZb.Clone();
+            drUp[@"CHANGE_TYPE"] = _drZb[@"LBMC"];
             dt.ImportRow(_drZb);
             dt.Columns.Remove(@"LBBM");
             dt.Columns.Remove(@"LBMC");
-            // CHANGE_TYPE is set on drUp after the import, so the copy returned below does not see
-            // this assignment.
-            drUp[@"CHANGE_TYPE"] = _drZb[@"LBMC"];
             dt.TableName = _strMain;
             return dt.Rows[0];
         }

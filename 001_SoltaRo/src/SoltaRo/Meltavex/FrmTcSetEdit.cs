@@ -230,7 +230,7 @@ namespace SoltaRo.Meltavex
         {
             if (_strAe == "Z")
             {
-                drZb["TS_RQ"] = ZnGeneralSql.GetXlh("T", "TS_DH", "TC_SET");
+                drZb["TS_DH"] = ZnGeneralSql.GetXlh("T", "TS_DH", "TC_SET");
             }
             drZb["TS_BH"] = TxtBm.Text.Trim();
             drZb["TS_MC"] = TxtMc.Text.Trim();
