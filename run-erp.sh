@@ -3,6 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build 001_SoltaRo/ErpMain.csproj -v q -nologo
-if [ "$(id -u)" = 0 ]; then ./print-setup.sh; fi
+if [ "$(id -u)" = 0 ]; then ./print-setup.sh || true; fi
 cd bin
 MONO_IOMAP=all exec mono ErpMain.exe
