@@ -211,6 +211,19 @@ namespace ZnDatabaseConnection
             }
         }
 
+        /// <summary>Whether the table or view has the column; a table it cannot find has none.</summary>
+        public static bool HasColumn(string table, string column)
+        {
+            lock (Columns)
+            {
+                if (Columns.TryGetValue(Bare(table), out var cols)) return cols.Contains(column, StringComparer.OrdinalIgnoreCase);
+            }
+            using (var conn = Open())
+            {
+                return TableColumns(conn, table).Contains(column, StringComparer.OrdinalIgnoreCase);
+            }
+        }
+
         private static string[] TableColumns(NpgsqlConnection conn, string table)
         {
             table = Bare(table);

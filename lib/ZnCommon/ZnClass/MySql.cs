@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -23,8 +22,6 @@ namespace ZnCommon.ZnClass
 
         /// <summary>The connection keys the code passes where the fields go; there is one database.</summary>
         private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn", "Text" };
-
-        private static readonly Dictionary<string, HashSet<string>> TableFields = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>A whole SELECT, or a table name whose rows are all read.</summary>
         public static DataTable GetDataTable(string sqlOrTable)
@@ -99,7 +96,7 @@ namespace ZnCommon.ZnClass
             if (f == "" || f == "*" || ConnectionKeys.Contains(f, StringComparer.OrdinalIgnoreCase)) return "select *";
             // A single name that is no column of the table is a key of the caller's (a grid
             // layout or a query name), not a field.
-            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_\u4e00-\u9fa5]*\]?$") && !HasField(table, f.Trim('[', ']')))
+            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_\u4e00-\u9fa5]*\]?$") && !RunSqlCommon.HasColumn(TableOf(table), f.Trim('[', ']')))
             {
                 return "select *";
             }
@@ -114,25 +111,6 @@ namespace ZnCommon.ZnClass
         {
             Match m = Regex.Match(sql, @"\bfrom\s+([\w\.\[\]]+)", RegexOptions.IgnoreCase);
             return m.Success ? TableOf(m.Groups[1].Value) : "";
-        }
-
-        /// <summary>Whether the table or view has a field of this name; a table it cannot find has none.</summary>
-        private static bool HasField(string table, string field)
-        {
-            string t = TableOf(table);
-            HashSet<string> set;
-            lock (TableFields)
-            {
-                if (!TableFields.TryGetValue(t, out set))
-                {
-                    set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-                    var dt = new RunSqlCommon().GetDataTableSql(
-                        "select column_name from information_schema.columns where table_name=@p0", "columns", t.ToLower());
-                    foreach (DataRow dr in dt.Rows) set.Add(dr[0].ToString());
-                    TableFields[t] = set;
-                }
-            }
-            return set.Contains(field);
         }
 
         /// <summary>The bare table name of a FROM part: "[dbo].[x] a" gives "x".</summary>
@@ -200,7 +178,9 @@ namespace ZnCommon.ZnClass
         /// <summary>The product list for the price-label print: every product with its prices (and its id as YPID), ordered by code.</summary>
         public static DataTable GetJjYpxxb()
         {
-            return new RunSqlCommon().GetDataTableSql("select *, id as YPID from ypxxb order by ypdm", "ypxxb");
+            DataTable dt = null;
+            GetYpxxb(ref dt);
+            return dt;
         }
 
         /// <summary>
