@@ -1280,7 +1280,8 @@ namespace ErpMain
             // 
             this.T16.Location = new System.Drawing.Point(10, 40);
             this.T16.Size = new System.Drawing.Size(110, 80);
-            this.T16.Text = "T16";
+            this.T16.Text = "提成统计";
+            this.T16.FrmName = "App.Consumption.CommissionReportForm";
             this.T16.TabIndex = 0;
             this.T16.UseVisualStyleBackColor = true;
             this.T16.Name = "T16";
@@ -1289,7 +1290,8 @@ namespace ErpMain
             // 
             this.T79.Location = new System.Drawing.Point(130, 40);
             this.T79.Size = new System.Drawing.Size(110, 80);
-            this.T79.Text = "T79";
+            this.T79.Text = "商品进销统计表";
+            this.T79.FrmName = "App.Consumption.GridBrowseForm";
             this.T79.TabIndex = 1;
             this.T79.UseVisualStyleBackColor = true;
             this.T79.Name = "T79";
@@ -1298,7 +1300,8 @@ namespace ErpMain
             // 
             this.T97.Location = new System.Drawing.Point(250, 40);
             this.T97.Size = new System.Drawing.Size(110, 80);
-            this.T97.Text = "T97";
+            this.T97.Text = "业务员汇总表";
+            this.T97.FrmName = "App.Reports.ProcurementReportForm";
             this.T97.TabIndex = 2;
             this.T97.UseVisualStyleBackColor = true;
             this.T97.Name = "T97";
@@ -1307,7 +1310,8 @@ namespace ErpMain
             // 
             this.T119.Location = new System.Drawing.Point(370, 40);
             this.T119.Size = new System.Drawing.Size(110, 80);
-            this.T119.Text = "T119";
+            this.T119.Text = "商品消费统计";
+            this.T119.FrmName = "App.Consumption.QueryReportForm";
             this.T119.TabIndex = 3;
             this.T119.UseVisualStyleBackColor = true;
             this.T119.Name = "T119";
@@ -1316,7 +1320,8 @@ namespace ErpMain
             // 
             this.T81.Location = new System.Drawing.Point(10, 130);
             this.T81.Size = new System.Drawing.Size(110, 80);
-            this.T81.Text = "T81";
+            this.T81.Text = "客户往来统计";
+            this.T81.FrmName = "App.Consumption.RecordQueryForm";
             this.T81.TabIndex = 4;
             this.T81.UseVisualStyleBackColor = true;
             this.T81.Name = "T81";
@@ -1325,7 +1330,9 @@ namespace ErpMain
             // 
             this.T61.Location = new System.Drawing.Point(130, 130);
             this.T61.Size = new System.Drawing.Size(110, 80);
-            this.T61.Text = "T61";
+            this.T61.Text = "已入库统计报表";
+            this.T61.FrmName = "App.Reports.StockSummaryForm";
+            this.T61.FrmArgs = "YRK";
             this.T61.TabIndex = 5;
             this.T61.UseVisualStyleBackColor = true;
             this.T61.Name = "T61";
@@ -1334,7 +1341,9 @@ namespace ErpMain
             // 
             this.T62.Location = new System.Drawing.Point(250, 130);
             this.T62.Size = new System.Drawing.Size(110, 80);
-            this.T62.Text = "T62";
+            this.T62.Text = "暂入库统计报表";
+            this.T62.FrmName = "App.Reports.StockSummaryForm";
+            this.T62.FrmArgs = "ZRK";
             this.T62.TabIndex = 6;
             this.T62.UseVisualStyleBackColor = true;
             this.T62.Name = "T62";
@@ -1343,7 +1352,8 @@ namespace ErpMain
             // 
             this.T18.Location = new System.Drawing.Point(370, 130);
             this.T18.Size = new System.Drawing.Size(110, 80);
-            this.T18.Text = "T18";
+            this.T18.Text = "统计图表";
+            this.T18.FrmName = "App.Reports.StatisticsForm";
             this.T18.TabIndex = 7;
             this.T18.UseVisualStyleBackColor = true;
             this.T18.Name = "T18";
@@ -1372,42 +1382,50 @@ namespace ErpMain
             // 
             this.M79.Location = new System.Drawing.Point(10, 30);
             this.M79.AutoSize = true;
-            this.M79.Text = "M79";
+            this.M79.Text = "收货统计";
+            this.M79.FrmName = "App.Reports.InventoryReportForm";
             this.M79.Name = "M79";
             // 
             // N83
             // 
             this.N83.Location = new System.Drawing.Point(120, 30);
             this.N83.AutoSize = true;
-            this.N83.Text = "N83";
+            this.N83.Text = "供货核算报表";
+            this.N83.FrmName = "App.Reports.FrmCyp";
             this.N83.Name = "N83";
             // 
             // M13
             // 
             this.M13.Location = new System.Drawing.Point(230, 30);
             this.M13.AutoSize = true;
-            this.M13.Text = "M13";
+            this.M13.Text = "零工人员汇总表";
+            this.M13.FrmName = "App.Reports.PurchaseReportForm";
             this.M13.Name = "M13";
             // 
             // M15
             // 
             this.M15.Location = new System.Drawing.Point(340, 30);
             this.M15.AutoSize = true;
-            this.M15.Text = "M15";
+            this.M15.Text = "客户结账查询";
+            this.M15.FrmName = "App.Consumption.StockDetailForm";
+            this.M15.FrmArgs = "False";
             this.M15.Name = "M15";
             // 
             // M16
             // 
             this.M16.Location = new System.Drawing.Point(450, 30);
             this.M16.AutoSize = true;
-            this.M16.Text = "M16";
+            this.M16.Text = "客户结账删除";
+            this.M16.FrmName = "App.Consumption.StockDetailForm";
+            this.M16.FrmArgs = "True";
             this.M16.Name = "M16";
             // 
             // M18
             // 
             this.M18.Location = new System.Drawing.Point(560, 30);
             this.M18.AutoSize = true;
-            this.M18.Text = "M18";
+            this.M18.Text = "单品统计表";
+            this.M18.FrmName = "App.Consumption.StockReportForm";
             this.M18.Name = "M18";
             // 
             // Pjcsj
@@ -1532,7 +1550,9 @@ namespace ErpMain
             // 
             this.A88.Location = new System.Drawing.Point(130, 220);
             this.A88.Size = new System.Drawing.Size(110, 80);
-            this.A88.Text = "A88";
+            this.A88.Text = "入库期间汇总";
+            this.A88.FrmName = "App.Reports.ReceiptReportForm";
+            this.A88.FrmArgs = "RK";
             this.A88.TabIndex = 9;
             this.A88.UseVisualStyleBackColor = true;
             this.A88.Name = "A88";

@@ -63,13 +63,14 @@ namespace ZnCommon.MyControl
 
         /// <summary>
         /// A constructor argument from its text: a DataTable, BindingSource or new DataRow of the
-        /// table it names, else the text itself.
+        /// table it names, a flag (True/False), else the text itself.
         /// </summary>
         private static object Arg(Type type, string text)
         {
             if (type == typeof(DataTable)) return ZnClass.MySql.GetDataTable(text);
             if (type == typeof(BindingSource)) return new BindingSource(ZnClass.MySql.GetDataTable(text), null);
             if (type == typeof(DataRow)) return ZnClass.MySql.GetDataTable("*", text, "1=2").NewRow();
+            if (type == typeof(bool)) return bool.Parse(text);
             return text;
         }
     }

@@ -1,5 +1,6 @@
 namespace App.Consumption
 {
+    using StringTable;
     using C1.Util.Localization;
     using C1.Win.C1FlexGrid;
     using C1.Win.C1FlexGrid.Util.BaseControls;

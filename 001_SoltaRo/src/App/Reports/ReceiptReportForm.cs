@@ -13,6 +13,7 @@ using ErpMain.Properties;
 
 namespace App.Reports
 {
+    using StringTable;
     public class ReceiptReportForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private readonly ZnDatabaseConnection.RunSqlCommon _runsqlcommon;  //执行Sql类
