@@ -21,6 +21,67 @@ namespace ZnCommon.ZnClass
 
         /// <summary>Merchants (商户).</summary>
         public const string ZjShh = "ZjShh";
+
+        /// <summary>Member levels (会员级别), listed by BasicInfoBrowser.</summary>
+        public const string Tb_Hyxx = "hyjb";
+
+        /// <summary>The GSP valuable-drug catalogue (贵重药品目录).</summary>
+        public const string TBGSP_GRYPMLWH = "gsp_grypmlwh";
+    }
+
+    /// <summary>The add/save/edit captions that FrmSpecialtyDrugs' ButAdd and ButEdit show, which are also its modes.</summary>
+    public static class NameProc
+    {
+        public const string BtnAddNoWork = "新增";
+        public const string BtnAdd = "保存";
+        public const string BtnEdit = "编辑";
+    }
+
+    /// <summary>The user-complaint register's (FrmUserComplaintRecord) table, columns, modes and formats.</summary>
+    public static class ConstS
+    {
+        public const string sql_Select_gsp_userComplaintRecord = "gsp_userComplaintRecord";
+
+        /// <summary>A row by its id ({0}).</summary>
+        public const string sql_SelectThWhere_gsp_userComplaintRecord2 = "id={0}";
+
+        public const string _Add = "新增";
+        public const string _Edit = "编辑";
+        public const string _Save = "保存";
+        public const string _0 = "0";
+        public const string DateHms = "yyyy-MM-dd HH:mm:ss";
+
+        public const string gs_tsrq = "gs_tsrq";
+        public const string gs_jdy = "gs_jdy";
+        public const string gs_clsj = "gs_clsj";
+        public const string gs_clr = "gs_clr";
+        public const string gs_tsnr = "gs_tsnr";
+        public const string gs_clnr = "gs_clnr";
+        public const string gs_yhzl = "gs_yhzl";
+    }
+
+    /// <summary>A member's histories in the member list (FrmHyglBrow): top-ups, points cash-outs and points top-ups; @p0 is the member code.</summary>
+    public static class RunInfo
+    {
+        public const string RunLsCz = "select * from POS_HYCZ where BM=@p0 order by RQ";
+        public const string RunLsJfdx = "select * from jc_hyjfdx where 岗号=@p0 order by 日期";
+        public const string RunLsJf = "select * from sChzb where bm=@p0 order by czrq";
+    }
+
+    /// <summary>The points items and the points cash-out lines that ChargeItemForm reads.</summary>
+    public static class Strsql
+    {
+        /// <summary>The fields of the cash-out lines (table ConnClass.Sqlc).</summary>
+        public const string GetJcHyjfdx = "流水编码,岗号,流水号,日期,积分名称,积分数,操作员,发放批次,累计次数,积分金额,积分类型";
+
+        /// <summary>The points items.</summary>
+        public const string GetIhyjfxm = "select * from ihyjfxm order by 岗号";
+    }
+
+    /// <summary>The table of the points cash-out lines.</summary>
+    public static class ConnClass
+    {
+        public const string Sqlc = "jc_hyjfdx";
     }
 
     /// <summary>Tables read by the browse forms.</summary>

@@ -12,6 +12,7 @@ namespace SoltaRo.HeXtgl
     using ZnDatabaseConnection.ZnPub;
     using SoltaRo.Properties;
     using ZnTcProc.MyClass;
+    using StringTable;
 
     public class FrmHySysSet : Form
     {

@@ -6,6 +6,7 @@ using ZnTcProc.MyControl;
 
 namespace SoltaRo.Ihygl
 {
+    using StringTable;
     /// <summary>
     /// Dialog hosting the member lookup control; fixed size, opens centred, no taskbar entry.
     /// </summary>

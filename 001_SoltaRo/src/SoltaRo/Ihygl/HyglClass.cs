@@ -8,6 +8,7 @@ using ZnDatabaseConnection.ZnPub;
 
 namespace SoltaRo.Ihygl
 {
+    using StringTable;
     public class HyglClass
     {
         private static readonly RunSqlCommon _runsqlcommon;
