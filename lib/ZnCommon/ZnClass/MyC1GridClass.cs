@@ -103,6 +103,21 @@ namespace ZnCommon.ZnClass
             col.AllowEditing = blEdit;
         }
 
+        public static void ColumnAddC1FlexGrid(ref MyC1FlexGrid myC1FlexGrid1, BindingSource bs, bool blEdit, string strFiel, string strCaption, int iWidth, string strKey, string strFormat)
+        {
+            ColumnAddC1FlexGrid(myC1FlexGrid1, bs, blEdit, strFiel, strCaption, iWidth, strKey, strFormat);
+        }
+
+        /// <summary>Filters the list to the rows where one of the fields holds the text; an empty text shows all.</summary>
+        public static void MyQuery(BindingSource bs, string strText, params string[] strFiels)
+        {
+            DataTable dt = (bs.DataSource as DataTable) ?? (bs.List as DataView)?.Table;
+            string text = (strText ?? "").Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            var fields = strFiels.Where(f => !string.IsNullOrEmpty(f) && (dt == null || dt.Columns.Contains(f))).ToArray();
+            bs.Filter = text == "" || fields.Length == 0 ? null
+                : string.Join(" or ", fields.Select(f => string.Format("Convert([{0}], 'System.String') like '%{1}%'", f, text)));
+        }
+
         /// <summary>
         /// The column set-up dialog: the grid's columns in their order with caption, width and
         /// visibility, which the user may change and move up or down. OK saves them as the layout of
@@ -151,6 +166,22 @@ namespace ZnCommon.ZnClass
         public static DataRow IsBsCurrent(this BindingSource bs)
         {
             return (bs.Current as DataRowView)?.Row;
+        }
+
+        /// <summary>
+        /// Draws a line's text in the colour where the field strFiel is empty in the bound row, and
+        /// the rows outside the bound list (the totals row) likewise; an empty strFiel colours only those.
+        /// </summary>
+        public static void MyC1FlexGridRowColor(ref MyC1FlexGrid myC1FlexGrid1, string strFiel, BindingSource bs, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e, Color color)
+        {
+            int i = e.Row - myC1FlexGrid1.Rows.Fixed;
+            if (e.Row < myC1FlexGrid1.Rows.Fixed) return;
+            bool colour = i >= bs.Count;
+            if (!colour && !string.IsNullOrEmpty(strFiel) && bs[i] is System.Data.DataRowView drv && drv.Row.Table.Columns.Contains(strFiel))
+            {
+                colour = drv[strFiel].ToString().Trim() == "";
+            }
+            if (colour && e.Style != null) e.Style.ForeColor = color;
         }
 
         /// <summary>

@@ -23,6 +23,34 @@ namespace ZnCommon.ZnClass
         /// <summary>The connection keys the code passes where the fields go; there is one database.</summary>
         private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn", "Text" };
 
+        /// <summary>
+        /// Whether another row of the row's table holds the same value in one of the fields: says
+        /// which and returns true. In add mode ("A", "ADD") every stored row counts, else all but
+        /// the row itself (by the table's key).
+        /// </summary>
+        public static bool CheckCfz(string[] strFiels, string strAe, DataRow dr)
+        {
+            string table = dr.Table.TableName;
+            bool add = strAe == "A" || strAe == "ADD";
+            string[] keys = add ? new string[0] : dr.Table.PrimaryKey.Select(c => c.ColumnName).DefaultIfEmpty("id").ToArray();
+            foreach (string f in strFiels)
+            {
+                var values = new System.Collections.Generic.List<object> { dr[f] };
+                string sql = "select count(*) from " + table + " where " + f + "=@p0";
+                foreach (string k in keys.Where(k => dr.Table.Columns.Contains(k)))
+                {
+                    values.Add(dr[k]);
+                    sql += " and " + k + "<>@p" + (values.Count - 1);
+                }
+                if (ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(new RunSqlCommon().ExecuteScalar(sql, values.ToArray())) > 0)
+                {
+                    SkqExtensions.SkqMess.Message(string.Format("{0}[{1}]已存在！", f, dr[f]));
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>A whole SELECT, or a table name whose rows are all read.</summary>
         public static DataTable GetDataTable(string sqlOrTable)
         {

@@ -53,7 +53,7 @@ namespace SoltaRo.Ihygl
         {
             // NewRow only builds a row with this table's columns. It is not in _dtZb until
             // something adds it.
-            var i = new FrmHyjbEdit(_dtZb.NewRow(), "新增");
+            var i = new FrmHyjbEdit(_dtZb.NewRow(), "Add");
             i.ShowDialog();
             i.Dispose();
         }

@@ -192,11 +192,10 @@ namespace SoltaRo.Ihygl
                     HyClass.JjKcUpdate(dr);
                 }
             }
-            // The total is taken over all pending lines, so the member's frozen points are raised
-            // once per save.
+            // The total is taken over all pending lines, so the member's points fall once per save.
             var intJf = DataConversion.GetValueInt(_dtJcHyjfdx.Compute("Sum(积分数)", ""));
             // Single quotes in the member code are doubled to keep the SQL literal intact.
-            _runsqlcommon.ExecuteNonQuery($"UPDATE 基础_会员档案 SET 冻结积分= 冻结积分+{intJf} WHERE 岗号 = '{TBM.Text.Replace("'", "''")}'");
+            _runsqlcommon.ExecuteNonQuery($"UPDATE 基础_会员档案 SET 冻结积分= 冻结积分-{intJf} WHERE 岗号 = '{TBM.Text.Replace("'", "''")}'");
             SkqMess.Message("积分发放完成。", 1);
             Close();
         }

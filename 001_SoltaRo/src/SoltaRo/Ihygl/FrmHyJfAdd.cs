@@ -140,6 +140,7 @@ namespace SoltaRo.Ihygl
         /// </summary>
         private void ButtonFrame1Click(object sender, EventArgs e)
         {
+            DialogResult = ButOk.Enabled ? DialogResult.Cancel : DialogResult.OK;
             Close();
         }
         /// <summary>

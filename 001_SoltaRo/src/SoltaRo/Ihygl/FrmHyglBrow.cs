@@ -14,6 +14,7 @@ using ZnCommon.ZnClass;
 using SoltaRo.Ihygl;
 using SoltaRo.ZnClass;
 using ZnTcProc.MyClass;
+using ZnCommon.ZnForm;
 
 
 #endregion
@@ -176,14 +177,20 @@ namespace SoltaRo.Ihygl
             TxtTs.Text = string.Format("欠款总计：{0:#0.00};充值金额：{1:#0.00};剩余金额：{2:#0.00}", _dtMain.Compute("SUM(qk)", ""), _dtMain.Compute("SUM(qk)", "jds>0"), _dtMain.Compute("SUM(qk)", "jds<=0"));
         }
         #endregion
-        //重新计算
+        //积分兑现
         private void ButJfdxClick(object sender, EventArgs e)
         {
-            // The table returned here is replaced at once by ButRefClick, which reads TWLS_HYGL
-            // again, so the screen shows what is stored after the recalculation.
-            _dtMain = JxcClass.BuildBalanceReport();
+            // Points cash-out: the member takes points items; the list is read again after it.
+            var ddr = _bsMain.Current as DataRowView;
+            if (ddr == null)
+            {
+                SkqMess.Message("请选择需要操作的行！");
+                return;
+            }
+            var from = new ChargeItemForm(ddr.Row, null);
+            from.ShowDialog();
+            from.Dispose();
             ButRefClick();
-            "重新计算完成！".Message();
         }
 
         #region 充值历程
@@ -192,10 +199,9 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                // The history view gets the trimmed vwLsgs key; RunLsCz picks top-up history,
-                // while RunLsJfdx and RunLsJf below pick points cash-out and points top-up
-                // history.
-                var from = new StockBrowseForm(ddr["vwLsgs"].ToString().Trim(), RunInfo.RunLsCz);
+                // The history lists the member's rows of a journal: RunLsCz the top-ups, RunLsJfdx
+                // and RunLsJf below the points cash-outs and the points top-ups.
+                var from = new FrmGridSel(0, 0, "历史充值", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsCz, "", ddr["vwLsgs"].ToString().Trim()));
                 from.ShowDialog();
                 from.Dispose();
             }
@@ -207,7 +213,7 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new StockBrowseForm(ddr["vwLsgs"].ToString().Trim(), RunInfo.RunLsJfdx);
+                var from = new FrmGridSel(0, 0, "历史积分兑现", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsJfdx, "", ddr["vwLsgs"].ToString().Trim()));
                 from.ShowDialog();
                 from.Dispose();
             }
@@ -331,7 +337,7 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new StockBrowseForm(ddr["vwLsgs"].ToString().Trim(), RunInfo.RunLsJf);
+                var from = new FrmGridSel(0, 0, "积分充值历程", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsJf, "", ddr["vwLsgs"].ToString().Trim()));
                 from.ShowDialog();
                 from.Dispose();
             }

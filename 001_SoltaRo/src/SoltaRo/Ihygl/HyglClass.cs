@@ -103,7 +103,7 @@ namespace SoltaRo.Ihygl
                         .ToString() == StringTable.Get(20654))
                 {
                     var frmQtfwySel =
-                        new FrmQtfwySel(ref drHyGdmx, dtYg);
+                        new StaffSelectDialog(ref drHyGdmx, dtYg);
                     frmQtfwySel.ShowDialog();
                     // ShowDialog does not dispose the form, so it is disposed here.
                     frmQtfwySel.Dispose();

@@ -54,7 +54,7 @@ namespace SoltaRo.Ihygl
         void ButAddClick(object sender, EventArgs e)
         {
             // NewRow gives a row with the table's schema that is not yet in _dtZb.Rows.
-            FrmHyYfEdit f = new FrmHyYfEdit(_dtZb.NewRow(), "add");
+            FrmHyYfEdit f = new FrmHyYfEdit(_dtZb.NewRow(), "A");
             f.ShowDialog();
             f.Dispose();
         }

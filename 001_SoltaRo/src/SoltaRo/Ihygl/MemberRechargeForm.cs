@@ -154,6 +154,7 @@ namespace SoltaRo.Ihygl
 
         private void ButtonFrame1Click(object sender, EventArgs e)
         {
+            DialogResult = ButOk.Enabled ? DialogResult.Cancel : DialogResult.OK;
             Close();
         }
 

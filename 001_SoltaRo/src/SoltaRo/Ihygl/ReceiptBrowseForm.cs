@@ -43,7 +43,7 @@ namespace SoltaRo.Ihygl
         {
             // NewRow gives a row with the table's columns but detached from _dtZb. This method
             // never adds it to the table.
-            FrmHyjbbzEdit edit = new FrmHyjbbzEdit(this._dtZb.NewRow(), "新增");
+            FrmHyjbbzEdit edit = new FrmHyjbbzEdit(this._dtZb.NewRow(), "A");
             edit.ShowDialog();
             edit.Dispose();
         }

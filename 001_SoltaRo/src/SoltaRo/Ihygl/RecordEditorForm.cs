@@ -116,6 +116,7 @@ namespace SoltaRo.Ihygl
 
         private void ButtonFrame1Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.OK;
             Close();
         }
 

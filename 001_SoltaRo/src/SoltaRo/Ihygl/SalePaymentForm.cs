@@ -210,7 +210,7 @@ namespace SoltaRo.Ihygl
 
         private void Button1Click(object sender, EventArgs e)
         {
-            Pos.FrmMl fm = new Pos.FrmMl(_decHj);
+            var fm = new Inventory.Pos.AmountInputForm(_decHj);
             if (fm.ShowDialog() == DialogResult.OK)
             {
                 // The rounding dialog returns the amount to knock off, and that amount goes into
