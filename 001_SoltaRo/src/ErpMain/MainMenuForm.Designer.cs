@@ -922,35 +922,42 @@ namespace ErpMain
             // 
             this.F52.Location = new System.Drawing.Point(10, 30);
             this.F52.AutoSize = true;
-            this.F52.Text = "F52";
+            this.F52.Text = "会员管理";
+            this.F52.FrmName = "SoltaRo.Ihygl.FrmHyglBrow";
             this.F52.Name = "F52";
             // 
             // F57
             // 
             this.F57.Location = new System.Drawing.Point(120, 30);
             this.F57.AutoSize = true;
-            this.F57.Text = "F57";
+            this.F57.Text = "会员查询";
+            this.F57.FrmName = "SoltaRo.Ihygl.FrmHyxfQuery";
             this.F57.Name = "F57";
             // 
             // G52
             // 
             this.G52.Location = new System.Drawing.Point(230, 30);
             this.G52.AutoSize = true;
-            this.G52.Text = "G52";
+            this.G52.Text = "会员查找";
+            this.G52.FrmName = "SoltaRo.Ihygl.FrmHyQuery";
             this.G52.Name = "G52";
             // 
             // G57
             // 
             this.G57.Location = new System.Drawing.Point(340, 30);
             this.G57.AutoSize = true;
-            this.G57.Text = "G57";
+            this.G57.Text = "会员卡号变更";
+            this.G57.FrmName = "SoltaRo.Ihygl.MemberCardForm";
+            this.G57.FrmArgs = "hyxxb";
             this.G57.Name = "G57";
             // 
             // K97
             // 
             this.K97.Location = new System.Drawing.Point(450, 30);
             this.K97.AutoSize = true;
-            this.K97.Text = "K97";
+            this.K97.Text = "会员积分查询";
+            this.K97.FrmName = "SoltaRo.Ihygl.HygieneSearchForm";
+            this.K97.FrmArgs = "OB卡,0";
             this.K97.Name = "K97";
             // 
             // N97
@@ -1586,28 +1593,33 @@ namespace ErpMain
             // 
             this.A15.Location = new System.Drawing.Point(120, 30);
             this.A15.AutoSize = true;
-            this.A15.Text = "A15";
+            this.A15.Text = "会员级别";
+            this.A15.FrmName = "SoltaRo.Ihygl.BasicInfoBrowser";
             this.A15.Name = "A15";
             // 
             // A126
             // 
             this.A126.Location = new System.Drawing.Point(230, 30);
             this.A126.AutoSize = true;
-            this.A126.Text = "A126";
+            this.A126.Text = "会员预付项目";
+            this.A126.FrmName = "SoltaRo.Ihygl.MemberBrowseForm";
             this.A126.Name = "A126";
             // 
             // A6
             // 
             this.A6.Location = new System.Drawing.Point(340, 30);
             this.A6.AutoSize = true;
-            this.A6.Text = "A6";
+            this.A6.Text = "会员班组";
+            this.A6.FrmName = "SoltaRo.Ihygl.ReceiptBrowseForm";
             this.A6.Name = "A6";
             // 
             // A75
             // 
             this.A75.Location = new System.Drawing.Point(450, 30);
             this.A75.AutoSize = true;
-            this.A75.Text = "A75";
+            this.A75.Text = "标签";
+            this.A75.FrmName = "SoltaRo.Ihygl.FrmAddSk";
+            this.A75.FrmArgs = "A";
             this.A75.Name = "A75";
             // 
             // A130
@@ -1717,7 +1729,8 @@ namespace ErpMain
             // 
             this.M6.Location = new System.Drawing.Point(250, 40);
             this.M6.Size = new System.Drawing.Size(110, 80);
-            this.M6.Text = "M6";
+            this.M6.Text = "会员及POS设置";
+            this.M6.FrmName = "SoltaRo.HeXtgl.FrmHySysSet";
             this.M6.TabIndex = 2;
             this.M6.UseVisualStyleBackColor = true;
             this.M6.Name = "M6";
@@ -1726,7 +1739,8 @@ namespace ErpMain
             // 
             this.M11.Location = new System.Drawing.Point(370, 40);
             this.M11.Size = new System.Drawing.Size(110, 80);
-            this.M11.Text = "M11";
+            this.M11.Text = "复方计费定义";
+            this.M11.FrmName = "SoltaRo.HeXtgl.ProductAssignmentForm";
             this.M11.TabIndex = 3;
             this.M11.UseVisualStyleBackColor = true;
             this.M11.Name = "M11";

@@ -85,7 +85,7 @@ namespace SoltaRo.Ihygl
             {
                 // Single quotes are doubled so a code that contains a quote stays inside the SQL
                 // string literal.
-                var t = _runsqlcommon.GetDataTableSql($"select count(0) from label where spno = '{myTextBox1.Text.Trim().Replace("'", "''")}'", "");
+                var t = _runsqlcommon.GetDataTableSql($"select count(0) as recordcount from label where spno = '{myTextBox1.Text.Trim().Replace("'", "''")}'", "");
                 if (DataConversion.GetValueInt(t.Rows[0]["recordcount"]) > 0)
                 {
                     SkqMess.Message("输入的商品编号已存在！");

@@ -49,7 +49,7 @@ namespace SoltaRo.Ihygl
             string bm2 = other["bm"].ToString().Trim();
             if (!string.Format("会员{0}的余额和积分并入会员{1}，并删除会员{0}。确实继续吗？", bm2, bm).MessageOKCancel()) return;
             _runsqlcommon.ExecuteNonQuery(
-                "update POS_HYXXB set ye=ye+h.ye, yjj=yjj+h.yjj, yczje=yczje+h.yczje, jf=jf+h.jf from (select ye,yjj,yczje,jf from POS_HYXXB where bm=@p1) h where POS_HYXXB.bm=@p0", bm, bm2);
+                "update POS_HYXXB p set ye=p.ye+h.ye, yjj=p.yjj+h.yjj, yczje=p.yczje+h.yczje, jf=p.jf+h.jf from (select ye,yjj,yczje,jf from POS_HYXXB where bm=@p1) h where p.bm=@p0", bm, bm2);
             _runsqlcommon.ExecuteNonQuery("delete from POS_HYXXB where bm=@p0", bm2);
             DataRow dr = _runsqlcommon.GetDataTableSql("select * from " + _drMain.Table.TableName + " where bm=@p0", "", bm).Rows[0];
             foreach (DataColumn c in _drMain.Table.Columns)

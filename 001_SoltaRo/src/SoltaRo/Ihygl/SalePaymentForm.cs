@@ -192,7 +192,7 @@ namespace SoltaRo.Ihygl
         {
             // The print flag is saved both to the up_b_user table and to the ini file. F10 calls
             // this handler without toggling the box, so it only saves the current state again.
-            _runsqlcommon.ExecuteNonQuery(string.Format("update up_b_user set {0}={1};", "blyydy", checkBox1.Checked));
+            _runsqlcommon.ExecuteNonQuery(string.Format("update up_b_user set {0}={1} where czybm=@p0;", "blyydy", MySql.SqlBit(checkBox1.Checked)), ZnPublicClass.StrCzyBm);
             DataPublic._znrw.IniWriteN("打印", "逐项打印", checkBox1.Checked);
             _blPosPrint = checkBox1.Checked;
         }
@@ -403,9 +403,8 @@ namespace SoltaRo.Ihygl
 
             _dtHyZb.Rows.Add(drZb);
 
-            // The header is written before the lines, and each line copies the header's xsdh after
-            // this step.
-            _runsqlcommon.RunDataAdd(drZb);
+            // The header is written before the lines, and each line copies the header's new key xsdh.
+            drZb["xsdh"] = _runsqlcommon.RunDataAdd(drZb);
             //保存明细表数据
             DataTable ansdt = _dtHyMx.Copy();
             // These columns are dropped from a copy so that the line table on screen and on the
@@ -524,7 +523,7 @@ namespace SoltaRo.Ihygl
             // and always adds a log row for it.
             foreach (DataRow dr in drA2)
             {
-                DataTable dtA = MySql.GetDataTable("*", "up_h_bill_cunchu", string.Format("hykh='{0}' and ypbm='{1}'", _drHyxxb["hykh"].ToString().Replace("'", "''"), dr["hykh"].ToString().Replace("'", "''")));
+                DataTable dtA = MySql.GetDataTable("*", "up_h_bill_cunchu", string.Format("hykh='{0}' and ypbm='{1}'", _drHyxxb["hykh"].ToString().Replace("'", "''"), dr["ypbm"].ToString().Replace("'", "''")));
                 //记录存储金额
                 if (dtA != null && dtA.Rows.Count > 0)
                 {
@@ -540,7 +539,7 @@ namespace SoltaRo.Ihygl
                 DataRow ans = _dtJcHyjcbyy.NewRow();
                 ans["dlrq"] = strDate;
                 ans["hykh"] = _drHyxxb["hykh"];
-                ans["ypbm"] = dr["hykh"];
+                ans["ypbm"] = dr["ypbm"];
                 ans["yyje"] = DataConversion.GetValueInt(dr["xssl"]);
                 ans["dlr"] = ZnPublicClass.StrCzy;
                 ans["bzxx"] = drZb["xsdh"];
@@ -575,9 +574,9 @@ namespace SoltaRo.Ihygl
             {
                 SetHsValue(ref hsPrint, "储值余额", _drHyxxb["czye"].ToString());
                 SetHsValue(ref hsPrint, "本次可积分", iJf);
-                SetHsValue(ref hsPrint, "hyxm", _drHyxxb["hylb"].ToString());
-                SetHsValue(ref hsPrint, "可用积分余额", _drHyxxb["ljjf"].ToString());
-                SetHsValue(ref hsPrint, "会员卡号", _drHyxxb["jyjf"].ToString());
+                SetHsValue(ref hsPrint, "hyxm", _drHyxxb["hyxm"].ToString());
+                SetHsValue(ref hsPrint, "可用积分余额", _drHyxxb["jyjf"].ToString());
+                SetHsValue(ref hsPrint, "会员卡号", _drHyxxb["hykh"].ToString());
             }
             else
             {
