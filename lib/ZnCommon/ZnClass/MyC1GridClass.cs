@@ -103,6 +103,21 @@ namespace ZnCommon.ZnClass
             col.AllowEditing = blEdit;
         }
 
+        public static void ColumnAddC1FlexGrid(ref MyC1FlexGrid myC1FlexGrid1, BindingSource bs, bool blEdit, string strFiel, string strCaption, int iWidth, string strKey, string strFormat)
+        {
+            ColumnAddC1FlexGrid(myC1FlexGrid1, bs, blEdit, strFiel, strCaption, iWidth, strKey, strFormat);
+        }
+
+        /// <summary>Filters the list to the rows where one of the fields holds the text; an empty text shows all.</summary>
+        public static void MyQuery(BindingSource bs, string strText, params string[] strFiels)
+        {
+            DataTable dt = (bs.DataSource as DataTable) ?? (bs.List as DataView)?.Table;
+            string text = (strText ?? "").Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            var fields = strFiels.Where(f => !string.IsNullOrEmpty(f) && (dt == null || dt.Columns.Contains(f))).ToArray();
+            bs.Filter = text == "" || fields.Length == 0 ? null
+                : string.Join(" or ", fields.Select(f => string.Format("Convert([{0}], 'System.String') like '%{1}%'", f, text)));
+        }
+
         /// <summary>
         /// The column set-up dialog: the grid's columns in their order with caption, width and
         /// visibility, which the user may change and move up or down. OK saves them as the layout of
