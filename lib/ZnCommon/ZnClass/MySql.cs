@@ -23,6 +23,9 @@ namespace ZnCommon.ZnClass
         /// <summary>The connection keys the code passes where the fields go; there is one database.</summary>
         private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn", "Text" };
 
+        /// <summary>The logged-in operator's name.</summary>
+        public static string UserXm => ZnPublicClass.StrCzy;
+
         /// <summary>A whole SELECT, or a table name whose rows are all read.</summary>
         public static DataTable GetDataTable(string sqlOrTable)
         {
@@ -181,6 +184,30 @@ namespace ZnCommon.ZnClass
             DataTable dt = null;
             GetYpxxb(ref dt);
             return dt;
+        }
+
+        /// <summary>
+        /// The opening-stock detail of the kind (C: AB documents, D: auxiliary quantities) for a
+        /// warehouse, all warehouses when it is empty: the rows of the stock-cost table KCKCDTB
+        /// with each product's names.
+        /// </summary>
+        public static DataTable KcFzmx(string strZm, string strCkmc)
+        {
+            return new RunSqlCommon().GetDataTableSql(
+                "select k.*, y.YPMC from KCKCDTB k left join ypxxb y on y.id=k.YPID where @p0='' or k.CKID=@p0 order by k.YPID",
+                "KCKCDTB", strCkmc ?? "");
+        }
+
+        /// <summary>
+        /// The stock-cost rows into dt: a whole SELECT runs as it stands, a condition filters the
+        /// stock-cost table KCKCDTB read as AA.
+        /// </summary>
+        public static void GetKcdtb(ref DataTable dt, string strSql)
+        {
+            string s = (strSql ?? "").Trim();
+            dt = s.StartsWith("select ", StringComparison.OrdinalIgnoreCase)
+                ? new RunSqlCommon().GetDataTableSql(s, FromTable(s))
+                : new RunSqlCommon().GetDataTableSql("select * from KCKCDTB AA" + Where(s), "KCKCDTB");
         }
 
         /// <summary>

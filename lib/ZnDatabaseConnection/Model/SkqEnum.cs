@@ -12,6 +12,8 @@ namespace ZnDatabaseConnection.Model.SkqEnum
         yyyyMMdd,
         BuildDateTimeFirst,
         LastDateTime,
-        工作站
+        工作站,
+        Day,
+        Date
     }
 }

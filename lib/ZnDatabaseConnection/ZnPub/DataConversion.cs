@@ -35,7 +35,7 @@ namespace ZnDatabaseConnection.ZnPub
         }
 
         /// <summary>Formats a date: 0 date only, 1 date and time, 2 year-month, 3 time only.</summary>
-        public static string GetDateTimeToString(object value, int type)
+        public static string GetDateTimeToString(this object value, int type)
         {
             if (value is System.Windows.Forms.DateTimePicker picker) value = picker.Value;
             var d = GetValueDateTime(value);
@@ -52,5 +52,11 @@ namespace ZnDatabaseConnection.ZnPub
         {
             return GetDateTimeToString(value, GetValueInt(type is Enum ? Convert.ToInt32(type) : type));
         }
+    }
+
+    /// <summary>Date formats of GetDateTimeToString: YMD is the date alone.</summary>
+    public enum DateType
+    {
+        YMD
     }
 }

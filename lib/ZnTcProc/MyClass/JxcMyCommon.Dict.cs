@@ -56,6 +56,15 @@ namespace ZnTcProc.MyClass
             if (mcb.DropDownStyle != ComboBoxStyle.DropDownList || mcb.Items.Contains(text)) mcb.Text = text;
         }
 
+        /// <summary>Fills a tool bar's combo box with the names of the dictionary, as GetDict(box, id).</summary>
+        public static void GetDict(ToolStripComboBox tcb, int intDict)
+        {
+            var mcb = new MyComboBox();
+            GetDict(mcb, intDict);
+            tcb.Items.Clear();
+            foreach (object item in mcb.Items) tcb.Items.Add(item);
+        }
+
         /// <summary>
         /// Keeps the dictionary's entries: a window lists them and adds the combo box's text (or
         /// any typed name) as a new entry, renames or removes entries. The box's list is then
@@ -174,5 +183,11 @@ namespace ZnTcProc.MyClass
                 _text.Text = "";
             }
         }
+    }
+
+    /// <summary>The dictionaries that a view lists, by their DICTID: V_SY_CK the warehouses.</summary>
+    public enum GridDict
+    {
+        V_SY_CK = 999017
     }
 }
