@@ -12,6 +12,13 @@ namespace ZnDatabaseConnection.Model.SkqEnum
         yyyyMMdd,
         BuildDateTimeFirst,
         LastDateTime,
-        工作站
+        工作站,
+        Day,
+        Date,
+        In,
+        YyyyMmDd,
+        GetYMD,
+        DateTimeBetween,
+        DateTimeType_2
     }
 }
