@@ -24,7 +24,7 @@ namespace ZnCommon.ZnClass
         /// captions, widths and visibility; the other fields follow as they come. The columns named
         /// in strColRead are read-only.
         /// </summary>
-        public static void GetC1FlexGrid(MyC1FlexGrid myC1FlexGrid1, BindingSource bs, string strKey = null, string[] strColRead = null, string strGridLb = "")
+        public static void GetC1FlexGrid(this MyC1FlexGrid myC1FlexGrid1, BindingSource bs, string strKey = null, string[] strColRead = null, string strGridLb = "")
         {
             myC1FlexGrid1.DataSource = bs;
             if (!string.IsNullOrEmpty(strKey))

@@ -24,6 +24,12 @@ namespace ZnCommon.ZnClass
             return string.Format("{0}>='{1:yyyy-MM-dd}' and {0}<'{2:yyyy-MM-dd}'", strFiel, first, last.AddDays(1));
         }
 
+        /// <summary>The same condition for the lists that name their filter kind by SkqEnum.</summary>
+        public static string GetQzrq(MyDateTime10 myDateTime10, string strFiel, SkqEnum.DateTimeType type)
+        {
+            return GetQzrq(myDateTime10, strFiel);
+        }
+
         /// <summary>The first and last day of a period word, a date or a range.</summary>
         public static bool GetRange(string value, out DateTime first, out DateTime last)
         {

@@ -17,5 +17,19 @@ namespace ZnCommon.ZnClass
             {
             }
         }
+
+        /// <summary>The modes the fixed-asset list hands its editor: "edit" registers, "edit2" edits.</summary>
+        public static class Operate
+        {
+            public const string Add = "edit";
+            public const string Edit = "edit2";
+        }
+
+        /// <summary>The tables that the report lists read by name.</summary>
+        public static class Report
+        {
+            /// <summary>The fixed assets.</summary>
+            public const string Brinonex_report_gdzc = "gdzc";
+        }
     }
 }

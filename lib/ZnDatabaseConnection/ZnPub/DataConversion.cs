@@ -34,7 +34,7 @@ namespace ZnDatabaseConnection.ZnPub
             return d;
         }
 
-        /// <summary>Formats a date: 0 date only, 1 date and time, 2 year-month, 3 time only.</summary>
+        /// <summary>Formats a date: 0 date only, 1 date and time, 2 year-month, 3 time only, 4 the month as a number (yyyyMM).</summary>
         public static string GetDateTimeToString(object value, int type)
         {
             if (value is System.Windows.Forms.DateTimePicker picker) value = picker.Value;
@@ -44,6 +44,7 @@ namespace ZnDatabaseConnection.ZnPub
                 case 1: return d.ToString("yyyy-MM-dd HH:mm:ss");
                 case 2: return d.ToString("yyyy-MM");
                 case 3: return d.ToString("HH:mm:ss");
+                case 4: return d.ToString("yyyyMM");
                 default: return d.ToString("yyyy-MM-dd");
             }
         }

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 
-// The settlement history of the 001 folder SoltaRo/Dzwgl, which is not built yet; kept in this
-// library, under its namespace, until that folder is.
+// The settlement history, written in its plainest form: nothing in the project holds it.
 namespace SoltaRo.Dzwgl
 {
     /// <summary>
