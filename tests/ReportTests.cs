@@ -8,12 +8,24 @@ using ZnCommon.MyControl;
 
 namespace ErpTests
 {
-    /// <summary>The reports of the main menu's 统计报表 section, opened from their buttons.</summary>
+    /// <summary>The reports of the main menu's 统计报表 section, opened from their buttons, on rows of February 2001.</summary>
     public class ReportTests
     {
+        private const string Feb = "2001-02-01～2001-02-28";
+
         public ReportTests()
         {
             Db.LoginAdmin();
+        }
+
+        private static string Code()
+        {
+            return "R" + Guid.NewGuid().ToString("N").Substring(0, 9);
+        }
+
+        private static void Run(string sql, params object[] values)
+        {
+            Db.Sql.ExecuteNonQuery(sql, values);
         }
 
         /// <summary>The form a main-menu button opens, as its click opens it.</summary>
@@ -22,20 +34,200 @@ namespace ErpTests
             using (var menu = new MainMenuForm())
             {
                 var b = menu.Controls.Find(button, true).Single();
-                return b is ButtonTool t ? MenuOpen.Open(b, t.FrmName, t.FrmArgs) : MenuOpen.Open(b, ((ButtonLabel)b).FrmName, ((ButtonLabel)b).FrmArgs);
+                var t = b as ButtonTool;
+                var l = b as ButtonLabel;
+                return MenuOpen.Open(b, t != null ? t.FrmName : l.FrmName, t != null ? t.FrmArgs : l.FrmArgs);
+            }
+        }
+
+        /// <summary>Sets the period and presses the toolbar button.</summary>
+        private static void Query(Form frm, string period, string button = "ButQuery", string box = "mydatetime011")
+        {
+            frm.Find<MyDateTime10>(box).Value = period;
+            Ui.Field<ToolStripItem>(frm, button).PerformClick();
+        }
+
+        private static DataRowView[] Rows(object frm, string bs)
+        {
+            return Ui.Field<BindingSource>(frm, bs).Cast<DataRowView>().ToArray();
+        }
+
+        private static DataRowView Row(object frm, string bs, string col, string value)
+        {
+            return Rows(frm, bs).Single(r => r[col].ToString() == value);
+        }
+
+        private static decimal Dec(object v)
+        {
+            return v == DBNull.Value ? 0m : Convert.ToDecimal(v);
+        }
+
+        /// <summary>A staff member with sales and top-up commissions in February (and a sale in March).</summary>
+        private static string Staff()
+        {
+            string code = Code();
+            Run("insert into t_JxcMeltavex_YgZb (编码, 名称, 提成, 启用) values (@p0, @p0, 10, 1)", code);
+            Run("insert into XT_YYB (YYBBH, YYBMC) values ('S1', '本店') on conflict do nothing");
+            string sale = "insert into SY_XSS (YYBBH, Yxzt, FWY, JE, SPBH, SPMC, SPZKMXLY) values ('S1', cast(@p0 as timestamp), @p1, @p2, @p3, @p3, @p4)";
+            Run(sale, "2001-02-03", code + ",10|other,5", 200m, code + "A", "商品提成方式");
+            Run(sale, "2001-02-04", code + ",500", 80m, code + "B", "指定金额方式");
+            Run(sale, "2001-03-04", code + ",10", 900m, code + "C", "商品提成方式");
+            Run("insert into SY_CZ (YYBBH, KH, CZJE, FWY, Czsj, RQMX, CZLX) values ('S1', 'K1', 300, @p0, '2001-02-05', '2001-02-05', 0)", code + ",2");
+            return code;
+        }
+
+        [Fact]
+        public void CommissionSumsSalesAndTopUpCommissionsOfThePeriod()
+        {
+            string code = Staff();
+            using (var frm = Open("T16"))
+            {
+                Query(frm, Feb);
+                var r = Row(frm, "_bsZb", "ZnFz", code);
+                // 200 × 10% + 500 / 100, and 300 × 2%, on the base 10
+                Assert.Equal(25m, Dec(r["yhTc"]));
+                Assert.Equal(6m, Dec(r["ykTc"]));
+                Assert.Equal(41m, Dec(r["Hj"]));
             }
         }
 
         [Fact]
-        public void Probe()
+        public void CommissionDrillDownsAddUpToTheSummaryLine()
         {
-            string errs = "";
-            foreach (var b in "T16 T79 T97 T119 T81 T61 T62 T18 M79 N83 M13 M15 M16 M18 A88".Split(' '))
+            string code = Staff();
+            using (var frm = Open("T16"))
             {
-                try { using (var f = Open(b)) { } }
-                catch (Exception e) { errs += b + ": " + (e.InnerException ?? e).ToString().Split('\n').Take(6).Aggregate((x, y) => x + "\n" + y) + "\n\n"; }
+                Query(frm, Feb);
+                var bs = Ui.Field<BindingSource>(frm, "_bsZb");
+                bs.Position = bs.IndexOf(Row(frm, "_bsZb", "ZnFz", code));
+                decimal sales = 0, topUps = 0;
+                Ui.Answer(() => Ui.Field<ToolStripItem>(frm, "消费提成明细ToolStripMenuItem").PerformClick(),
+                    f => { sales = Rows(f, "_bsMx").Sum(x => Dec(x["TCJE"])); f.Close(); });
+                Ui.Answer(() => Ui.Field<ToolStripItem>(frm, "充值提成明细ToolStripMenuItem").PerformClick(),
+                    f => { topUps = Rows(f, "_bsMx").Sum(x => Dec(x["TCJE"])); f.Close(); });
+                Assert.Equal(Dec(((DataRowView)bs.Current)["yhTc"]), sales);
+                Assert.Equal(Dec(((DataRowView)bs.Current)["ykTc"]), topUps);
             }
-            Assert.Equal("", errs);
+        }
+
+        /// <summary>A product sold on two sales issues in February and on one in March.</summary>
+        private static string SoldProduct()
+        {
+            string name = Code();
+            Run("insert into ypxxb (ypdm, YPMC, GG) values (@p0, @p0, '10g')", name);
+            Run("insert into SY_DICT (DICTID, BM, MC) select '999017', 'RW', '报表仓' where not exists (select 1 from SY_DICT where DICTID='999017' and MC='报表仓')");
+            string[] dates = { "2001-02-03", "2001-02-20", "2001-03-02" };
+            for (int i = 0; i < dates.Length; i++)
+            {
+                Run("insert into cxckzb_all (kt, DH, RQ, RKMC) values ('1', @p0, cast(@p1 as timestamp), '报表仓')", name + i, dates[i]);
+                Run("insert into cxckmx_all (kt, DH, YPMC, SL, JE) values ('1', @p0, @p1, @p2, @p3)", name + i, name, i + 2m, (i + 2m) * 10);
+            }
+            return name;
+        }
+
+        [Fact]
+        public void ProductSalesTotalsAddTheSalesIssuesOfThePeriodOnly()
+        {
+            string name = SoldProduct();
+            using (var frm = Open("T79"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = name;
+                Query(frm, Feb);
+                var r = Row(frm, "_bsZb", "F_WZMC", name);
+                Assert.Equal(5m, Dec(r["累计销售数量"]));
+                Assert.Equal(50m, Dec(r["累计销售金额"]));
+            }
+        }
+
+        [Fact]
+        public void ProductConsumptionIsListedForTheSupplierTyped()
+        {
+            string code = Code();
+            Run("insert into GWL_GYSB (GYSBH, BM, NAME) values (@p0, @p0, @p0), (@p1, @p1, @p1)", code, code + "X");
+            string line = "insert into SP_SPXFTJ (RQ, KHID, SPMC, NUM, PRICE, WJJE, HJJE0) select cast(@p0 as timestamp), ID, 'x', 2, 5, 10, 10 from GWL_GYSB where GYSBH=@p1";
+            Run(line, "2001-02-03", code);
+            Run(line, "2001-03-03", code);
+            Run(line, "2001-02-03", code + "X");
+            using (var frm = Open("T119"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
+                Query(frm, Feb);
+                Assert.Single(Rows(frm, "_bsZb"));
+                Assert.Equal(10m, Dec(Rows(frm, "_bsZb")[0]["WJJE"]));
+            }
+        }
+
+        [Fact]
+        public void PartnerBalanceClosesBySupplierOrCustomer()
+        {
+            string code = Code();
+            foreach (var kind in new[] { "供应商", "客户" })
+            {
+                Run("insert into jxc_csxx (客户代码, 客户名称, 地区, 合同) values (@p0, @p0, '本地', '有')", code + kind);
+                int csid = (int)Db.Scalar("select csid from jxc_csxx where 客户代码=@p0", code + kind);
+                Run("insert into 财务_ZcFwGz (spid, CsLb) values (@p0, @p1)", csid, kind);
+                string mv = "insert into jxc_kcll (csid, spid, czlx, czrq, ymny, je) values (@p0, @p0, @p1, '2001-02-03', @p2, @p3)";
+                Run(mv, csid, "期初(应收)", 100m, 0m);
+                Run(mv, csid, kind == "供应商" ? "入库单" : "发货单", 0m, 30m);
+                Run(mv, csid, kind == "供应商" ? "付款单" : "收款单", 0m, 10m);
+            }
+            using (var frm = Open("T81"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
+                Query(frm, Feb);
+                var s = Row(frm, "_bsZb", "客户代码", code + "供应商");
+                Assert.Equal(new[] { 100m, 30m, 10m, 120m }, new[] { "期初余额", "金额1", "金额2", "期末余额" }.Select(c => Dec(s[c])));
+                Assert.Equal(80m, Dec(Row(frm, "_bsZb", "客户代码", code + "客户")["期末余额"]));
+            }
+        }
+
+        [Fact]
+        public void SettledAccountDeleteReversesTheBalancesAndRemovesIt()
+        {
+            string code = Code();
+            Run("insert into jxc_xze (qxjid, khdm, khmc, clid, qxrq, je, ydwkje, ydedje) values (@p0, @p0, @p0, 'C', '2001-02-03', 70, 50, 20)", code);
+            Run("insert into jxc_hymxb (qxjid, hymc, hywybz, dj, je) values (@p0, @p1, '800', 3, 30)", code, code + "I");
+            Run("insert into jxc_khzb (khdm, qxje, qymxje) values (@p0, 100, 40)", code);
+            Run("insert into jxc_khwlzzb (khdm, wzdm, qxsl) values (@p0, @p1, 10)", code, code + "I");
+            using (var frm = Open("M16"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
+                Query(frm, Feb);
+                var grid = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                grid.Row = grid.Rows.Fixed;
+                Assert.Equal(30m, Rows(frm, "_bsMx").Sum(r => Dec(r["je"])));
+                Ui.Answer(() => Ui.Field<ToolStripItem>(frm, "toolStripButton1").PerformClick(), Ui.Ok, Ui.Ok);
+            }
+            Assert.Equal(new[] { 50m, 20m }, Db.Table("select qxje, qymxje from jxc_khzb where khdm=@p0", code).Rows[0].ItemArray.Select(Dec));
+            Assert.Equal(-70m, Dec(Db.Scalar("select sum(je + yfje) from jxc_khzwgl where khdm=@p0 and bz='账返回'", code)));
+            Assert.Equal(7m, Dec(Db.Scalar("select sum(qxsl) from jxc_khwlzzb where khdm=@p0 and qxsl>0", code)));
+            Assert.Equal(0L, Db.Scalar("select count(*) from jxc_xze where qxjid=@p0", code));
+        }
+
+        [Fact]
+        public void ReceiptSummarySplitsQualifiedAndUnqualifiedQuantities()
+        {
+            string code = Code().Substring(0, 8);
+            // the receipt's CJBH ends in the supplier's JGBH (13), which ends in the maker's SCQYBH (8)
+            string jgbh = "00000" + code, cjbh = "RK000000" + jgbh;
+            Run("insert into CL_GYS (JGBH, JGMC, GYSBH, GYSMC, GYSMC2) values (@p0, @p0, @p0, @p0, @p0)", jgbh);
+            Run("insert into SCQY_GYS (SCQYBH, SCQYMC) values (@p0, @p0)", code);
+            Run("insert into YPXX (YPBH, YPMC, SBFLBH) values (@p0, @p0, '1')", code);
+            Run("insert into ZALDARIA_DEPT.SYS_STATIC (SYSBNO, SYLX, SYMC) select 1, 'SBFL', '类' where not exists (select 1 from ZALDARIA_DEPT.SYS_STATIC where SYSBNO=1)");
+            string rk = "insert into JXC_FTJ_RK (RKBH, CJSJ, CKBM, CJBH, YRK) values (@p0, cast(@p1 as timestamp), 'K', @p2, @p3)";
+            string yp = "insert into JXC_FTJ_RK_YP (RKBH, YPBH, YPPC, SL, RKSL, CKSL, XJ) values (@p0, @p1, @p2, @p3, @p3, @p4, 100)";
+            Run(rk, code + "1", "2001-02-03", cjbh, "合格");
+            Run(yp, code + "1", code, code + "P", 10m, 4m);
+            Run(rk, code + "2", "2001-02-04", cjbh, "不合格");
+            Run(yp, code + "2", code, code + "P", 3m, 1m);
+            Run(rk, code + "3", "2001-03-04", cjbh, "合格");
+            Run(yp, code + "3", code, code + "P", 50m, 0m);
+            using (var frm = Open("T61"))
+            {
+                Query(frm, Feb, "ButSum");
+                var r = Row(frm, "_bsQuery", "YPPC", code + "P");
+                Assert.Equal(new[] { 10m, 4m, 3m, 1m, 7m, 3m }, new[] { "RKSLHG", "CKSLHG", "RKSLBHG", "CKSLBHG", "RKSL_SUM", "CKSL_SUM" }.Select(c => Dec(r[c])));
+            }
         }
     }
 }

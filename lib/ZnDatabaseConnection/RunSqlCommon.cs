@@ -65,6 +65,14 @@ namespace ZnDatabaseConnection
             {
                 da.Fill(dt);
             }
+            // PostgreSQL gives unquoted names in lower case; a column takes the spelling that the
+            // SQL text gives it (SQL Server keeps it), which a BindingSource's Sort needs.
+            foreach (DataColumn dc in dt.Columns)
+            {
+                if (dc.ColumnName != dc.ColumnName.ToLowerInvariant()) continue;
+                var m = Regex.Match(sql, @"(?<![\w""])" + Regex.Escape(dc.ColumnName) + @"(?![\w""])", RegexOptions.IgnoreCase);
+                if (m.Success && m.Value != dc.ColumnName && !dt.Columns.Cast<DataColumn>().Any(o => o.ColumnName == m.Value)) dc.ColumnName = m.Value;
+            }
             return dt;
         }
 
@@ -183,7 +191,8 @@ namespace ZnDatabaseConnection
         /// <summary>
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
-        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type).
+        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type);
+        /// a quoted alias (as '名称') becomes a quoted name (as "名称").
         /// </summary>
         public static string Adapt(string sql)
         {
@@ -193,6 +202,7 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\[([^\]'\r\n]+)\]", "$1");
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bas\s*'([^'\r\n]+)'", "as \"$1\"", RegexOptions.IgnoreCase);
             var top = Regex.Match(sql, @"^\s*select\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);
             if (top.Success)
             {

@@ -203,7 +203,8 @@ namespace ZnCommon.ZnClass
             foreach (string strCol in strCols)
             {
                 int c = myC1FlexGrid1.Cols.IndexOf(strCol);
-                if (c < 0) continue;
+                // a date or flag column named among them has no sum
+                if (c < 0 || myC1FlexGrid1.Cols[c].DataType == typeof(DateTime) || myC1FlexGrid1.Cols[c].DataType == typeof(bool)) continue;
                 decimal sum = 0;
                 for (int r = first; r < last; r++) sum += DataConversion.GetValueDecimal(myC1FlexGrid1[r, c]);
                 myC1FlexGrid1[row.Index, c] = sum;

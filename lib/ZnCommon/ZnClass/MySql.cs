@@ -253,10 +253,13 @@ namespace ZnCommon.ZnClass
 
         /// <summary>
         /// An empty table named after the layout key with the layout's saved columns in order
-        /// (SY_SYSGRIDSET.FIELNAME, typed by COLTYPE; an unknown type gives text).
+        /// (SY_SYSGRIDSET.FIELNAME, typed by COLTYPE; an unknown type gives text); a key that is a
+        /// whole SELECT gives the columns of its result.
         /// </summary>
         public static DataTable GetSY_SYSGRIDSEU(string strKey)
         {
+            // a whole SELECT as the key (StockSummaryForm's "select * from T where ... and 1<>1"): its empty result
+            if ((strKey ?? "").TrimStart().StartsWith("select ", StringComparison.OrdinalIgnoreCase)) return new RunSqlCommon().GetDataTableSql(strKey, FromTable(strKey));
             var layout = new RunSqlCommon().GetDataTableSql(
                 "select FIELNAME, COLTYPE from SY_SYSGRIDSET where TABLENAME=@p0 order by XH, ID", "SY_SYSGRIDSET", strKey ?? "");
             var dt = new DataTable(strKey ?? "");

@@ -86,7 +86,7 @@ namespace App.Consumption
 				_bsZb.DataSource = null;
 				_dtZb.Rows.Clear();
 
-                DataTable dt1 = MySql.GetDataTable("Yhzl", "ZnFz,Zht",
+                DataTable dt1 = MySql.GetDataTable("ZnFz,Zht,Tcje", "Yhzl",
                     String.Format("Zf={0}", MySql.SqlBit(true)), "ZnFz");
 				for (int i = 0; i < dt1.Rows.Count; i++)
 				{
@@ -105,9 +105,9 @@ namespace App.Consumption
 				_dtMxXf = HybbClass.QueryConsumeDetails(strWhere);
 				foreach (DataRow dr in _dtMxXf.Rows)
 				{
-					// Detail rows match a staff row by YgID against znfz; a detail whose YgID has
-					// no row in _dtZb is dropped from the totals.
-					var drr = _dtZb.Select(String.Format("znfz='{0}'", dr["YgID"]));
+					// Detail rows match a staff row by their staff code FWY against znfz; a detail
+					// whose FWY has no row in _dtZb is dropped from the totals.
+					var drr = _dtZb.Select(String.Format("znfz='{0}'", dr["FWY"]));
 					if (drr.Length > 0)
 					{
 						// Both amounts go through GetValueDecimal, so a DBNull commission in
@@ -128,7 +128,7 @@ namespace App.Consumption
 				_dtMxCz = HybbClass.QueryRechargeDetails(strWhere.Replace("Yxzt","Czsj"),""); 
 				foreach (DataRow dr in _dtMxCz.Rows)
 				{
-					var drr = _dtZb.Select(String.Format("znfz='{0}'", dr["YgID"]));
+					var drr = _dtZb.Select(String.Format("znfz='{0}'", dr["FWY"]));
 					if (drr.Length > 0)
 					{
 						drr[0]["ykTc"] = DataConversion.GetValueDecimal(drr[0]["ykTc"]) + DataConversion.GetValueDecimal(dr["tcje"]);

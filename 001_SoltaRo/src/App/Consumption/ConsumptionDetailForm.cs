@@ -79,9 +79,8 @@ namespace App.Consumption
         private void FrmYgTcMxLoad(object sender, EventArgs e)
         {
             _bsMx.DataSource = _dtMx;
-            // The name is escaped by doubling single quotes for the filter expression. A null name
-            // becomes an empty pattern, so '%%' keeps every row where either column is non-null.
-            _bsMx.Filter = string.Format("维护人员 like '%{0}%' or 开票人员 like '%{0}%'", (_strMc ?? string.Empty).Replace("'", "''"));
+            // The name is escaped by doubling single quotes for the filter expression.
+            _bsMx.Filter = string.Format("FWY = '{0}'", (_strMc ?? string.Empty).Replace("'", "''"));
             GridRef();
         }
 
@@ -117,7 +116,7 @@ namespace App.Consumption
         {
             // The totals row is rebuilt after every data refresh, so totals follow each re-binding
             // or query.
-            MyC1GridClass.AddRowHj(myC1FlexGrid1, new []{"金额","应提金额","实提金额"}, true);
+            MyC1GridClass.AddRowHj(myC1FlexGrid1, new []{"JE","TCJE"}, true);
         }
 
         private void MyC1FlexGrid1OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)

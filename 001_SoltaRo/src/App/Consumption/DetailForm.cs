@@ -49,7 +49,7 @@ namespace App.Consumption
         private void FrmYgTcMxLoad(object sender, EventArgs e)
         {
             _bsMx.DataSource = _dtMx;
-            _bsMx.Filter = string.Format("GETBZ = '{0}'", _strMc);
+            _bsMx.Filter = string.Format("FWY = '{0}'", _strMc);
             GridRef();
         }
 

@@ -74,7 +74,7 @@ namespace App.Consumption
             var whereSql = ZnGeneral.GetQzrq(mydatetime011, "R.e_tbsj", SkqEnum.DateTimeType.Day);
             if (!string.IsNullOrEmpty(myGridQuery1.myTextBox1.Text.Trim()))
                 whereSql += $@" and G.F_WZMC like '%{myGridQuery1.myTextBox1.Text.Trim().Replace("'", "''")}%'";
-            _dtZb = _runsqlcommon.GetDataTableSql(string.Format(@"select {0},sum(D.f_sl)as '累计销售数量',sum(D.f_je)as '累计销售金额',sum(D.f_tfje)as '累计退货金额',sum(D.f_ckje)as '累计盘亏金额' from KC_YLXX_M R,KC_YLXX_D D,GY_SPZL G,GY_KC P where R.f_dbm=D.f_dbm and D.f_tfm=G.F_SPBM and R.F_THDM=P.F_DM and {0} group by {0},G.f_spbm order by  {0} desc ", whereSql, "V_SP_JTTJ03"), "");
+            _dtZb = _runsqlcommon.GetDataTableSql(string.Format(@"select {1},sum(D.f_sl)as '累计销售数量',sum(D.f_je)as '累计销售金额',sum(D.f_tfje)as '累计退货金额',sum(D.f_ckje)as '累计盘亏金额' from KC_YLXX_M R,KC_YLXX_D D,GY_SPZL G,GY_KC P where R.f_dbm=D.f_dbm and D.f_tfm=G.F_SPBM and R.F_THDM=P.F_DM and {0} group by {1},G.f_spbm order by  {1} desc ", whereSql, "G.F_WZMC,G.F_GGXH,G.F_CD"), "");
             GridRef();
         }
 

@@ -25,11 +25,11 @@ namespace App.Consumption
 
         public static DataTable QueryConsumeDetails(string strWhere, string strFwy)
         {
-            string sSql = string.Format(@"SELECT FWY,SUM(JE)JE,SY_XSS.SPBH,SPMC,SPXH,DWMC,PP,SUM(SSJE)SSJE,SY_XSS.SPXH,SPGLJB,SPDLBM,GLZKL,FJEZKL,SPZKMXLY 
-                                              FROM(SELECT RQ,A.KH,A.KHMC,YGBH,FWY,A.TM,A.JE,A.SPBH,A.SPMC,SPXH,DWMC,PP,1 SSJE,A.SPXH,SPGLJB,SPDLBM,GLZKL,FJEZKL,SPZKMXLY 
+            string sSql = string.Format(@"SELECT FWY,SUM(JE)JE,SY_XSS.SPBH,SPMC,SPXH,DWMC,PP,SUM(SSJE)SSJE,SPGLJB,SPDLBM,GLZKL,FJEZKL,SPZKMXLY 
+                                              FROM(SELECT RQ,A.KH,A.KHMC,YGBH,FWY,A.TM,A.JE,A.SPBH,A.SPMC,SPXH,DWMC,PP,1 SSJE,SPGLJB,SPDLBM,GLZKL,FJEZKL,SPZKMXLY 
                                                       FROM SY_XSS A,XT_YYB B 
                                                        WHERE A.YYBBH = B.YYBBH AND TLZT = 0  AND PDLX = 1 AND  {0})SY_XSS
-                                              GROUP BY FWY,SY_XSS.SPBH,SPMC,SPXH,DWMC,PP,SY_XSS.SPXH,SPGLJB,SPDLBM,GLZKL,FJEZKL,SPZKMXLY ", strWhere);
+                                              GROUP BY FWY,SY_XSS.SPBH,SPMC,SPXH,DWMC,PP,SPGLJB,SPDLBM,GLZKL,FJEZKL,SPZKMXLY ", strWhere);
             DataTable dtFwy = _runsqlcommon.GetDataTableSql(sSql, "");
             dtFwy.Columns.Add("SSZE", typeof(string));
             dtFwy.Columns.Add("TCJE", typeof(decimal));
@@ -49,6 +49,7 @@ namespace App.Consumption
                             dr[dc.ColumnName] = drs[dc.ColumnName];
                         }
                         dr["FWY"] = arrs[0];
+                        dr["SSZE"] = drs["JE"];
                         dtNew.Rows.Add(dr);
                         if (dr["SPZKMXLY"].ToString() == @"商品提成方式")
                         {

@@ -59,14 +59,14 @@ namespace App.Consumption
         private void ButQueryClick(object sender, System.EventArgs e)
         {
             //查询条件常规设置  这里设置了日期
-            string strWhere = ZnCommon.ZnClass.ZnGeneral.GetQzrq(mydatetime011, ("XSDD.RQ"));
+            string strWhere = ZnCommon.ZnClass.ZnGeneral.GetQzrq(mydatetime011, ("RQ"));
             //公司编码//公司名称//公司助记码
             if (!string.IsNullOrEmpty(myGridQuery1.myTextBox1.Text.Trim()))
             {
                 // The supplier text fills all three comparisons, so a match on code, BM or NAME
                 // selects it; single quotes are doubled because the value is spliced into the SQL
                 // literal.
-                strWhere += string.Format(" AND GWL_SPXXB.KHID IN (SELECT GWL_KHXXB.ID FROM GWL_KHXXB WHERE ((GWL_KHXXB.GYSBH=N'{0}') OR (GWL_KHXXB.BM=N'{0}')  OR (GWL_KHXXB.NAME=N'{0}'))) ", myGridQuery1.myTextBox1.Text.Trim().Replace("'", "''"));
+                strWhere += string.Format(" AND KHID IN (SELECT GWL_KHXXB.ID FROM GWL_KHXXB WHERE ((GWL_KHXXB.GYSBH=N'{0}') OR (GWL_KHXXB.BM=N'{0}')  OR (GWL_KHXXB.NAME=N'{0}'))) ", myGridQuery1.myTextBox1.Text.Trim().Replace("'", "''"));
             }
             // The date filter always leads the WHERE clause, so the supplier condition can begin
             // with AND; the new table replaces the layout table loaded at startup.

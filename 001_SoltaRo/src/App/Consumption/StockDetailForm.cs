@@ -79,7 +79,7 @@ namespace App.Consumption
             myGridQuery1.MyShowFiel = "khmc";
             myGridQuery1.MyStrTable = "khdm";
 
-            _dtMx = GetHyMx("");
+            _dtMx = GetHyMx("1=2");
             _bsMx.DataSource = _dtMx;
             //C1FlexGrid明细
             MyC1GridClass.GetC1FlexGrid(myC1FlexGrid1, _bsMx, "jxc_hymxb", new string[] { }, "");

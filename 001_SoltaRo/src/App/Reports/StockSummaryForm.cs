@@ -104,7 +104,7 @@ namespace App.Reports
             var strCk = ComboCk.Text.Trim();
             if (strCk != "所有库房")
             {
-                strWhere += string.Format(" and A.CKBM='{0} '", strCk.Replace("'", "''"));
+                strWhere += string.Format(" and A.CKBM='{0}'", strCk.Replace("'", "''"));
             }
             var aKtMc = new[] { "合格", "不合格" };
             // Runs one query per status. SumQuery adds each pass into the same rows of _dtQuery,
@@ -114,13 +114,13 @@ namespace App.Reports
                 // The first letter of the report code picks the status column, e.g. "Y" for YRK
                 // gives YRK = '合格'. Quantities whose status differs from the current pass count as
                 // 0, so one SQL row splits by status.
-                var strRc = string.Format("CASE WHEN {0}RK = '{1}' THEN RKSL ELSE 0 end RC",
+                var strRc = string.Format("CASE WHEN {0}RK = '{1}' THEN RKSL ELSE 0 end",
                                           _strRc.Substring(0, 1), strKtMc);
-                var strCk2 = string.Format("CASE WHEN {0}RK = '{1}' THEN RKSL ELSE 0 end CK",
+                var strCk2 = string.Format("CASE WHEN {0}RK = '{1}' THEN CKSL ELSE 0 end",
                                           _strRc.Substring(0, 1), strKtMc);
                 var strSql = "SELECT B.YPBH,B.YPPC,max(D.TYMMC) TYMMC,MAX(D.YPMC) YPMC,max(D.GGXH) GGXH, max(D.JX) JX, " +
                              "max(F.GYSMC) GYSMC,max(F.GYSMC2) GYSMC2,max(F.GYSBH) GYSBH,max(G.SCQYMC) SCQYMC,max(G.SCQMC2) SCQMC2,max(G.SCQYBH) SCQYBH, " +
-                             "SUM(" + strRc + ") RKSL,SUM(" + strCk2 + ") CKSL,SUM(B.XJ) XJ,ROUND(SUM(B.XJ)/SUM(B.SL),4) DJ, " +
+                             "SUM(" + strRc + ") RKSL,SUM(" + strCk2 + ") CKSL,SUM(B.JCSL) JCSL,SUM(B.XJ) XJ,ROUND(SUM(B.XJ)/SUM(B.SL),4) DJ, " +
                              "'123' SBBH,'fgf' SBLX,max(H.SYMC) SBLX2,'fgf' SBXH,'fgf' JGXH,'fgf' JGLX, " +
                              "CASE " +
                                 "WHEN MAX(D.SBFLBH) IN ('0101', '0102', '0301', '0302', '0305', '0306', '0307') THEN '医用耗材' " +
@@ -161,7 +161,7 @@ namespace App.Reports
                 DataRow drN;
                 // An existing result row is reused when one matches, so each SumQuery call adds
                 // into it instead of adding a duplicate row.
-                var r =_dtQuery.Select(string.Format("YPPC={0}", dr["GYSBH"]));
+                var r =_dtQuery.Select(string.Format("YPPC='{0}'", dr["YPPC"].ToString().Replace("'", "''")));
                 if (r.Length == 0)
                 {
                     drN = _dtQuery.NewRow();
