@@ -40,11 +40,13 @@ namespace ErpTests
             }
         }
 
-        /// <summary>Sets the period and presses the toolbar button.</summary>
+        /// <summary>Sets the period and presses the query button (a toolbar button or a button).</summary>
         private static void Query(Form frm, string period, string button = "ButQuery", string box = "mydatetime011")
         {
             frm.Find<MyDateTime10>(box).Value = period;
-            Ui.Field<ToolStripItem>(frm, button).PerformClick();
+            var b = Ui.Field<object>(frm, button);
+            if (b is ToolStripItem t) t.PerformClick();
+            else ((Button)b).PerformClick();
         }
 
         private static DataRowView[] Rows(object frm, string bs)
@@ -227,6 +229,88 @@ namespace ErpTests
                 Query(frm, Feb, "ButSum");
                 var r = Row(frm, "_bsQuery", "YPPC", code + "P");
                 Assert.Equal(new[] { 10m, 4m, 3m, 1m, 7m, 3m }, new[] { "RKSLHG", "CKSLHG", "RKSLBHG", "CKSLBHG", "RKSL_SUM", "CKSL_SUM" }.Select(c => Dec(r[c])));
+            }
+        }
+
+        /// <summary>An entry of the warehouse dictionary, which the reports' unit boxes list.</summary>
+        private static void Warehouse(string name)
+        {
+            Run("insert into SY_DICT (DICTID, BM, MC) values ('999017', @p0, @p0)", name);
+        }
+
+        /// <summary>A document line of the report tables (FtjClass's xC, xx, ...), in February.</summary>
+        private static void Line(string table, string doc, decimal k1, decimal je, string more = "", params object[] values)
+        {
+            Run(string.Format("insert into {0} (WorkStation_Code, RQ, Djny, SCRQ, K1, JE{1}) values (@p0, '2001-02-03', '2001-02-03', '2001-02-03', @p1, @p2{2})", table,
+                more == "" ? "" : "," + more, string.Concat(values.Select((v, i) => ",@p" + (i + 3)))), new object[] { doc, k1, je }.Concat(values).ToArray());
+        }
+
+        [Fact]
+        public void SupplyReportSumsTheDetailByCategory()
+        {
+            string code = Code();
+            Run("insert into SY_SYSBM (INETID, NAME) values (@p0, '饮片')", code);
+            Line("xC", "xC" + code + "1", 1m, 100m, "INETID, SL", code, 2m);
+            Line("xC", "xC" + code + "2", 1m, 50m, "INETID, SL", code, 3m);
+            Line("xx", "xx" + code + "3", 1m, 30m, "INETID, SL", code, 1m);
+            using (var frm = Open("N83"))
+            {
+                Query(frm, Feb, box: "Trq");
+                var r = Row(frm, "_bsCypfl", "INETID", code);
+                // the returns (xx) count against the receipts (xC)
+                Assert.Equal(120m, Dec(r["JE"]));
+                Assert.Equal("饮片", r["NAME"]);
+                Assert.Equal(120m, Rows(frm, "_bsCypmx").Where(x => x["INETID"].ToString() == code).Sum(x => Dec(x["JE"])));
+            }
+        }
+
+        [Fact]
+        public void StatisticsTotalsCountAndSumTheDocumentsOfThePeriod()
+        {
+            string g = Code();
+            string doc = "insert into {0} (RQ, GYSID, JE, CSLY) values (cast(@p0 as timestamp), @p1, @p2, 1)";
+            foreach (var t in new[] { "ktbb_zb", "xktbb_zb" }) Run(string.Format(doc, t), "2001-02-03", g, t == "ktbb_zb" ? 100m : 40m);
+            Run(string.Format(doc, "ktbb_zb"), "2001-03-03", g, 500m);
+            Warehouse(g);
+            using (var frm = Open("T18"))
+            {
+                frm.Find<ComboBox>("Tck").SelectedItem = g;
+                Query(frm, Feb, "button5", "Trq");
+                var hs = Ui.Field<System.Collections.Hashtable>(frm, "_hsTj");
+                Assert.Equal(1L, Convert.ToInt64(hs["Kt"]));
+                Assert.Equal("100.00", hs["KtJe"]);
+                Assert.Equal("60.00", hs["XktJec"]);
+            }
+        }
+
+        [Fact]
+        public void SalespersonCommissionIsTheRateOfTheNetPurchases()
+        {
+            string name = Code();
+            Run("insert into t_JxcMeltavex_YgZb (编码, 名称, 提成, 启用) values (@p0, @p0, 3, 1)", name);
+            Line("xx", "xx" + name + "1", 1m, 500m, "khmc, dwmc", name, name);
+            Line("xx", "xx" + name + "2", 1m, -120m, "khmc, dwmc", name, name);
+            Warehouse(name);
+            using (var frm = Open("T97"))
+            {
+                frm.Find<ComboBox>("Tck").SelectedItem = name;
+                Query(frm, "2001-02-01～2001-02-28", box: "Trq");
+                var r = Row(frm, "_bsZW_XSYWY", "khmc", name);
+                // 500 bought, 120 returned: 380 net at 3%
+                Assert.Equal(new[] { 500m, 120m, 380m, 11.4m }, new[] { "cgje", "thje", "zdrje", "yjje" }.Select(c => Dec(r[c])));
+            }
+        }
+
+        /// <summary>Receipt statistics and casual work open and run their first, empty query at load.</summary>
+        [Fact]
+        public void TheOtherReportsOpenFromTheirButtons()
+        {
+            foreach (var b in new[] { "M79", "M13" })
+            {
+                using (var frm = Open(b))
+                {
+                    Assert.True(frm.Visible, b);
+                }
             }
         }
     }

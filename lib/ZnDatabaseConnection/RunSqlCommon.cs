@@ -192,7 +192,8 @@ namespace ZnDatabaseConnection
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
         /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type);
-        /// a quoted alias (as '名称') becomes a quoted name (as "名称").
+        /// a quoted alias (as '名称') becomes a quoted name (as "名称"); "outer apply (select top N ...) x"
+        /// becomes "left join lateral (select ... limit N) x on true".
         /// </summary>
         public static string Adapt(string sql)
         {
@@ -203,12 +204,30 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bas\s*'([^'\r\n]+)'", "as \"$1\"", RegexOptions.IgnoreCase);
+            sql = OuterApply(sql);
             var top = Regex.Match(sql, @"^\s*select\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);
             if (top.Success)
             {
                 sql = "select " + top.Groups[1].Value + sql.Substring(top.Length) + " limit " + top.Groups[2].Value;
             }
             return sql;
+        }
+
+        private static string OuterApply(string sql)
+        {
+            var m = Regex.Match(sql, @"\bouter\s+apply\s*\(", RegexOptions.IgnoreCase);
+            if (!m.Success) return sql;
+            int open = m.Index + m.Length - 1, depth = 0, close = open;
+            for (; close < sql.Length; close++)
+            {
+                if (sql[close] == '(') depth++;
+                else if (sql[close] == ')' && --depth == 0) break;
+            }
+            string inner = sql.Substring(open + 1, close - open - 1);
+            var top = Regex.Match(inner, @"^\s*select\s+top\s+(\d+)\s+", RegexOptions.IgnoreCase);
+            if (top.Success) inner = "select " + inner.Substring(top.Length) + " limit " + top.Groups[1].Value;
+            var alias = Regex.Match(sql.Substring(close + 1), @"^\s*(as\s+)?\w+");
+            return OuterApply(sql.Substring(0, m.Index) + "left join lateral (" + inner + ")" + alias.Value + " on true" + sql.Substring(close + 1 + alias.Length));
         }
 
         private static string PgType(string t)

@@ -31,16 +31,18 @@ namespace App.Reports
 				}
 				else if (tableName.Substring(0, 1) == "c")
 				{
-					fields = ",JE,K1,K2";
+					fields = ",JE,K1,K2,KC";
 				}
 				else
 				{
-					fields = ",JE,K1,K2,CS";
+					fields = ",JE,K1,K2,KC,CS";
 				}
-				fields = fields + "," + GetFiels("DH,JE,K1,K2,KC,REMARKS,CS", string.Format("{0}_zb", strRc)).Replace("+ ''", "").TrimStart(new char[]
+				string others = GetFiels("DH,JE,K1,K2,KC,REMARKS,CS", string.Format("{0}_zb", strRc)).Replace("+ ''", "").TrimStart(new char[]
 				{
 					','
 				});
+				string groupBy = tableName.Substring(1, 1) == "C" ? " group by " + others : "";
+				fields = fields.TrimStart(',') + "," + others;
 				string condition;
 				if (tableName.Substring(0, 1) == "c")
 				{
@@ -51,7 +53,7 @@ namespace App.Reports
 				{
 					condition = strWhere + string.Format(" AND isnull({0},0)=0 ", MySql.SqlBit(false));
 				}
-				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,'{0}' TableName,{2} from {0} {1}", tableName, condition, fields);
+				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,'{0}' TableName,{2} from {0} WHERE {1}{3}", tableName, condition, fields, groupBy);
 			}
 			sqlText = sqlText.TrimStart(" union all ".ToCharArray());
 			string sql = sqlText;
@@ -113,9 +115,11 @@ namespace App.Reports
 				}
 				else
 				{
-					sumFields = "CS,-JE";
+					sumFields = "-JE JE,K1,K2,KC";
 				}
-				string fields = string.Format(",{0},CSLY {1}", sumFields, GetFiels("DH,JE,K1,K2,KC,REMARKS,CS", "{0}_mx"));
+				string others = GetFiels("DH,JE,K1,K2,KC,REMARKS,CS", string.Format("{0}_mx", strRc));
+				string groupBy = tableName.Substring(1, 1) == "C" ? " group by CSLY," + others : "";
+				string fields = string.Format(",{0},CSLY,{1}", sumFields, others);
 				if (tableName.Substring(0, 1) == "c")
 				{
 					condition = strWhere.Replace(" where (DH", " WHERE A.[WorkStation_Code]");
@@ -125,7 +129,7 @@ namespace App.Reports
 				{
 					condition = strWhere + string.Format(" AND isnull({0},0)=0 ", MySql.SqlBit(false));
 				}
-				sqlText += string.Format(",'' WorkStation_CodeName,'{0}' TableName{1}  from {0} {2}", tableName.Substring(0, 2), condition, fields);
+				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,'{0}' TableName{2}  from {3} A WHERE {1}{4}", tableName.Substring(0, 2), condition, fields, tableName, groupBy);
 			}
 			sqlText = sqlText.TrimStart(" union all ".ToCharArray());
 			string sql = sqlText;
@@ -156,11 +160,10 @@ namespace App.Reports
 				{
 					condition = strWhere + string.Format(" AND isnull({0},0)=0 ", MySql.SqlBit(false));
 				}
-				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName, k1 gys,'{0}' TableName,{1}{2} from {0} {3} group by k1", tableName.Substring(0, 2), condition, sumFields);
+				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName, k1 GYSID,k1 GYSMC,REMARKS,'{0}' TableName,{2} from {3} A WHERE {1} group by k1,REMARKS", tableName.Substring(0, 2), condition, sumFields, tableName);
 			}
 			sqlText = sqlText.TrimStart(" union all ".ToCharArray());
-			sqlText = string.Format(" SELECT A.GYSID,A.GYSMC Remark, REMARKS,B.WarehousingGoods_XuHao,(Case WHEN B.WarehousingGoods_XuHao IS NULL THEN JE ELSE B.WarehousingGoods_Money END) JE,B.kc,B.CSLY FROM ({0}) A OUTER APPLY   \r\n\t\t\t\t\t(SELECT TOP 1 * FROM (\r\n\t\t\t\t\t(SELECT B.WarehousingGoods_XuHao,JE*-1 JE,KC,(CASE WHEN B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%' THEN 1 ELSE 0 END) CSLY  \r\n\t\t\t\t\tFROM {1} B WHERE B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%'\r\n\t\t\t\t\tUNION\r\n\t\t\t\t\tSELECT B.WarehousingGoods_XuHao,JE*-1,KC,(CASE WHEN B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%' THEN 1 ELSE 0 END) CSLY \r\n\t\t\t\t\tFROM {1} B WHERE B.Warehousing_Code=A.GYSID and ({2}-JE)<0.10) T WHERE T.WarehousingGoods_XuHao IS NOT NULL \r\n\t\t\t\t\t) ORDER BY CSLY DESC) B", sqlText, GetFielSum("JE,K1,K2,KC", "", true, false));
-			sqlText = string.Format("", sqlText, GetFiels("", "sr_warehousinggoods").Replace("+ ''", ""));
+			sqlText = string.Format(" SELECT A.GYSID,A.GYSMC Remark, REMARKS,B.WarehousingGoods_XuHao,(Case WHEN B.WarehousingGoods_XuHao IS NULL THEN A.JE ELSE B.WarehousingGoods_Money END) JE,B.kc,B.CSLY FROM ({0}) A OUTER APPLY   \r\n\t\t\t\t\t(SELECT TOP 1 * FROM \r\n\t\t\t\t\t(SELECT B.WarehousingGoods_XuHao,B.WarehousingGoods_Money,JE*-1 JE,KC,(CASE WHEN B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%' THEN 1 ELSE 0 END) CSLY  \r\n\t\t\t\t\tFROM {1} B WHERE B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%'\r\n\t\t\t\t\tUNION\r\n\t\t\t\t\tSELECT B.WarehousingGoods_XuHao,B.WarehousingGoods_Money,JE*-1,KC,(CASE WHEN B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%' THEN 1 ELSE 0 END) CSLY \r\n\t\t\t\t\tFROM {1} B WHERE B.Warehousing_Code=A.GYSID and ({2}-JE)<0.10) T WHERE T.WarehousingGoods_XuHao IS NOT NULL \r\n\t\t\t\t\t ORDER BY CSLY DESC) B", sqlText, "sr_warehousinggoods", "A.JE");
 			string sql = sqlText;
 			DataTable resultTable = _runsqlcommon.GetDataTableSql(sql, "");
 			if (!resultTable.Columns.Contains("Rate"))
@@ -197,7 +200,7 @@ namespace App.Reports
 				{
 					condition = strWhere + string.Format(" AND isnull({0},0)=0 ", MySql.SqlBit(false));
 				}
-				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,DWMC adv, '{0}' TableName{1},{2}{3}{4} {5}", new object[]
+				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,DWMC adv, '{0}' TableName,{2}{3} WHERE {1} group by DWMC", new object[]
 				{
 					tableName,
 					condition,
@@ -289,7 +292,7 @@ namespace App.Reports
 			strWhere += string.Format(" AND k1 like '{0}%'", (strBm ?? "").Replace("'", "''"));
 			string sqlText = "";
 			IEnumerable<string> tableNames = GetTableName(strRc);
-			string fieldList = GetFiels("", "DH,ID").TrimStart(new char[]
+			string fieldList = GetFiels("DH,ID", string.Format("{0}_mx", strRc)).TrimStart(new char[]
 			{
 				','
 			});
@@ -304,7 +307,7 @@ namespace App.Reports
 				{
 					condition = strWhere + string.Format(" AND isnull({0},0)=0 ", MySql.SqlBit(false));
 				}
-				sqlText += string.Format(" union all select '{0}' TableName, {1} from {2} a {3}", condition, fieldList, tableName.Substring(0, 2));
+				sqlText += string.Format(" union all select '{0}' TableName, {1} from {2} a WHERE {3}", tableName.Substring(0, 2), fieldList, tableName, condition);
 			}
 			string sql = sqlText.TrimStart(" union all ".ToCharArray());
 			DataTable resultTable = _runsqlcommon.GetDataTableSql(sql, "");
@@ -418,7 +421,7 @@ namespace App.Reports
 			otherTable = MySql.GetDataTable("Select Count(1) djs,sum(JE) Je,sum(CSLY) Csly", "zw_sr_warehousinggoods", strWrd);
 			_hsTj.Add("Zw", ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(table.Rows[0]["djs"]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(otherTable.Rows[0]["djs"]));
 			_hsTj.Add("ZwJe", ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(otherTable.Rows[0]["Je"]).ToString("#0.00"));
-			_hsTj.Add("ZwCsly", ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(table.Rows[0]["Je"]).ToString("#0.00"));
+			_hsTj.Add("ZwCsly", ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(table.Rows[0]["Csly"]).ToString("#0.00"));
 			table = MySql.GetDataTable("Select Count(1) djs,sum(JE) Je,sum(CSLY) Csly", "zwth_sr_warehousinggoods", strWrcd);
 			_hsTj.Add("Th", table.Rows[0]["djs"]);
 			_hsTj.Add("ThJe", ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(table.Rows[0]["Je"]).ToString("#0.00"));

@@ -371,10 +371,10 @@ namespace App.Reports
                 {
                   
                     var wquery = GetWquery();
-                    label5.Text += string.Format("[{0}]->[{1}]->[{2}]",  drv["ckmc"],  drv["ggxh"],Tck.Text.Trim());
+                    label5.Text += string.Format("[{0}]->[{1}]->[{2}]",  drv["GYSID"],  drv["REMARKS"],Tck.Text.Trim());
                     // The detail uses the supplier of the current row combined with the same
                     // period, customer and salesperson conditions as the main query.
-                    FtjClass.GetDetailsByDepartment(drv["ckmc"].ToString(), wquery, MySys._Convert.MyType.AllKhdm, ref _dtRypM);
+                    FtjClass.GetDetailsByDepartment(drv["GYSID"].ToString(), wquery, MySys._Convert.MyType.AllKhdm, ref _dtRypM);
                 }
                 else
                 {

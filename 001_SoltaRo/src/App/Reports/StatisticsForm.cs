@@ -96,9 +96,9 @@ namespace App.Reports
             // The table is replaced on each query. Bprint prints whichever totals were filled
             // last, or an empty table before the first query.
             this._hsTj = new Hashtable { { "快速查询", this.Trq.Value }, { "仓库", this.Tck.Text } };
-            string qzrq = ZnGeneral.GetQzrq(Trq, "H.RQ");
+            string qzrq = ZnGeneral.GetQzrq(Trq, "RQ");
             // ISNULL counts a null YSFBZ as false, so those rows are included.
-            string strYsfWhere = qzrq + string.Format(" AND ISNULL(H.YSFBZ,0)={0}", MySql.SqlBit(false));
+            string strYsfWhere = qzrq + string.Format(" AND ISNULL(YSFBZ,0)={0}", MySql.SqlBit(false));
             string strSqlWhere = strYsfWhere + this.GetWck("GYSID");
             string strDateWhere = qzrq + this.GetWck("GYSID");
             string strNameWhere = strYsfWhere + this.GetWck("GYSMC");
@@ -173,14 +173,15 @@ namespace App.Reports
             string wck = qzrq + GetWck("GYSID");
             string wckYsf = qzrq + GetWck("GYSID") + string.Format(" AND ISNULL(H.YSFBZ,0)={0}", MySql.SqlBit(false));
             string unionSql = "";
-            string groupById = strGroup + ",GYSID ";
-            string groupByName = strGroup + ",GYSMC";
+            // Every arm groups by both keys in one order, so the UNION arms line up by name.
+            string groupById = strGroup + ",GYSID,GYSMC";
+            string groupByName = strGroup + ",GYSID,GYSMC";
             string groupBy;
             string[] items = new string[] { "YHHE", "SPHE" };
             foreach (string item in items)
             {
-                // The second letter picks the grouping. "SPHE", "YSF" and "JSF" group by name;
-                // "YHHE", "ZYSF" and "KYSF" group by id. Every item needs at least two characters.
+                // The second letter picks the grouping ("SPHE", "YSF" and "JSF" by name, the others
+                // by id); both group by id and name. Every item needs at least two characters.
                 if (item.Substring(1, 1) == "S")
                 {
                     groupBy = groupByName;
@@ -189,18 +190,13 @@ namespace App.Reports
                 {
                     groupBy = groupById;
                 }
-                unionSql = unionSql + string.Format(" UNION ALL SELECT {3},'{1}' SPID,'{1}' SPMC,SUM({1}) AS HJE,SUM(YSF) AS JE,3 XH FROM JXC_YSTJ H WHERE 1=1 {2} GROUP BY {3}", new object[] { strGroup, item, wckYsf, groupBy });
+                unionSql = unionSql + string.Format(" UNION ALL SELECT {3},'{1}' SPID,'{1}' SPMC,SUM({1}) AS HJE,SUM(YSF) AS JE,3 XH FROM JXC_YSTJ H WHERE 1=1 AND {2} GROUP BY {3}", new object[] { strGroup, item, wckYsf, groupBy });
             }
             // TrimStart strips any leading characters found in " UNION ALL ", not the phrase as a
             // unit. It stops at the "S" of the first SELECT only because "S" is not in that set,
             // so every arm must start with SELECT.
             DataTable planTable = this._runsqlcommon.GetDataTableSql(string.Format("SELECT * FROM({0})D ORDER BY GYSID,XH,SPID", unionSql.TrimStart(" UNION ALL ".ToCharArray())), "");
             unionSql = "";
-            // Appending the other key gives every arm three key columns, so the UNION arms line
-            // up. The first arm fixes the column names, and "YSF" groups by name, so its GYSMC
-            // position becomes the GYSMC column of the result.
-            groupById = groupById + ",GYSMC";
-            groupByName = groupByName + ",GYSID";
             items = new string[] { "YSF", "ZYSF", "JSF", "KYSF" };
             foreach (string item in items)
             {
@@ -223,7 +219,7 @@ namespace App.Reports
                 {
                     where = wckYsf;
                 }
-                unionSql = unionSql + string.Format(" UNION ALL SELECT {3},'{1}' SPID,'{1}' SPMC,SUM({1}) AS HJE,SUM(YSF) AS JE,3 XH FROM JXC_YSTJ H WHERE 1=1 {2} GROUP BY {3}", new object[] { strGroup, item, where, groupBy });
+                unionSql = unionSql + string.Format(" UNION ALL SELECT {3},'{1}' SPID,'{1}' SPMC,SUM({1}) AS HJE,SUM(YSF) AS JE,3 XH FROM JXC_YSTJ H WHERE 1=1 AND {2} GROUP BY {3}", new object[] { strGroup, item, where, groupBy });
             }
             DataTable actualTable = this._runsqlcommon.GetDataTableSql(string.Format("SELECT * FROM({0})D ORDER BY GYSID,XH,SPID", unionSql.TrimStart(" UNION ALL ".ToCharArray())), "");
             foreach (DataRow row in planTable.Rows)
