@@ -284,6 +284,25 @@ namespace ErpTests
         }
 
         [Fact]
+        public void StatisticsSetTheDaysActualFreightAgainstThePlan()
+        {
+            string g = Code();
+            Run("insert into JXC_YSTJ (RQ, GYSID, GYSMC, YHHE, SPHE, YSF, ZYSF, JSF, KYSF) values ('2001-02-03', @p0, @p0, 100, 80, 10, 20, 5, 7)", g);
+            Warehouse(g);
+            using (var frm = Open("T18"))
+            {
+                frm.Find<ComboBox>("Tck").SelectedItem = g;
+                frm.Find<TabControl>("myTabControlE1").SelectedIndex = 1;
+                Query(frm, Feb, "button3", "Trq");
+                var rows = Rows(frm, "_bsRtj").Where(r => r["GYSMC"].ToString() == g).ToArray();
+                Assert.Equal(new[] { "SPHE", "YHHE" }, rows.Select(r => r["ZNAME"].ToString()).OrderBy(x => x));
+                // the actual items (JSF, KYSF, YSF, ZYSF) come in that order onto the first plan line
+                var r0 = rows.Single(r => r["ZNAME2"] != DBNull.Value);
+                Assert.Equal(new[] { 20m, 10m, 10m, 50m }, new[] { "数量2", "实际运输费", "对比数", "对比数%" }.Select(c => Dec(r0[c])));
+            }
+        }
+
+        [Fact]
         public void SalespersonCommissionIsTheRateOfTheNetPurchases()
         {
             string name = Code();
@@ -301,11 +320,11 @@ namespace ErpTests
             }
         }
 
-        /// <summary>Receipt statistics and casual work open and run their first, empty query at load.</summary>
+        /// <summary>Receipt statistics and casual work run their first, empty query at load; the two forms of hidden strings open.</summary>
         [Fact]
         public void TheOtherReportsOpenFromTheirButtons()
         {
-            foreach (var b in new[] { "M79", "M13" })
+            foreach (var b in new[] { "M79", "M13", "M18", "A88" })
             {
                 using (var frm = Open(b))
                 {
