@@ -101,9 +101,11 @@ namespace ErpTests
             var brow = Assert.IsType<FrmHyglBrow>(Open("F52"));
             Ui.Answer(() => Click(brow, "ButAdd"), f => { f.Type("Txtbm", bm); f.Type("Txtxm", "张三"); f.Type("Txtkahao", "C" + Id); f.Press("ButOk"); });
             Assert.Equal("张三", Col(bm, "xm"));
+            Assert.Equal(string.Format("欠款总计：{0:#0.00};", Db.Scalar("select sum(ye) from POS_HYXXB")),
+                Ui.Field<ToolStripStatusLabel>(brow, "TxtTs").Text.Split(';')[0] + ";");
             var bs = Ui.Field<BindingSource>(brow, "_bsMain");
             Ui.Field<MyQuery>(brow, "myQuery1").TextQuery.Text = bm;
-            Assert.Equal(1, bs.Count);
+            Assert.True(bs.Count == 1);
             Assert.Equal("C" + Id, ((DataRowView)bs.Current)["VWcode"]);
             Ui.Answer(() => Click(brow, "ButEdit"), f => { f.Type("Txtxm", "李四"); f.Press("ButOk"); });
             Assert.Equal("李四", Col(bm, "xm"));
@@ -146,6 +148,38 @@ namespace ErpTests
             {
                 Db.Sql.ExecuteNonQuery("delete from t_JxcMeltavex_YgZb where 编码=@p0", yg);
             }
+        }
+
+        [Fact]
+        public void StaffChoiceSplitsTheServiceFeeByTheStaffsShares()
+        {
+            var lines = new DataTable();
+            lines.Columns.Add("Gzsjlx");
+            lines.Columns.Add("Wzfwyyfwf", typeof(decimal));
+            lines.Columns.Add("Ygid");
+            lines.Columns.Add("Gzsjkcts");
+            DataRow line = lines.Rows.Add("洗头", 30m, "01", "");
+            var staff = new DataTable();
+            staff.Columns.Add("Xz", typeof(bool));
+            staff.Columns.Add("Ygid");
+            staff.Columns.Add("Ygmc");
+            staff.Columns.Add("Tcf", typeof(decimal));
+            staff.Columns.Add("Tcbl", typeof(decimal));
+            staff.Rows.Add(false, "A", "甲", 1m, 0m);
+            staff.Rows.Add(false, "B", "乙", 2m, 0m);
+            Ui.Answer(() => HyglClass.ShowSelectionDialog(ref line, staff, false), f =>
+            {
+                var bs = Ui.Field<BindingSource>(f, "_bsYg");
+                var keyDown = f.GetType().GetMethod("FrmQtfwySelKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                for (int i = 0; i < 2; i++)
+                {
+                    bs.Position = i;
+                    keyDown.Invoke(f, new object[] { f, new KeyEventArgs(Keys.Left) });
+                }
+                Ui.Field<ToolStripButton>(f, "toolStripButton1").PerformClick();
+            });
+            Assert.Equal("A,10|B,20|", line["Gzsjkcts"]);
+            Assert.Equal(30m, line["Wzfwyyfwf"]);
         }
 
         [Fact]

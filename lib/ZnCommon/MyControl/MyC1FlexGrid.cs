@@ -20,7 +20,7 @@ namespace ZnCommon.MyControl
         /// <summary>
         /// The column layout as the designer saves it: "count,fixed,a,b,c,d,Columns:" followed by
         /// "index{Name:"x";Caption:"y";Width:n;Visible:False;}" entries separated by tabs. Setting it
-        /// makes that many columns (Fixed 0 or 1) and applies each entry; "" leaves the columns.
+        /// makes that many columns (Fixed 0 or 1) and applies each entry; "" or text without a comma leaves the columns.
         /// Binding a data source afterwards makes the columns anew from its fields.
         /// </summary>
         public string ColumnInfo
@@ -44,7 +44,8 @@ namespace ZnCommon.MyControl
             set
             {
                 string s = value ?? "";
-                if (s.Trim() == "") return;
+                // a layout has at least "count,fixed"; a lone number (a hidden string's id) is none
+                if (s.Trim() == "" || s.IndexOf(',') < 0) return;
                 int at = s.IndexOf("Columns:", StringComparison.Ordinal);
                 string[] head = (at < 0 ? s : s.Substring(0, at)).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 int count, fix;

@@ -220,7 +220,7 @@ namespace SoltaRo.Ihygl
             }
             if ((_drHyGdmx["Gzsjlx"].ToString() == "洗头" || _drHyGdmx["Gzsjlx"].ToString() == "足疗") && ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(_drHyGdmx["Wzfwyyfwf"]) > 0)
             {
-                decimal zGs = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(_dtYg.Compute("Sum(Tcbl)", "Xz=true"));
+                decimal zGs = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(_dtYg.Compute("Sum(Tcf)", "Xz=true"));
                 if (zGs > 0)
                 {
                     // The zGs > 0 guard keeps an empty selection from dividing by zero. For
