@@ -31,7 +31,7 @@
 -- table's name plus "zsl". Below are the prefixes the callers in the tree produce:
 --   cx  FrmXsCkEdit (lines cxckmx1/3/4)       rk, Ck  UpdateStockTransfer ("rkdb", "CkDb")
 --   Cg, Xs  UpdateStockByDirection            JX  003 PaymentForm (JXC_POS_MX*)
---   t_  FrmKcBsyEdit as written ("t_rkmx")
+--   t_  FrmKcBsyEdit as written ("t_rkmx")    tr, tb  FrmKcBsyEdit (lines trrkmx, tbrkmx)
 -- FrmCgRkEdit's line table name comes from the hidden string table, so its prefix is unknown.
 -- 数量合计 is SumKc over the Chinese columns 期初数量..委出数量.
 create table 联系_KqKcmx (
@@ -61,6 +61,8 @@ create table 联系_KqKcmx (
     Xszsl         numeric(18,4) default 0,
     JXzsl         numeric(18,4) default 0,
     t_zsl         numeric(18,4) default 0,
+    trzsl         numeric(18,4) default 0,
+    tbzsl         numeric(18,4) default 0,
     unique (仓库名, 商品名称, 商品颜色)
 );
 

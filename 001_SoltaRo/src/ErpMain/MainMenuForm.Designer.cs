@@ -989,7 +989,8 @@ namespace ErpMain
             // 
             this.M70.Location = new System.Drawing.Point(10, 40);
             this.M70.Size = new System.Drawing.Size(110, 80);
-            this.M70.Text = "M70";
+            this.M70.Text = "库存调拨单";
+            this.M70.FrmName = "SoltaRo.Ekcgl.FrmKcDbBrow";
             this.M70.TabIndex = 0;
             this.M70.UseVisualStyleBackColor = true;
             this.M70.Name = "M70";
@@ -998,7 +999,9 @@ namespace ErpMain
             // 
             this.N71.Location = new System.Drawing.Point(130, 40);
             this.N71.Size = new System.Drawing.Size(110, 80);
-            this.N71.Text = "N71";
+            this.N71.Text = "领用单";
+            this.N71.FrmName = "SoltaRo.Ekcgl.FrmKcBsyBrow";
+            this.N71.FrmArgs = "1";
             this.N71.TabIndex = 1;
             this.N71.UseVisualStyleBackColor = true;
             this.N71.Name = "N71";
@@ -1007,7 +1010,9 @@ namespace ErpMain
             // 
             this.N72.Location = new System.Drawing.Point(250, 40);
             this.N72.Size = new System.Drawing.Size(110, 80);
-            this.N72.Text = "N72";
+            this.N72.Text = "报损单";
+            this.N72.FrmName = "SoltaRo.Ekcgl.FrmKcBsyBrow";
+            this.N72.FrmArgs = "2";
             this.N72.TabIndex = 2;
             this.N72.UseVisualStyleBackColor = true;
             this.N72.Name = "N72";
@@ -1016,7 +1021,8 @@ namespace ErpMain
             // 
             this.M113.Location = new System.Drawing.Point(370, 40);
             this.M113.Size = new System.Drawing.Size(110, 80);
-            this.M113.Text = "M113";
+            this.M113.Text = "库存盘点";
+            this.M113.FrmName = "SoltaRo.Ekcgl.FrmKcPdBrow";
             this.M113.TabIndex = 3;
             this.M113.UseVisualStyleBackColor = true;
             this.M113.Name = "M113";
@@ -1025,7 +1031,8 @@ namespace ErpMain
             // 
             this.M112.Location = new System.Drawing.Point(10, 130);
             this.M112.Size = new System.Drawing.Size(110, 80);
-            this.M112.Text = "M112";
+            this.M112.Text = "库存调价";
+            this.M112.FrmName = "SoltaRo.Ekcgl.FrmKcTjBrow";
             this.M112.TabIndex = 4;
             this.M112.UseVisualStyleBackColor = true;
             this.M112.Name = "M112";
@@ -1034,7 +1041,9 @@ namespace ErpMain
             // 
             this.M103.Location = new System.Drawing.Point(130, 130);
             this.M103.Size = new System.Drawing.Size(110, 80);
-            this.M103.Text = "M103";
+            this.M103.Text = "期初库存AB单明细";
+            this.M103.FrmName = "SoltaRo.Ekcgl.InventoryBreakdownForm";
+            this.M103.FrmArgs = "C";
             this.M103.TabIndex = 5;
             this.M103.UseVisualStyleBackColor = true;
             this.M103.Name = "M103";
@@ -1043,7 +1052,8 @@ namespace ErpMain
             // 
             this.M35.Location = new System.Drawing.Point(250, 130);
             this.M35.Size = new System.Drawing.Size(110, 80);
-            this.M35.Text = "M35";
+            this.M35.Text = "库存成本查询";
+            this.M35.FrmName = "SoltaRo.Ekcgl.ItemQueryForm";
             this.M35.TabIndex = 6;
             this.M35.UseVisualStyleBackColor = true;
             this.M35.Name = "M35";
@@ -1052,7 +1062,8 @@ namespace ErpMain
             // 
             this.M101.Location = new System.Drawing.Point(370, 130);
             this.M101.Size = new System.Drawing.Size(110, 80);
-            this.M101.Text = "M101";
+            this.M101.Text = "即将到期的应收货款";
+            this.M101.FrmName = "SoltaRo.Ekcgl.QueryReportForm";
             this.M101.TabIndex = 7;
             this.M101.UseVisualStyleBackColor = true;
             this.M101.Name = "M101";
@@ -1061,7 +1072,9 @@ namespace ErpMain
             // 
             this.M68.Location = new System.Drawing.Point(10, 220);
             this.M68.Size = new System.Drawing.Size(110, 80);
-            this.M68.Text = "M68";
+            this.M68.Text = "辅助数量期初明细";
+            this.M68.FrmName = "SoltaRo.Ekcgl.InventoryBreakdownForm";
+            this.M68.FrmArgs = "D";
             this.M68.TabIndex = 8;
             this.M68.UseVisualStyleBackColor = true;
             this.M68.Name = "M68";
@@ -1070,7 +1083,8 @@ namespace ErpMain
             // 
             this.M66.Location = new System.Drawing.Point(130, 220);
             this.M66.Size = new System.Drawing.Size(110, 80);
-            this.M66.Text = "M66";
+            this.M66.Text = "商品台帐";
+            this.M66.FrmName = "SoltaRo.Ekcgl.StockLedgerForm";
             this.M66.TabIndex = 9;
             this.M66.UseVisualStyleBackColor = true;
             this.M66.Name = "M66";

@@ -98,8 +98,8 @@ namespace ZnCommon.ZnClass
             if (f.StartsWith("select ", StringComparison.OrdinalIgnoreCase)) return f;
             if (f == "" || f == "*" || ConnectionKeys.Contains(f, StringComparer.OrdinalIgnoreCase)) return "select *";
             // A single name that is no column of the table is a key of the caller's (a grid
-            // layout or a query name), not a field.
-            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_\u4e00-\u9fa5]*\]?$") && !RunSqlCommon.HasColumn(TableOf(table), f.Trim('[', ']')))
+            // layout, a query name or a package's procedure), not a field.
+            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_\.\u4e00-\u9fa5]*\]?$") && !RunSqlCommon.HasColumn(TableOf(table), f.Trim('[', ']')))
             {
                 return "select *";
             }
@@ -159,21 +159,22 @@ namespace ZnCommon.ZnClass
         /// <summary>
         /// The product list (ypxxb) for the line pickers, read anew into dt, ordered by code. Each
         /// product's id is also given as YPID, the column by which the print lists (DrugPrintForm)
-        /// name the product their rows are copied from.
+        /// name the product their rows are copied from; the prices also under the names of the
+        /// price adjustment (YP_KCBQ_YPXXB).
         /// </summary>
         public static void GetYpxxb(ref DataTable dt)
         {
-            dt = new RunSqlCommon().GetDataTableSql("select *, id as YPID from ypxxb order by ypdm", "ypxxb");
+            dt = new RunSqlCommon().GetDataTableSql("select * from YP_KCBQ_YPXXB order by ypdm", "ypxxb");
         }
 
         /// <summary>
         /// The product list with each product's stock in the warehouse (KCSL, from 联系_KqKcmx by
-        /// 仓库名 and 商品名称). Products without stock there are left out unless zeroStock allows them.
+        /// 仓库名 and 商品名称), its code, size and id also as the stock lines name them (ypbm, ypgg, YPID). Products without stock there are left out unless zeroStock allows them.
         /// </summary>
         public static void GetYpxxb(ref DataTable dt, string strCkmc, bool zeroStock)
         {
             dt = new RunSqlCommon().GetDataTableSql(
-                "select y.*, coalesce(k.KCSL, 0) as KCSL from ypxxb y " +
+                "select y.*, y.ypdm as ypbm, y.GG as ypgg, y.id as YPID, coalesce(k.KCSL, 0) as KCSL from ypxxb y " +
                 "left join (select 商品名称, sum(数量合计) as KCSL from 联系_KqKcmx where 仓库名=@p0 group by 商品名称) k on k.商品名称=y.YPMC" +
                 (zeroStock ? "" : " where coalesce(k.KCSL, 0)>0") + " order by y.ypdm", "ypxxb", strCkmc ?? "");
         }

@@ -67,14 +67,16 @@ namespace SoltaRo.Ekcgl {
             };
             this.myQuery1.MyDictFiels = v1;
             // Only "1" and "2" are handled; any other value leaves _strZb empty and _iPrint zero,
-            // so the query, print and void calls run with those values.
+            // so the query, print and void calls run with those values. The list reads the
+            // editor's header table, whose second letter gives the editor its kind: r requisition,
+            // b write-off.
             if (_strYs == "1") {
-                _strZb = "m_CkBsyZb";
+                _strZb = "trrkzb";
                 _iPrint = 65;
                 this.Text = "跑仓收货";
             }
             else if (_strYs == "2") {
-                _strZb = "m_CkPcfyZb";
+                _strZb = "tbrkzb";
                 _iPrint = 63;
                 this.Text = "跑仓发货";
             }
@@ -89,10 +91,10 @@ namespace SoltaRo.Ekcgl {
             // The search box is emptied on every requery, so a fresh load never carries a filter
             // typed against the previous result set.
             this.myQuery1.TextQuery.Text = "";
-            string zhizhidate = ZnGeneral.GetQzrq(mydatetime011, "1", ZnDatabaseConnection.Model.SkqEnum.DateTimeType.NoZore);
+            string zhizhidate = ZnGeneral.GetQzrq(mydatetime011, "Datetimes", ZnDatabaseConnection.Model.SkqEnum.DateTimeType.NoZore);
             _dtCkZb = MySql.GetDataTable("PKG_SOLTARO.p_ptCkZbQuery",_strZb, zhizhidate);
             _bsCkZb.DataSource = _dtCkZb;
-            _bsCkZb.Sort = "Datetimes";
+            _bsCkZb.Sort = "datetimes"; // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             this.McfgCkzb.GetC1FlexGrid(_bsCkZb, _strZb);
         }
 
@@ -100,7 +102,7 @@ namespace SoltaRo.Ekcgl {
         private void ButAddClick(object sender, EventArgs e) {
             // The new row is created from the loaded table's schema but is not added to it; the
             // list does not show it until the next query.
-            FrmKcBsyEdit frm = new FrmKcBsyEdit(_dtCkZb.NewRow(), "0");
+            FrmKcBsyEdit frm = new FrmKcBsyEdit(_dtCkZb.NewRow(), "A");
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -114,14 +116,13 @@ namespace SoltaRo.Ekcgl {
                 "已经做废，不能再修改！".Message();
                 return;
             }
-            FrmKcBsyEdit frm = new FrmKcBsyEdit(dr, "1");
+            FrmKcBsyEdit frm = new FrmKcBsyEdit(dr, "W");
             frm.ShowDialog();
             frm.Dispose();
         }
 
         private void ButDelClick(object sender, EventArgs e) {
-            // Passes the second character of the table name, so "m_CkBsyZb" gives "C" and
-            // "m_CkPcfyZb" also gives "C"; both modes send the same code here.
+            // Passes the second character of the table name, the slip's kind ("r" or "b").
             JxcClass.DelDjTrue(ref _bsCkZb, _strZb.Substring(1,1));
         }
 

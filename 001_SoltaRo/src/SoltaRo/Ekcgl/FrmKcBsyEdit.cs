@@ -54,7 +54,7 @@ namespace SoltaRo.Ekcgl
             // anything else is write-off. The table name must be at least two characters long, or
             // Substring throws. Example: a table named "trkzb" gives "r", so _strZb = "trrkzb" and
             // _strMx = "trrkmx".
-            _strKt = drZb.Table.TableName.ToUpper().Substring(1, 1);
+            _strKt = drZb.Table.TableName.Substring(1, 1);
             _strZb = string.Format("t{0}rkzb", _strKt);
             _strMx = string.Format("t{0}rkmx", _strKt);
             JxcClass.SetYgDict(new[] {TxtJbr, TxtYsr, TxtShr, TxtZdr});
@@ -129,8 +129,9 @@ namespace SoltaRo.Ekcgl
         {
             MySql.GetYpxxb(ref _dtYp, TxtCkmc.Text, true);
             // Replace looks for a tab-separated pattern that this comma list never contains, so it
-            // changes nothing. The list that goes into Split is the seven column names as written.
-            JxcClass.DataRef(ref myC1FlexGrid1, ref _bsRkmx, _strMx, "ypbm,ypmc,ypgg,ckdj,sl,lrrq,je".Replace("\t1\tlrrq\t进价\t进价\t8\t20\t20\r", "").Split(new[] { ',' }));
+            // changes nothing. The names that go into Split are the read-only columns; the
+            // quantity sl and the price ckdj stay open for entry.
+            JxcClass.DataRef(ref myC1FlexGrid1, ref _bsRkmx, _strMx, "ypbm,ypmc,ypgg,lrrq,je".Replace("\t1\tlrrq\t进价\t进价\t8\t20\t20\r", "").Split(new[] { ',' }));
             JxcClass.YpButton(_dtYp, ref _hsValue, ref myC1FlexGrid1, this);
         }
         private void ButSaveClick(object sender, EventArgs e)
@@ -181,10 +182,16 @@ namespace SoltaRo.Ekcgl
             }
             // Header values are written before the lines. The slip number comes from the saved
             // header, and lines added since the last save take it over. Rows marked deleted are
-            // skipped because reading their fields would throw.
+            // skipped because reading their fields would throw. KcUpdate posts a line's zsl under
+            // its 商品名称, so both follow sl and ypmc.
             TxtDh.Text = _drZb["dh"].ToString();
             foreach (DataRow drv in _dtRkmx.Rows)
             {
+                if (drv.RowState != DataRowState.Deleted)
+                {
+                    drv["zsl"] = drv["sl"];
+                    drv["商品名称"] = drv["ypmc"];
+                }
                 if ((drv.RowState != DataRowState.Deleted) && (string.IsNullOrEmpty(drv["dh"].ToString().Trim())))
                 {
                     drv["dh"] = _drZb["dh"];
@@ -207,7 +214,7 @@ namespace SoltaRo.Ekcgl
                 // The sequence number is generated only for a new slip. Editing never renumbers.
                 // The prefix is the first two characters of the header table name followed by a
                 // wildcard.
-                drZb["xlh"] = ZnGeneralSql.GetXlh(string.Format("{0}%", _strZb.Substring(0, 2)), "dh", _strZb);
+                drZb["dh"] = ZnGeneralSql.GetXlh(string.Format("{0}%", _strZb.Substring(0, 2)), "dh", _strZb);
                 drZb["djlx"] = false;
             }
             drZb["rq"] = DataConversion.GetDateTimeToString(TxtRq.Value, DateType.YMD);

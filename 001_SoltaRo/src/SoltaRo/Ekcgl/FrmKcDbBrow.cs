@@ -68,7 +68,7 @@ namespace SoltaRo.Ekcgl
 
         private void ButAddClick(object sender, EventArgs e)
         {
-            var fkcdbEdit = new FrmKcDbEdit(_dtCkZb.NewRow(), "库存调拨");
+            var fkcdbEdit = new FrmKcDbEdit(_dtCkZb.NewRow(), "A");
             fkcdbEdit.ShowDialog();
             fkcdbEdit.Dispose();
         }
@@ -85,7 +85,7 @@ namespace SoltaRo.Ekcgl
                     SkqMess.Message("本单已作废，不能修改！");
                     return;
                 }
-                var fkcdbEdit = new FrmKcDbEdit(drCur, "库存调拨-修改");
+                var fkcdbEdit = new FrmKcDbEdit(drCur, "M");
                 fkcdbEdit.ShowDialog();
                 fkcdbEdit.Dispose();
             }
@@ -126,7 +126,7 @@ namespace SoltaRo.Ekcgl
                 // own quantities.
                 DataTable dt = MySql.GetDataTable("procKcDbZb", "jxc_KcDbmx", string.Format("danhao='{0}'", drCur["danhao"].ToString().Replace("'", "''")));
                 string add = isDel ? "del" : "hzd";
-                JxcClass.UpdateStockTransfer(dt, drCur["OutStore"].ToString(), drCur["InStore"].ToString(), add);
+                JxcClass.UpdateStockTransfer(dt, drCur["InStore"].ToString(), drCur["OutStore"].ToString(), add);
                 SkqMess.Message("此单据被作废！", 1);
             }
         }

@@ -41,7 +41,7 @@ namespace SoltaRo.Ekcgl
             _drZb = drZb;
             _dtZb = drZb.Table;
             _strAe = strAe.Trim().ToUpper();
-            _strColRead = "KCXH,YPID,YPMC,PZWH,YPBZM,SCCJ,YPDW,PHAR,PHAR,SPECIFICATION,GGXH,BZGG,ZDGG,SFJG,KCSL,KCJE,SFJGZJ,KCJEZJ,BZ";//只读列
+            _strColRead = "KCXH,YPID,YPMC,PZWH,YPBZM,SCCJ,YPDW,PHAR,PHAR,SPECIFICATION,GGXH,BZGG,ZDGG,SFJG,KCJE,SFJGZJ,KCJEZJ,BZ";//只读列
             InitializeComponent();
 
             JxcClass.SetYgDict(new MyComboBox[] { TxtJbr, TxtYsr, TxtShr, TxtZdr });
@@ -184,7 +184,13 @@ namespace SoltaRo.Ekcgl
             foreach (DataRow dr in _dtRkmx.Rows)
             {
                 // Only lines without a DH get the header number. Deleted rows are skipped, because
-                // reading a field of a deleted DataRow throws.
+                // reading a field of a deleted DataRow throws. The stock posting moves a line's
+                // zsl under its 商品名称, so both follow KCSL and YPMC.
+                if (dr.RowState != DataRowState.Deleted)
+                {
+                    dr["zsl"] = dr["KCSL"];
+                    dr["商品名称"] = dr["YPMC"];
+                }
                 if (dr.RowState != DataRowState.Deleted && string.IsNullOrEmpty(dr["DH"].ToString().Trim()))
                 {
                     dr["DH"] = _drZb["DH"];

@@ -88,7 +88,7 @@ namespace SoltaRo.Ekcgl
         private void ButAddClick(object sender, EventArgs e)
         {
             // The new row is only created from the table's schema and is not added to it here.
-            var frmAdd = new FrmKcPdEdit(_dtCkZb.NewRow(), "增加盘点");
+            var frmAdd = new FrmKcPdEdit(_dtCkZb.NewRow(), "+");
             frmAdd.ShowDialog();
             frmAdd.Dispose();
         }
@@ -106,7 +106,7 @@ namespace SoltaRo.Ekcgl
                     SkqMess.Message("单据已经作废,请取消作废后再次修改。");
                     return;
                 }
-                var frmEdit = new FrmKcPdEdit(dr, "修改盘点");
+                var frmEdit = new FrmKcPdEdit(dr, "*");
                 frmEdit.ShowDialog();
                 frmEdit.Dispose();
             }
@@ -207,16 +207,16 @@ namespace SoltaRo.Ekcgl
         /// </summary>
         private void RadioButton4Click(object sender, EventArgs e)
         {
-            _bsCkZb.Filter = "chbz=false";
+            _bsCkZb.Filter = "chbz=0";
             // When checked, the list shows only voided counts. When unchecked, it shows only live
-            // ones.
+            // ones. The flag is 0/1.
             if (checkBox1.Checked)
             {
-                _bsCkZb.Filter = "chbz<>false";
+                _bsCkZb.Filter = "chbz<>0";
             }
             else
             {
-                _bsCkZb.Filter = "chbz=false";
+                _bsCkZb.Filter = "chbz=0";
             }
             // Moving to the first row keeps the current row inside the filtered rows.
             _bsCkZb.MoveFirst();

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using C1.Win.C1FlexGrid;
 using SkqExtensions;
 using ZnCommon.ZnClass;
@@ -89,7 +90,7 @@ namespace SoltaRo.Ekcgl
 
             if (_strAe == "+")
             {
-                _dtRkmx = MySql.GetDataTable("yp_kcpdmx", "djmxbh", "1=2");
+                _dtRkmx = MySql.GetDataTable("*", "yp_kcpdmx", "1=2", "djmxbh");
                 Text = Text + "【添加】";
                 TxtJbr.Text = _strUserXm;
                 TxtShr.Text = _strUserXm;
@@ -103,7 +104,7 @@ namespace SoltaRo.Ekcgl
             {
                 // The lines are loaded by sheet number. The backup copy is taken before any edit,
                 // so that saving can reverse exactly what was stored.
-                _dtRkmx = MySql.GetDataTable("yp_kcpdmx", "djmxbh", $"djbh={_drZb["djbh"]}");
+                _dtRkmx = MySql.GetDataTable("*", "yp_kcpdmx", $"djbh='{_drZb["djbh"].ToString().Replace("'", "''")}'", "djmxbh");
                 Text = Text + "【修改】";
                 TextValue(_drZb);
                
@@ -206,6 +207,9 @@ namespace SoltaRo.Ekcgl
             foreach (DataRow drv in _dtRkmx.Rows)
             {
                 if (drv.RowState == DataRowState.Deleted) continue;
+                // The stock posting moves a line's difference under its 商品名称.
+                drv["数量"] = drv["slcz"];
+                drv["商品名称"] = drv["ypmc"];
                 if (drv["djbh"].ToString().Trim() == "")
                     drv["djbh"] = _drZb["djbh"];
             }
@@ -223,7 +227,7 @@ namespace SoltaRo.Ekcgl
             {
                 // The sheet number is drawn only when adding. An edit keeps the number already
                 // stored.
-                drZb["djbh"] = ZnGeneralSql.GetXlh("yp_kcpd", "djbh", "DJLX");
+                drZb["djbh"] = ZnGeneralSql.GetXlh("DJLX", "djbh", "yp_kcpd");
                 drZb["SFSC"] = false;
             }
 
@@ -236,17 +240,20 @@ namespace SoltaRo.Ekcgl
             drZb["shr"] = TxtShr.Text.Trim();
 
             // These totals are computed from every line, including rows added but not yet saved.
-            // DataCheck has already removed rows with an empty ypbm.
-            drZb["slhj"] = _dtRkmx.Compute("isnull(sum(pksl*byjgbl),0)", "");
-            drZb["pkhjje"] = _dtRkmx.Compute("isnull(sum(round(hqhscbj*pksl,2)),0)", "");
-            // The counted amount is divided by hqhsbl line by line. A row whose hqhsbl is zero or
-            // null is not filtered out here.
-            drZb["ckhsje"] = _dtRkmx.Compute("isnull(sum(round(hqhscbj*cksl,2)/hqhsbl),0)", "");
-            drZb["cksl2"] = _dtRkmx.Compute("isnull(sum(cksl*byjgbl),0)", "");
+            // DataCheck has already removed rows with an empty ypbm. DataTable.Compute sums a
+            // single column only, so each line's term is summed here; an empty value reads as 0.
+            var lines = _dtRkmx.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+            Func<DataRow, string, decimal> v = (r, c) => r[c].GetValueDecimal();
+            drZb["slhj"] = lines.Sum(r => v(r, "pksl") * v(r, "byjgbl"));
+            drZb["pkhjje"] = lines.Sum(r => Math.Round(v(r, "hqhscbj") * v(r, "pksl"), 2));
+            // The counted amount is divided by hqhsbl line by line; a line without hqhsbl adds
+            // nothing (its term is null in the database's sum).
+            drZb["ckhsje"] = lines.Where(r => v(r, "hqhsbl") != 0).Sum(r => Math.Round(v(r, "hqhscbj") * v(r, "cksl"), 2) / v(r, "hqhsbl"));
+            drZb["cksl2"] = lines.Sum(r => v(r, "cksl") * v(r, "byjgbl"));
             // The sum of rounded quantities is multiplied by the sum of rounded prices, not summed
             // per line. For example, lines (2 qty, 1.50) and (3 qty, 2.00) give 5 × 3.50 = 17.50,
             // where a per-line sum would give 9.00.
-            drZb["kctp"] = _dtRkmx.Compute("isnull(sum(round(cksl*byjgbl,0))*sum(round(hqhscbj*byjgbl,2)),0)", "");
+            drZb["kctp"] = lines.Sum(r => Math.Round(v(r, "cksl") * v(r, "byjgbl"), 0)) * lines.Sum(r => Math.Round(v(r, "hqhscbj") * v(r, "byjgbl"), 2));
         }
 
 
@@ -431,7 +438,8 @@ namespace SoltaRo.Ekcgl
 
                 // Quotes are doubled because both values are spliced into the SQL text. Only rows
                 // with stock greater than zero are loaded.
-                string strSql = $"SELECT ypbm,ypmc,bzsl,yfdw,ypgg,hwbh,sccj,zbsl,cksl FROM dbo.UF_yp_ypkcb('{strBmbh.Replace("'", "''")}','{strCkmc.Replace("'", "''")}') WHERE cksl>0";
+                // The lines take py, wb, yzid, cqzq, cqzqdw, hqhscbj, kcsl and hscbj as well.
+                string strSql = $"SELECT ypbm,py,wb,yzid,cqzq,cqzqdw,ypmc,bzsl,yfdw,ypgg,hwbh,sccj,zbsl,hqhscbj,kcsl,cksl,hscbj FROM dbo.UF_yp_ypkcb('{strBmbh.Replace("'", "''")}','{strCkmc.Replace("'", "''")}') WHERE cksl>0";
 
                 DataTable dt = _runsqlcommon.GetDataTableSql(strSql, "");
                 // Loading stock replaces every current line. The counted quantity starts equal to

@@ -46,7 +46,7 @@ namespace SoltaRo.Ekcgl
         {
             // NewRow only builds a detached row with the table's schema. It is not added to
             // _dtCkZb here.
-            var f = new FrmKcTjEdit(_dtCkZb.NewRow(), "新增");
+            var f = new FrmKcTjEdit(_dtCkZb.NewRow(), "NEW");
             f.ShowDialog();
             f.Dispose();
         }
@@ -56,7 +56,7 @@ namespace SoltaRo.Ekcgl
             var r = MyC1GridClass.IsBsCurrent(_bsCkZb);
             if (r != null)
             {
-                var f = new FrmKcTjEdit(r, "修改");
+                var f = new FrmKcTjEdit(r, "EDIT");
                 f.ShowDialog();
                 f.Dispose();
             }

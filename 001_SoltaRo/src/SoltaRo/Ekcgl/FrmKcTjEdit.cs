@@ -45,9 +45,8 @@ namespace SoltaRo.Ekcgl
             JxcMyCommon.GetDict(TxtCkmc, 999017);
             if (_strAe == "NEW")
             {
-                // In new mode the table is loaded only for its schema; the column list passed as
-                // the condition yields the DCMX columns with YSJE and JSHJ aliased from JHJG.
-                _dtRkmx = MySql.GetDataTable("DCZB", "YP_KCBQ_DCZB", "DCMX.DH,DCMX.XH,DCMX.YPID,DCMX.YPBH,DCMX.YPMC,DCMX.YPGG,DCMX.CDMC,DCMX.YPDW,DCMX.YPSB,DCMX.SCRQ,DCMX.YXRQ,DCMX.DWJG,DCMX.JHJG,DCMX.JHJG AS YSJE,DCMX.JHJG AS JSHJ,DCMX.BZ");
+                // In new mode the table is loaded only for its schema.
+                _dtRkmx = MySql.GetDataTable("DCZB", "YP_KCBQ_DCZB", "1=2");
                 Text += "新增";
                 TxtJbr.Text = TxtShr.Text = TxtYsr.Text = TxtZdr.Text = _strUserXm;
                 // Clears the header fields and lines and switches to new mode; the staff fields
@@ -58,7 +57,7 @@ namespace SoltaRo.Ekcgl
             {
                 // Quotes in the document number are doubled because it is concatenated into the
                 // filter text.
-                _dtRkmx = MySql.GetDataTable("DCZB", "YP_KCBQ_DCZB", "ZB.DH = '" + _drZb["DH"].ToString().Replace("'", "''") + "'");
+                _dtRkmx = MySql.GetDataTable("DCZB", "YP_KCBQ_DCZB", "DH = '" + _drZb["DH"].ToString().Replace("'", "''") + "'");
                 Text += "修改";
                 TextValue(_drZb);
                 // An opened document cannot be turned into a new one from this form.

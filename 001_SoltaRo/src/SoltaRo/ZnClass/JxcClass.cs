@@ -213,26 +213,30 @@ namespace SoltaRo.ZnClass
             if (decCount > 0)
             {
                 MyProgressBar mpb1 = new MyProgressBar();
+                string strTableName = dtRkmxZ.TableName;
                 foreach (DataRow drPd in dtRkmxZ.Rows)
                 {
-                    // A positive count difference is treated as a "Cg" movement (gain) and a
-                    // negative one is negated and treated as a "Xs" movement (loss). A zero
-                    // quantity keeps whatever table name the previous row set.
-                    if (DataConversion.GetValueDecimal(drPd["数量"]) > 0)  //盘赢
+                    // A positive count difference is posted as a "Cg" movement (gain) and a
+                    // negative one as a "Xs" movement (loss), each by its size (zsl); a line
+                    // without a difference posts nothing.
+                    decimal decSl = DataConversion.GetValueDecimal(drPd["数量"]);
+                    if (decSl > 0)  //盘赢
                     {
                         // Renaming the table affects every row in it, because the name is shared;
                         // it is set again before each row is applied.
                         drPd.Table.TableName = "CgpdmxZ";
                     }
-                    else if (DataConversion.GetValueDecimal(drPd["数量"]) < 0)  //盘亏
+                    else if (decSl < 0)  //盘亏
                     {
-                        drPd["数量"] = -1 * DataConversion.GetValueDecimal(drPd["数量"]);
                         drPd.Table.TableName = "XspdmxZ";
                     }
-                    JxcClass.KcUpdate(drPd, strCkmc, strJj);
+                    drPd["zsl"] = Math.Abs(decSl);
+                    if (decSl != 0) JxcClass.KcUpdate(drPd, strCkmc, strJj);
                     intT++;
                     mpb1.PtValue((int)((decimal)intT / decCount * 100));
                 }
+                // The lines keep their own table's name, under which the editor saves them.
+                dtRkmxZ.TableName = strTableName;
                 mpb1.PtValue(100); //满100
             }       
         }
@@ -248,6 +252,7 @@ namespace SoltaRo.ZnClass
             if (decCount > 0)
             {
                 MyProgressBar mpb1 = new MyProgressBar();
+                string strTableName = dtRkmxZ.TableName;
                 foreach (DataRow drRkmxZ in dtRkmxZ.Rows)
                 {
                     // Every line is first applied to the receiving warehouse under the "rk"
@@ -266,6 +271,8 @@ namespace SoltaRo.ZnClass
                     intT++;
                     mpb1.PtValue((int)((decimal)intT / decCount * 50 + 50));
                 }
+                // The lines keep their own table's name, under which the editor saves them.
+                dtRkmxZ.TableName = strTableName;
                 mpb1.PtValue(100); //满100
 
             }
@@ -683,8 +690,9 @@ namespace SoltaRo.ZnClass
 
             //更改库存信息
             // A void takes the posted lines back off stock and a restore posts them again; W6 and
-            // W8 are the sales and outsourced issues whose lines FrmXsCkEdit posts.
-            if (strKt == JxcMyCommon.Xsgl.销售订单.ToString() || strKt == JxcMyCommon.Xsgl.销售单.ToString() || strKt == "W6" || strKt == "W8")
+            // W8 are the sales and outsourced issues whose lines FrmXsCkEdit posts, r and b the
+            // requisition and write-off slips of FrmKcBsyEdit.
+            if (strKt == JxcMyCommon.Xsgl.销售订单.ToString() || strKt == JxcMyCommon.Xsgl.销售单.ToString() || strKt == "W6" || strKt == "W8" || strKt == "r" || strKt == "b")
             {
                 UpdateStockForDelete(drMain, isDel ? "-" : "");    
             }

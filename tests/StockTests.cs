@@ -1,0 +1,181 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SoltaRo.Ekcgl;
+using SoltaRo.ZnClass;
+using Xunit;
+using ZnCommon.MyControl;
+
+namespace ErpTests
+{
+    /// <summary>The stock documents and queries of 库存管理, as the main menu opens their lists, and the stock they post.</summary>
+    public class StockTests
+    {
+        public StockTests()
+        {
+            Db.LoginAdmin();
+        }
+
+        private static string Code()
+        {
+            return "S" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        private static void Click(object form, string name)
+        {
+            Ui.Field<ToolStripItem>(form, name).PerformClick();
+        }
+
+        private static BindingSource Bs(object form, string name)
+        {
+            return Ui.Field<BindingSource>(form, name);
+        }
+
+        /// <summary>Two warehouses and an item (GHJ 6, 零售价 12.5, 批发价 10) with 10 in stock in the first.</summary>
+        private static string[] Goods()
+        {
+            string wh = Code(), wh2 = Code(), item = Code();
+            Db.Sql.ExecuteNonQuery("insert into SY_DICT (DICTID, MC) values ('999017', @p0), ('999017', @p1)", wh, wh2);
+            Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, GHJ, cpzj, LSJ, PFJ) values (@p0, @p0, 6, 6, 12.5, 10)", item);
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, 数量合计) values (@p0, @p1, 10, 10)", wh, item);
+            return new[] { wh, wh2, item };
+        }
+
+        private static decimal Stock(string wh, string item)
+        {
+            return Convert.ToDecimal(Db.Scalar("select coalesce(sum(数量合计), 0) from 联系_KqKcmx where 仓库名=@p0 and 商品名称=@p1", wh, item));
+        }
+
+        /// <summary>Opens a list as its main-menu button does (its form name and arguments), in the main window.</summary>
+        private static Form Menu(string button)
+        {
+            using (var menu = new ErpMain.MainMenuForm())
+            {
+                var b = menu.Find<ButtonTool>(button);
+                return MenuOpen.Open(menu, b.FrmName, b.FrmArgs);
+            }
+        }
+
+        private static void Key(Control c, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>Types a value into a line's cell as the user does: the cell is entered, changed and left.</summary>
+        private static void Edit(Form f, int row, string col, object value)
+        {
+            var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+            int c = g.Cols[col].Index;
+            g.Row = row;
+            g.Col = c;
+            g[row, c] = value;
+            g.StartEditing(row, c);
+            g.FinishEditing();
+        }
+
+        /// <summary>Adds a line and picks the item on it with the product picker (F10 on 商品名称); the picker is answered next.</summary>
+        private static void AddLine(Form f)
+        {
+            var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+            Click(f, "ButAdd");
+            g.Row = g.Rows.Count - 1;
+            g.Col = g.Cols["商品名称"].Index;
+            Key(g, Keys.F10);
+        }
+
+        private static Action<Form> Take(string item)
+        {
+            return p =>
+            {
+                p.Find<TextBox>("TxtQuery").Text = item;
+                Key(p, Keys.Enter);
+            };
+        }
+
+        /// <summary>Queries the list over every date and narrows it to the rows that hold the text.</summary>
+        private static void Search(Form list, string text)
+        {
+            list.Find<MyDateTime10>("mydatetime011").Value = "";
+            Click(list, "ButQuery");
+            list.Find<MyQuery>("myQuery1").TextQuery.Text = text;
+        }
+
+        [Fact]
+        public void RequisitionAddedFromItsMenuListIsSavedAndTakenFromStock()
+        {
+            var goods = Goods();
+            using (var list = Menu("N71"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        Assert.Equal("领用单－增加", f.Text);
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        AddLine(f);
+                        Edit(f, 1, "sl", 4);
+                        Edit(f, 1, "ckdj", 2.5m);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Take(goods[2]), Ui.Ok);
+                string dh = (string)Db.Scalar("select dh from trrkzb where ckmc=@p0", goods[0]);
+                Search(list, dh);
+                Assert.StartsWith("tr", dh);
+                Assert.Equal(new object[] { 4m, 10m }, Db.Table("select sl, je from trrkmx where dh=@p0", dh).Rows[0].ItemArray);
+                Assert.Contains(Bs(list, "_bsCkZb").Cast<DataRowView>(), r => (string)r["dh"] == dh);
+            }
+            Assert.Equal(6m, Stock(goods[0], goods[2]));
+        }
+
+        /// <summary>A slip of the kind (r or b), 3 of the item from the first warehouse, posted as its save does.</summary>
+        private static string Slip(string kind, string[] goods)
+        {
+            string dh = Code();
+            Db.Sql.ExecuteNonQuery($"insert into t{kind}rkzb (dh, rq, ckmc, jbr, sl, je) values (@p0, localtimestamp, @p1, 'admin', 3, 6)", dh, goods[0]);
+            Db.Sql.ExecuteNonQuery($"insert into t{kind}rkmx (dh, ypbm, ypmc, 商品名称, sl, ckdj, je, zsl) values (@p0, @p1, @p1, @p1, 3, 2, 6, 3)", dh, goods[2]);
+            Db.Sql.ExecuteNonQuery("update 联系_KqKcmx set t" + kind + "zsl=3, 数量合计=7 where 仓库名=@p0 and 商品名称=@p1", goods[0], goods[2]);
+            return dh;
+        }
+
+        [Fact]
+        public void EditedWriteOffPutsBackItsOldLinesBeforeTakingTheNewOnes()
+        {
+            var goods = Goods();
+            string dh = Slip("b", goods);
+            using (var list = Menu("N72"))
+            {
+                Search(list, dh);
+                Ui.Answer(() => Click(list, "ButEdit"),
+                    f =>
+                    {
+                        Assert.Equal("报损单－修改", f.Text);
+                        Edit(f, 1, "sl", 5);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Ok);
+            }
+            Assert.Equal(5m, Db.Scalar("select sl from tbrkmx where dh=@p0", dh));
+            Assert.Equal(5m, Stock(goods[0], goods[2]));
+        }
+
+        [Fact]
+        public void SlipIsVoidedAndRestoredFromTheListWithItsStock()
+        {
+            var goods = Goods();
+            string dh = Slip("r", goods);
+            using (var list = Menu("N71"))
+            {
+                Search(list, dh);
+                Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok, Ui.Ok);
+                Assert.Equal((short)1, Db.Scalar("select Isdel from trrkzb where dh=@p0", dh));
+                Assert.Equal(10m, Stock(goods[0], goods[2]));
+                Ui.Answer(() => Click(list, "取消作废ToolStripMenuItem"), Ui.Ok, Ui.Ok);
+                Assert.Equal(7m, Stock(goods[0], goods[2]));
+            }
+        }
+    }
+}
