@@ -227,6 +227,8 @@ namespace ZnDatabaseConnection
         private static string[] TableColumns(NpgsqlConnection conn, string table)
         {
             table = Bare(table);
+            // a schema's table (DDJ_JXC.T_...) is found by its own name
+            string name = table.Substring(table.LastIndexOf('.') + 1);
             lock (Columns)
             {
                 if (!Columns.TryGetValue(table, out var cols))
@@ -235,7 +237,7 @@ namespace ZnDatabaseConnection
                     var keys = new List<string>();
                     using (var cmd = new NpgsqlCommand("select column_name from information_schema.columns where table_name=@t order by ordinal_position", conn))
                     {
-                        cmd.Parameters.AddWithValue("t", table.ToLower());
+                        cmd.Parameters.AddWithValue("t", name.ToLower());
                         using (var r = cmd.ExecuteReader()) while (r.Read()) list.Add(r.GetString(0));
                     }
                     // A view takes the primary key of the table it shows.
@@ -245,7 +247,7 @@ namespace ZnDatabaseConnection
                         "(c.table_name=@t or c.table_name in (select table_name from information_schema.view_table_usage where view_name=@t)) " +
                         "order by c.table_name=@t desc, k.ordinal_position", conn))
                     {
-                        cmd.Parameters.AddWithValue("t", table.ToLower());
+                        cmd.Parameters.AddWithValue("t", name.ToLower());
                         using (var r = cmd.ExecuteReader()) while (r.Read()) if (list.Contains(r.GetString(0))) keys.Add(r.GetString(0));
                     }
                     cols = list.ToArray();

@@ -769,7 +769,9 @@ namespace ErpMain
             // 
             this.M72.Location = new System.Drawing.Point(10, 130);
             this.M72.Size = new System.Drawing.Size(110, 80);
-            this.M72.Text = "M72";
+            this.M72.Text = "入库复式统计";
+            this.M72.FrmName = "SoltaRo.Dzwgl.StatementDetailForm";
+            this.M72.FrmArgs = "RK";
             this.M72.TabIndex = 4;
             this.M72.UseVisualStyleBackColor = true;
             this.M72.Name = "M72";
@@ -893,7 +895,9 @@ namespace ErpMain
             // 
             this.M71.Location = new System.Drawing.Point(10, 130);
             this.M71.Size = new System.Drawing.Size(110, 80);
-            this.M71.Text = "M71";
+            this.M71.Text = "出库复式统计";
+            this.M71.FrmName = "SoltaRo.Dzwgl.StatementDetailForm";
+            this.M71.FrmArgs = "CK";
             this.M71.TabIndex = 4;
             this.M71.UseVisualStyleBackColor = true;
             this.M71.Name = "M71";
@@ -1168,7 +1172,9 @@ namespace ErpMain
             // 
             this.B71.Location = new System.Drawing.Point(10, 40);
             this.B71.Size = new System.Drawing.Size(110, 80);
-            this.B71.Text = "B71";
+            this.B71.Text = "废品单据";
+            this.B71.FrmName = "SoltaRo.Dzwgl.FrmFkdBrow";
+            this.B71.FrmArgs = ",废";
             this.B71.TabIndex = 0;
             this.B71.UseVisualStyleBackColor = true;
             this.B71.Name = "B71";
@@ -1177,7 +1183,9 @@ namespace ErpMain
             // 
             this.B72.Location = new System.Drawing.Point(130, 40);
             this.B72.Size = new System.Drawing.Size(110, 80);
-            this.B72.Text = "B72";
+            this.B72.Text = "付款单";
+            this.B72.FrmName = "SoltaRo.Dzwgl.FrmFkdEdit";
+            this.B72.FrmArgs = "tSkc,A,S,";
             this.B72.TabIndex = 1;
             this.B72.UseVisualStyleBackColor = true;
             this.B72.Name = "B72";
@@ -1186,7 +1194,9 @@ namespace ErpMain
             // 
             this.N116.Location = new System.Drawing.Point(250, 40);
             this.N116.Size = new System.Drawing.Size(110, 80);
-            this.N116.Text = "N116";
+            this.N116.Text = "残次品单据";
+            this.N116.FrmName = "SoltaRo.Dzwgl.FrmFkdBrow";
+            this.N116.FrmArgs = ",残";
             this.N116.TabIndex = 2;
             this.N116.UseVisualStyleBackColor = true;
             this.N116.Name = "N116";
@@ -1195,7 +1205,8 @@ namespace ErpMain
             // 
             this.N117.Location = new System.Drawing.Point(370, 40);
             this.N117.Size = new System.Drawing.Size(110, 80);
-            this.N117.Text = "N117";
+            this.N117.Text = "固定资产";
+            this.N117.FrmName = "SoltaRo.Elnovio.AssetBrowseForm";
             this.N117.TabIndex = 3;
             this.N117.UseVisualStyleBackColor = true;
             this.N117.Name = "N117";
@@ -1223,35 +1234,44 @@ namespace ErpMain
             // 
             this.M116.Location = new System.Drawing.Point(10, 30);
             this.M116.AutoSize = true;
-            this.M116.Text = "M116";
+            this.M116.Text = "收入登账";
+            this.M116.FrmName = "SoltaRo.Dzwgl.RecordBrowseForm";
+            this.M116.FrmArgs = "R";
             this.M116.Name = "M116";
             // 
             // M117
             // 
             this.M117.Location = new System.Drawing.Point(120, 30);
             this.M117.AutoSize = true;
-            this.M117.Text = "M117";
+            this.M117.Text = "支出登账";
+            this.M117.FrmName = "SoltaRo.Dzwgl.RecordBrowseForm";
+            this.M117.FrmArgs = "Z";
             this.M117.Name = "M117";
             // 
             // K118
             // 
             this.K118.Location = new System.Drawing.Point(230, 30);
             this.K118.AutoSize = true;
-            this.K118.Text = "K118";
+            this.K118.Text = "员工工资";
+            this.K118.FrmName = "SoltaRo.Elnovio.FrmYggzBrow";
             this.K118.Name = "K118";
             // 
             // M151
             // 
             this.M151.Location = new System.Drawing.Point(340, 30);
             this.M151.AutoSize = true;
-            this.M151.Text = "M151";
+            this.M151.Text = "进度汇总";
+            this.M151.FrmName = "SoltaRo.Dzwgl.FrmRszwQuery";
+            this.M151.FrmArgs = "RS-ZY";
             this.M151.Name = "M151";
             // 
             // M82
             // 
             this.M82.Location = new System.Drawing.Point(450, 30);
             this.M82.AutoSize = true;
-            this.M82.Text = "M82";
+            this.M82.Text = "收款单";
+            this.M82.FrmName = "SoltaRo.Dzwgl.FrmFkdEdit";
+            this.M82.FrmArgs = "tCkc,A,C,";
             this.M82.Name = "M82";
             // 
             // Ptjbb

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace ZnCommon.MyControl
 {
     /// <summary>
-    /// The forms' date box. Its Text takes the database's text of a date: an empty text (a null
-    /// date) sets today, a text that is no date leaves the value as it is.
+    /// The forms' date box. Its Text takes the database's text of a date or of a month (yyyyMM):
+    /// an empty text (a null date) sets today, a text that is no date leaves the value as it is.
     /// </summary>
     public class MyDateTimePicker : DateTimePicker
     {
@@ -19,7 +19,7 @@ namespace ZnCommon.MyControl
                 {
                     Value = DateTime.Now;
                 }
-                else if (DateTime.TryParse(value, out d))
+                else if (DateTime.TryParse(value, out d) || DateTime.TryParseExact(value.Trim(), "yyyyMM", null, System.Globalization.DateTimeStyles.None, out d))
                 {
                     Value = d < MinDate ? MinDate : d > MaxDate ? MaxDate : d;
                 }

@@ -52,9 +52,18 @@ namespace ZnCommon.ZnClass
             return GetDataTable(fields, table, where, "", order);
         }
 
-        /// <summary>Fields, table, condition, GROUP BY list and ORDER BY list.</summary>
+        /// <summary>
+        /// Fields, table, condition, GROUP BY list and ORDER BY list. Fields that are a whole
+        /// SELECT with the places {0}..{3} take the table (a SELECT of its own is read as a
+        /// derived table), the condition, the GROUP BY and the ORDER BY lists.
+        /// </summary>
         public static DataTable GetDataTable(string fields, string table, string where, string group, string order)
         {
+            if ((fields ?? "").Contains("{0}"))
+            {
+                string source = (table ?? "").Trim().StartsWith("select ", StringComparison.OrdinalIgnoreCase) ? "(" + table + ") t" : table;
+                return new RunSqlCommon().GetDataTableSql(string.Format(fields, source, where, group, order), FromTable(table));
+            }
             string w = (where ?? "").Trim();
             if (w.StartsWith("select ", StringComparison.OrdinalIgnoreCase))
             {
@@ -96,7 +105,7 @@ namespace ZnCommon.ZnClass
             if (f == "" || f == "*" || ConnectionKeys.Contains(f, StringComparer.OrdinalIgnoreCase)) return "select *";
             // A single name that is no column of the table is a key of the caller's (a grid
             // layout or a query name), not a field.
-            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_\u4e00-\u9fa5]*\]?$") && !RunSqlCommon.HasColumn(TableOf(table), f.Trim('[', ']')))
+            if (Regex.IsMatch(f, @"^\[?[A-Za-z_\u4e00-\u9fa5][A-Za-z0-9_.\u4e00-\u9fa5]*\]?$") && !RunSqlCommon.HasColumn(TableOf(table), f.Trim('[', ']')))
             {
                 return "select *";
             }

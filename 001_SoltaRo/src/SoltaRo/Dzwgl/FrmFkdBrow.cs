@@ -195,7 +195,7 @@ namespace SoltaRo.Dzwgl
 			// NewRow only creates a detached row with the table's schema. It is not added to
 			// _dtFkMx here.
 			DataRow dr=_dtFkMx.NewRow();
-			FrmFkdEdit frm=new FrmFkdEdit(dr,"增加",_strFs,"");
+			FrmFkdEdit frm=new FrmFkdEdit(dr,"A",_strFs,"");
 			frm.ShowDialog();frm.Dispose();
 		}
 		

@@ -324,8 +324,10 @@ namespace SoltaRo.Dzwgl {
         /// 打印
         /// </summary>
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e) {
-            // Printing saves first, so a voucher is always stored before it is printed.
+            // Printing saves first, so a voucher is always stored before it is printed; a later
+            // save edits it.
             if (DataSave()) {
+                _strAe = "E";
                 ZnGeneral.MyPrint(myC1FlexGrid1, _iPrint, JxcMyCommon.GetPrintHs(_strTableZb, _drZb));
             }
         }

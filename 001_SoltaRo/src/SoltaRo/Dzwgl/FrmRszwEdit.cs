@@ -166,6 +166,7 @@ namespace SoltaRo.Dzwgl
 
         private void TextToDr(DataRow dr)
         {
+            dr["SZ"] = _strSz;
             dr["xmdl"] = TxtLx.myTextBox1.Text.Trim();
             dr["pzid"] = TxtDh.Text.Trim();
             dr["dwmc"] = TxtDwmc.myTextBox1.Text.Trim();

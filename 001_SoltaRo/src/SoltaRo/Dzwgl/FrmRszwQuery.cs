@@ -71,7 +71,7 @@ namespace SoltaRo.Dzwgl
             {
                 Text = "不规范分析总计";
             }
-            _strZb = string.Format("Select * from {0} order by Zt,Rq", _strSz);
+            _strZb = string.Format("Select * from \"{0}\" order by Zt,Rq", _strSz);
             // The report fills as soon as the window opens, using the default grouping and date
             // range.
             ButQueryClick(sender, e);

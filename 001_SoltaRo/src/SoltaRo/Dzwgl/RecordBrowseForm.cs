@@ -100,7 +100,7 @@ namespace SoltaRo.Dzwgl {
         private void ButAddClick(object sender, EventArgs e) {
             // The new row is created from the current table so it carries the same columns, but it
             // is not added to the table here.
-            FrmRszwEdit fr = new FrmRszwEdit(_dtZb.NewRow(), _strSz, @"ADD");
+            FrmRszwEdit fr = new FrmRszwEdit(_dtZb.NewRow(), _strSz == "R" ? "SR" : "ZC", @"A");
             fr.ShowDialog();
             fr.Dispose();
         }
@@ -113,7 +113,7 @@ namespace SoltaRo.Dzwgl {
                 if (DataConversion.GetValueBool(dr["DRZW_SC"])) {
                     SkqMess.Message(@"该单据已经作废不能修改！");
                 } else {
-                    FrmRszwEdit fr = new FrmRszwEdit(dr, _strSz, @"EDIT");
+                    FrmRszwEdit fr = new FrmRszwEdit(dr, _strSz == "R" ? "SR" : "ZC", @"EDIT");
                     fr.ShowDialog();
                     fr.Dispose();
                 }
@@ -131,7 +131,7 @@ namespace SoltaRo.Dzwgl {
                     // The row leaves the in-memory table after the update succeeds, so the grid
                     // drops it without a requery; the database row is kept and flagged, not
                     // deleted.
-                    _runsqlcommon.ExecuteNonQuery(string.Format("update {0} set DRZW_SC={1} where DRZW_Id={2}", _strZb, MySql.SqlBit(true), dr["DRZW_Id"]));
+                    _runsqlcommon.ExecuteNonQuery(string.Format("update {0} set DRZW_SC={1} where DRZW_Id={2}", "ZNXSD_DRZW", MySql.SqlBit(true), dr["DRZW_Id"]));
                     _dtZb.Rows.Remove(dr);
                     _bsZb.EndEdit();
                     SkqMess.Message("作废成功！");

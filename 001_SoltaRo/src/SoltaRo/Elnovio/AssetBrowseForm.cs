@@ -105,8 +105,8 @@ namespace SoltaRo.Elnovio
                 return;
             }
             // The node's Name is the category code that TreeFilter matches against lbid.
-            dr["lbid"] = node.Name;
-            dr["lbmc"] = node.Text;
+            dr["ZvCode"] = node.Name;
+            dr["ZvName"] = node.Text;
             using (var ft = new FrmGdzcEdit(dr, ZnGeneral.Operate.Add))
             {
                 ft.ShowDialog();

@@ -203,17 +203,15 @@ namespace SoltaRo.Elnovio
       }
     }
     /// <summary>
-    /// Builds a one-row copy named "#temp" without ZvCode and ZvName for the database call.
+    /// Builds a one-row copy of the table without ZvCode and ZvName for the database call.
     /// </summary>
     private DataRow UpDataorw(ref DataRow drUp)
     {
       DataTable dt = _dtZb.Clone();
+      drUp["ZvCodeType"] = drUp["ZvName"];
       dt.ImportRow(drUp);
       dt.Columns.Remove("ZvCode");
       dt.Columns.Remove("ZvName");
-      // This is set on the caller's row after the import, so the returned copy does not carry it.
-      drUp["ZvCodeType"] = drUp["ZvName"];
-      dt.TableName = "#temp";
        return dt.Rows[0];
     }
     /// <summary>
@@ -249,7 +247,7 @@ namespace SoltaRo.Elnovio
         // count as a duplicate.
         swhele+= string.Format(@"and ZvXh <> {0}",_drZb["ZvXh"]);
       }
-      DataTable dtcf = ZnCommon.ZnClass.MySql.GetDataTable("1!2", "#temp", swhele);
+      DataTable dtcf = ZnCommon.ZnClass.MySql.GetDataTable("ZvBm", _dtZb.TableName, swhele);
       if (dtcf.Rows.Count>0)
       {
         SkqMess.Message("该编码<"+ TxtBm.Text .Trim ()+"> 已经存在！");

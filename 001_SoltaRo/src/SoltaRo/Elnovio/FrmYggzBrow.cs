@@ -46,7 +46,7 @@ namespace SoltaRo.Elnovio
         {
             // NewRow only creates a detached row with the table's schema; it is not added to _dtZb
             // here.
-            FrmYggzEdit frmZdyyEdit = new FrmYggzEdit(_dtZb.NewRow(), "新增员工岗位");
+            FrmYggzEdit frmZdyyEdit = new FrmYggzEdit(_dtZb.NewRow(), "ADD");
             frmZdyyEdit.ShowDialog();
             frmZdyyEdit.Dispose();
         }

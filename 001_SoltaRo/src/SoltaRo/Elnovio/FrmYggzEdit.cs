@@ -57,8 +57,8 @@ namespace SoltaRo.Elnovio
 
                 // In add mode, one detail row is seeded per staff entry from the salary settings
                 // table. The "1=2" filter loads only the schema of the detail table, with no rows.
-                DataTable dtZb = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZCS", "YGGZCS_ZSXM", "", "YGGZCS_ZSXM");
-                _dtMx = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZ", "DDJ_JXC.T_ELNOVIO_YGGZSET", "1=2");
+                DataTable dtZb = MySql.GetDataTable("YGGZCS_ZSXM,YGGZ_SE", "DDJ_JXC.T_ELNOVIO_YGGZCS", "", "YGGZCS_ZSXM");
+                _dtMx = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZSET", "DDJ_JXC.T_ELNOVIO_YGGZ", "1=2");
                 for (int i = 0; i < dtZb.Rows.Count; i++)
                 {
                     DataRow dr = _dtMx.NewRow();
@@ -69,7 +69,7 @@ namespace SoltaRo.Elnovio
             }
             else
             {            
-                _dtMx = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZ", "DDJ_JXC.T_ELNOVIO_YGGZSET", string.Format("YGGZ_RQ={0}", _drZb["YGGZ_RQ"]));
+                _dtMx = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZSET", "DDJ_JXC.T_ELNOVIO_YGGZ", string.Format("YGGZ_RQ={0}", _drZb["YGGZ_RQ"]));
                 this.Text = this.Text + "-修改";
                 TxtRq.Text = _drZb["YGGZ_RQ"].ToString();
                 // The month cannot be changed in edit mode, because the detail rows are keyed by
@@ -118,7 +118,7 @@ namespace SoltaRo.Elnovio
             // passes.
             if (_strAe == "ADD")
             {                
-                DataTable dtYggzZb = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZZB", "YGGZ_RQ", string.Format("YGGZ_RQ={0}", strRq));
+                DataTable dtYggzZb = MySql.GetDataTable("YGGZ_RQ", "DDJ_JXC.T_ELNOVIO_YGGZZB", string.Format("YGGZ_RQ={0}", strRq));
                 if (dtYggzZb.Rows.Count > 0)
                 {
                     SkqMess.Message("当前月份员工工资已经录入，请在当前月份工资修改");
@@ -134,7 +134,7 @@ namespace SoltaRo.Elnovio
             }
             else
             {
-                DataTable dtYggzZb = MySql.GetDataTable("DDJ_JXC.T_ELNOVIO_YGGZZB", "YGGZ_RQ", string.Format("YGGZ_RQ={0} and YGGZ_ID<>{1}", strRq, _drZb["YGGZ_ID"]));
+                DataTable dtYggzZb = MySql.GetDataTable("YGGZ_RQ", "DDJ_JXC.T_ELNOVIO_YGGZZB", string.Format("YGGZ_RQ={0} and YGGZ_ID<>{1}", strRq, _drZb["YGGZ_ID"]));
                 if (dtYggzZb.Rows.Count > 0)
                 {
                     SkqMess.Message("当前月份员工工资已经录入，请在当前月份工资修改");
@@ -205,10 +205,12 @@ namespace SoltaRo.Elnovio
 
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e)
         {
-            // Printing saves first, so what is printed matches what is stored. If the save fails,
-            // nothing is printed.
+            // Printing saves first, so what is printed matches what is stored, and a later save
+            // edits the month. If the save fails, nothing is printed.
             if (DataSave())
             {
+                _strAe = "MOD";
+                TxtRq.Enabled = false;
                 ZnGeneral.MyPrint(myC1FlexGrid1, 108, null);
             }
         }
