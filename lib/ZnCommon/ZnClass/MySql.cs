@@ -82,9 +82,18 @@ namespace ZnCommon.ZnClass
             return GetDataTable(fields, table, where, "", order);
         }
 
-        /// <summary>Fields, table, condition, GROUP BY list and ORDER BY list.</summary>
+        /// <summary>
+        /// Fields, table, condition, GROUP BY list and ORDER BY list. Fields that are a whole
+        /// SELECT with the places {0}..{3} take the table (a SELECT of its own is read as a
+        /// derived table), the condition, the GROUP BY and the ORDER BY lists.
+        /// </summary>
         public static DataTable GetDataTable(string fields, string table, string where, string group, string order)
         {
+            if ((fields ?? "").Contains("{0}"))
+            {
+                string source = (table ?? "").Trim().StartsWith("select ", StringComparison.OrdinalIgnoreCase) ? "(" + table + ") t" : table;
+                return new RunSqlCommon().GetDataTableSql(string.Format(fields, source, where, group, order), FromTable(table));
+            }
             string w = (where ?? "").Trim();
             if (w.StartsWith("select ", StringComparison.OrdinalIgnoreCase))
             {
