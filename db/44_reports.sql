@@ -326,7 +326,7 @@ create table JXC_FTJ_RKTJBB (
 
 -- The layouts whose columns the lists show before their first query (and sort by).
 insert into SY_SYSGRIDSET (TABLENAME, GRIDLB, FIELNAME, CAPTION, XH, COLTYPE) values
-    ('GYJHTJ', '0', 'KHID', '供应商', 1, 'System.Int32'),
+    ('GYJHTJ', '0', 'khid', '供应商', 1, 'System.Int32'),
     ('GYJHTJ', '0', 'RQ', '日期', 2, 'System.DateTime'),
     ('GYJHTJ', '0', 'SPMC', '商品', 3, 'System.String'),
     ('GYJHTJ', '0', 'NUM', '数量', 4, 'System.Decimal'),

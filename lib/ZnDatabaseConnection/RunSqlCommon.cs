@@ -65,14 +65,6 @@ namespace ZnDatabaseConnection
             {
                 da.Fill(dt);
             }
-            // PostgreSQL gives unquoted names in lower case; a column takes the spelling that the
-            // SQL text gives it (SQL Server keeps it), which a BindingSource's Sort needs.
-            foreach (DataColumn dc in dt.Columns)
-            {
-                if (dc.ColumnName != dc.ColumnName.ToLowerInvariant()) continue;
-                var m = Regex.Match(sql, @"(?<![\w""])" + Regex.Escape(dc.ColumnName) + @"(?![\w""])", RegexOptions.IgnoreCase);
-                if (m.Success && m.Value != dc.ColumnName && !dt.Columns.Cast<DataColumn>().Any(o => o.ColumnName == m.Value)) dc.ColumnName = m.Value;
-            }
             return dt;
         }
 

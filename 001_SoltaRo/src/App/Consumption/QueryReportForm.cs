@@ -81,7 +81,7 @@ namespace App.Consumption
         {
             _bsZb.DataSource = _dtZb;//绑定数据源
             // Sorting by KHID keeps each customer's rows together in the grid.
-            _bsZb.Sort = ("KHID");
+            _bsZb.Sort = ("khid"); // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             ZnCommon.ZnClass.MyC1GridClass.GetC1FlexGrid(McfgRkzb, _bsZb, ("GYJHTJ"), new string[]{}, ("0"));
             #region 判断单据权限
             // Applied after every rebind because the grid rebuilds its columns from the GYJHTJ
