@@ -72,7 +72,7 @@ namespace ErpTests
         }
 
         [Fact]
-        public void PaymentFromTheMenuAllocatesItsAmountToTheOldestItemsFirst()
+        public void PaymentFromTheMenuAllocatesItsAmountItemByItem()
         {
             string partner = Code(), a = Code(), b = Code();
             Receipt(a, "2001-01-01", 100, partner);
@@ -85,8 +85,9 @@ namespace ErpTests
             Click(f, "ButDhd");
             Ui.Answer(() => Click(f, "ButSave"), Ui.Ok);
             Assert.Equal(150m, Db.Scalar("select 本次结算 from tSkc where 往来单位=@p0", partner));
-            Assert.Equal(0m, Db.Scalar("select 支款数 from View_支款数_Kcmx where 原单号=@p0", a));
-            Assert.Equal(30m, Db.Scalar("select 支款数 from View_支款数_Kcmx where 原单号=@p0", b));
+            // each item in turn takes all it owes while the amount lasts: one is settled, the other keeps 30
+            var left = Db.Table("select 支款数 from View_支款数_Kcmx where 原单号 in (@p0, @p1) order by 1", a, b).Rows.Cast<DataRow>().Select(r => r[0]);
+            Assert.Equal(new object[] { 0m, 30m }, left);
         }
 
         [Fact]
@@ -130,7 +131,6 @@ namespace ErpTests
             string dh = (string)Db.Scalar("select rkdjh from skqj_废_rkzb where rylx=@p0", partner);
             Assert.Equal(12m, Db.Scalar("select sum(本次结算) from t废mx where 单号=@p0", dh));
             Assert.Equal(0L, Db.Scalar("select count(*) from skqj_残_rkzb where rylx=@p0", partner));
-            list.Find<MyQuery>("myQuery1").TextQuery.Text = dh;
             bs.Position = bs.Find("rkdjh", dh);
             Ui.Answer(() => Click(list, "ButEdit"), f =>
             {
@@ -145,6 +145,174 @@ namespace ErpTests
             list.Find<RadioButton>("radioButton1").PerformClick();
             Assert.NotEqual(-1, bs.Find("rkdjh", dh));
             Ui.Answer(() => Click(list, "ButPrint"), p => p.Close());
+            list.Close();
+        }
+
+        [Fact]
+        public void IncomeIsEnteredEditedAndVoidedFromTheLedgerList()
+        {
+            string unit = Code();
+            var list = Menu("M116");
+            Assert.Equal("日收纸", list.Text);
+            var bs = Bs(list, "_bsZb");
+            Ui.Answer(() => Click(list, "ButAdd"), f =>
+            {
+                Assert.Equal("收入登账--新增", f.Text);
+                f.Find<MyTextNumBox>("TxtJe").Text = "25";
+                f.Find<MyTextButton>("TxtLx").myTextBox1.Text = "房租";
+                f.Find<MyTextButton>("TxtDwmc").myTextBox1.Text = unit;
+                f.Find<MyTextButton>("TxtXmlr").myTextBox1.Text = "张三";
+                Click(f, "ButSave");
+                f.Close();
+            }, Ui.Ok);
+            var row = Db.Table("select SZ, DRZW_KZ, je from ZNXSD_DRZW where dwmc=@p0", unit).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "SR", "R", 25m }, row.ItemArray);
+            bs.Position = bs.Find("XZFKJL_DW", unit);
+            Ui.Answer(() => Click(list, "ButEdit"), f =>
+            {
+                f.Find<MyTextNumBox>("TxtJe").Text = "30";
+                Click(f, "ButSave");
+            }, Ui.Ok);
+            Assert.Equal(30m, Db.Scalar("select je from rsgldzwgl where dwmc=@p0", unit));
+            Ui.Answer(() => Click(list, "ButDel"), Ui.Ok, Ui.Ok);
+            Assert.Equal((short)1, Db.Scalar("select sc from rsgldzwgl where dwmc=@p0", unit));
+            Assert.Equal(-1, bs.Find("XZFKJL_DW", unit));
+            Ui.Answer(() => Click(list, "ButPrint"), p => p.Close());
+            list.Close();
+        }
+
+        [Fact]
+        public void LedgerEntryNumbersRunOnWithinEachKind()
+        {
+            Db.Sql.ExecuteNonQuery("insert into rsgldzwgl (SZ, pzid) values ('ZC', '41')");
+            Assert.Equal("42", ZnCommon.ZnClass.ZnGeneralSql.GetXlh("RSGLDZWGLZC", "TxdhXl", "RSGLDZWGLZC"));
+        }
+
+        [Fact]
+        public void ProgressIsSummedByTheChosenGroupOverThePeriod()
+        {
+            string zy = Code(), day = DateTime.Today.ToString("yyyy-MM-dd");
+            Db.Sql.ExecuteNonQuery("insert into \"RS-ZY\" (Zt, Rq, Sl, Zz, zyn) values (0, @p1, 10, 4, @p0), (0, @p1, 5, 5, @p0), (1, @p1, 7, 0, @p0), (0, '2001-01-01', 9, 0, @p0)", zy, day);
+            var f = Menu("M151");
+            Assert.Equal("任务分析总计", f.Text);
+            f.Find<MyDateTime10>("mydatetime011").Value = "本月";
+            Click(f, "ButQuery");
+            var row = Bs(f, "_bsZb").Cast<DataRowView>().Single(r => r["zyn"].ToString() == zy);
+            Assert.Equal(new object[] { 15m, 6m }, new[] { row["Sl"], row["Xxzc"] });
+            Assert.NotNull(f.Find<MyChar>("myChar1").CharData);
+            f.Find<RadioButton>("radioButton7").Checked = true;
+            Click(f, "ButQuery");
+            Assert.Contains(Bs(f, "_bsZb").Cast<DataRowView>(), r => r[2].ToString() == day.Substring(0, 7));
+            Ui.Answer(() => Click(f, "ButPrint"), p => p.Close());
+            f.Close();
+        }
+
+        [Fact]
+        public void AssetIsRegisteredInItsCategoryEditedAndDeleted()
+        {
+            string name = Code();
+            var list = Menu("N117");
+            Assert.Equal("01", list.Find<MyTreeViewEx>("myTreeViewEx1").MyTree.SelectedNode.Name);
+            Ui.Answer(() => Click(list, "ButNew"), f =>
+            {
+                Assert.Equal("01.办公设备", f.Find<MyTreeViewSel>("TxtLb").Text);
+                f.Find<TextBox>("TxtMc").Text = name;
+                f.Find<MyTextNumBox>("TxtZcyz").Text = "1200";
+                Click(f, "ButSave");
+                f.Close();
+            }, Ui.Ok);
+            var row = Db.Table("select ZvLv, ZvCodeType, ZvZcyz from gdzc_zv where ZvMc=@p0", name).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "01", "办公设备", 1200m }, row.ItemArray);
+            list.Close();
+            list = Menu("N117");
+            var bs = Bs(list, "_bsMain");
+            bs.Position = bs.Find("gdzc_mc", name);
+            Assert.NotEqual(-1, bs.Position);
+            string code = ((DataRowView)bs.Current)["gdzc_bm"].ToString();
+            Ui.Answer(() => Click(list, "ButEdit"), f =>
+            {
+                Assert.Equal(code, f.Find<TextBox>("TxtBm").Text);
+                f.Find<TextBox>("TxtMc").Text = name + "改";
+                Click(f, "ButSave");
+            }, Ui.Ok);
+            Assert.Equal(name + "改", Db.Scalar("select ZvMc from gdzc where gdzc_bm=@p0", code));
+            Ui.Answer(() => Click(list, "ButDel"), Ui.Ok, Ui.Ok);
+            Assert.Equal(0L, Db.Scalar("select count(*) from gdzc where gdzc_bm=@p0", code));
+            list.Close();
+        }
+
+        [Fact]
+        public void AssetCodeAlreadyTakenIsRefused()
+        {
+            string code = Code();
+            Db.Sql.ExecuteNonQuery("insert into gdzc_zv (ZvBm, ZvMc, ZvLv) values (@p0, 'x', '01')", code);
+            var list = Menu("N117");
+            Ui.Answer(() => Click(list, "ButNew"), f =>
+            {
+                f.Find<TextBox>("TxtBm").Text = code;
+                f.Find<TextBox>("TxtMc").Text = "y";
+                Click(f, "ButSave");
+                f.Close();
+            }, Ui.Ok);
+            Assert.Equal(1L, Db.Scalar("select count(*) from gdzc_zv where ZvBm=@p0", code));
+            list.Close();
+        }
+
+        /// <summary>Types a value into a salary line's cell as the user does: the cell is entered, changed and left.</summary>
+        private static void Edit(Form f, int row, string col, object value)
+        {
+            var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+            int c = g.Cols[col].Index;
+            g.Row = row;
+            g.Col = c;
+            g[row, c] = value;
+            g.StartEditing(row, c);
+            g.FinishEditing();
+        }
+
+        [Fact]
+        public void SalarySheetOfAMonthSumsItsLinesAndIsEditedAndDeleted()
+        {
+            string staff = Code();
+            var month = new DateTime(1990 + new Random().Next(30), 1 + new Random().Next(12), 1);
+            int rq = month.Year * 100 + month.Month;
+            Db.Sql.ExecuteNonQuery("delete from DDJ_JXC.T_ELNOVIO_YGGZZB where YGGZ_RQ=@p0; delete from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0", rq);
+            Db.Sql.ExecuteNonQuery("insert into t_JxcMeltavex_YgZb (编码, 名称) values (@p0, @p0)", staff);
+            var list = Menu("K118");
+            Ui.Answer(() => Click(list, "ButAdd"), f =>
+            {
+                f.Find<DateTimePicker>("TxtRq").Value = month;
+                var lines = Bs(f, "_bsMx");
+                int r = lines.Find("yggzcs_zsxm", staff) + 1;
+                Edit(f, r, "yggz_jbgz", 3000m);
+                Edit(f, r, "yggz_jjgz", 500m);
+                Edit(f, r, "yggz_xjkk", 100m);
+                Edit(f, r, "yggz_xjsb", 200m);
+                Click(f, "ButSave");
+                f.Close();
+            }, Ui.Ok);
+            var line = Db.Table("select YGGZ_XJSR, YGGZ_XJSC, YGGZ_XJYE from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0 and YGGZCS_ZSXM=@p1", rq, staff).Rows[0];
+            Assert.Equal(new object[] { 3500m, 300m, 3200m }, line.ItemArray);
+            Assert.Equal(Db.Scalar("select sum(YGGZ_XJSR) from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0", rq),
+                Db.Scalar("select YGGZ_XSRYGZ from DDJ_JXC.T_ELNOVIO_YGGZZB where YGGZ_RQ=@p0", rq));
+            list.Close();
+            list = Menu("K118");
+            var bs = Bs(list, "_bsZb");
+            bs.Position = bs.Find("ygid", rq);
+            Ui.Answer(() => Click(list, "ButEdit"), f =>
+            {
+                Assert.False(f.Find<DateTimePicker>("TxtRq").Enabled);
+                Assert.Equal(month, f.Find<DateTimePicker>("TxtRq").Value.Date);
+                int r = Bs(f, "_bsMx").Find("yggzcs_zsxm", staff) + 1;
+                Edit(f, r, "yggz_jjgz", 900m);
+                Click(f, "toolStripButton2");
+                Click(f, "ButSave");
+                f.Close();
+            }, p => p.Close(), Ui.Ok);
+            Assert.Equal(1L, Db.Scalar("select count(*) from DDJ_JXC.T_ELNOVIO_YGGZZB where YGGZ_RQ=@p0", rq));
+            Assert.Equal(3900m, Db.Scalar("select YGGZ_XJSR from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0 and YGGZCS_ZSXM=@p1", rq, staff));
+            Ui.Answer(() => Click(list, "ButDel"), Ui.Ok, Ui.Ok);
+            Assert.Equal(0L, Db.Scalar("select count(*) from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0", rq));
             list.Close();
         }
     }

@@ -93,7 +93,7 @@ namespace SoltaRo.Dzwgl {
             String strWhere = ZnGeneral.GetQzrq(mydatetime011, "DRZW_RQ", SkqEnum.DateTimeType.GetYMD) + string.Format(" and DRZW_JE<>0 and DRZW_SC={0}", MySql.SqlBit(false));
             _dtZb = MySql.GetDataTable(ZnTcProc.MyClass.MyProc.gland, _strZb, strWhere);
             _bsZb.DataSource = _dtZb;
-            _bsZb.Sort = @"DRZW_RQ desc";
+            _bsZb.Sort = @"drzw_rq desc"; // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             MyC1GridClass.GetC1FlexGrid(McfgRkzb, _bsZb, _strZb);
         }
 

@@ -32,7 +32,7 @@ namespace SoltaRo.Elnovio
         {
             _dtZb = MySql.GetDataTable("select * from hqt_yggwb");
             _bsZb.DataSource = _dtZb;
-            _bsZb.Sort =  @"ygId";
+            _bsZb.Sort =  @"ygid"; // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             GridRef();
         }
 
