@@ -177,5 +177,144 @@ namespace ErpTests
                 Assert.Equal(7m, Stock(goods[0], goods[2]));
             }
         }
+
+        [Fact]
+        public void TransferAddedFromItsMenuListMovesTheStockBetweenTheWarehouses()
+        {
+            var goods = Goods();
+            using (var list = Menu("M70"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCckmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtRckmc").SelectedItem = goods[1];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        AddLine(f);
+                        Edit(f, 1, "KCSL", 4);
+                        Edit(f, 1, "KCDJ", 6);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Take(goods[2]), Ui.Ok);
+                string dh = Db.Scalar("select DH from ZNKC_KCDBZ where CCKMC=@p0", goods[0]).ToString();
+                Search(list, dh);
+                Assert.Equal(new object[] { goods[0], goods[1], 4m }, Bs(list, "_bsCkZb").Cast<DataRowView>().Select(r => new[] { r["OutStore"], r["InStore"], r["qty"] }).Single());
+                Assert.Equal(24m, Db.Scalar("select KCJE from ZNKC_KCDBB where DH=@p0", dh));
+            }
+            Assert.Equal(6m, Stock(goods[0], goods[2]));
+            Assert.Equal(4m, Stock(goods[1], goods[2]));
+        }
+
+        /// <summary>A transfer of 4 of the item from the first warehouse to the second, posted as its save does.</summary>
+        private static string Transfer(string[] goods)
+        {
+            string dh = Code();
+            Db.Sql.ExecuteNonQuery("insert into ZNKC_KCDBZ (DH, RQ, CCKMC, RCKMC, JBR, ZSL) values (@p0, localtimestamp, @p1, @p2, 'admin', 4)", dh, goods[0], goods[1]);
+            Db.Sql.ExecuteNonQuery("insert into ZNKC_KCDBB (DH, YPMC, 商品名称, KCSL, KCDJ, KCJE, zsl) values (@p0, @p1, @p1, 4, 6, 24, 4)", dh, goods[2]);
+            Db.Sql.ExecuteNonQuery("update 联系_KqKcmx set Ckzsl=4, 数量合计=6 where 仓库名=@p0 and 商品名称=@p1", goods[0], goods[2]);
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, rkzsl, 数量合计) values (@p0, @p1, 4, 4)", goods[1], goods[2]);
+            return dh;
+        }
+
+        [Fact]
+        public void TransferIsVoidedAndRestoredWithTheStockOfBothWarehouses()
+        {
+            var goods = Goods();
+            string dh = Transfer(goods);
+            using (var list = Menu("M70"))
+            {
+                Search(list, dh);
+                Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok);
+                Assert.Equal(new[] { 10m, 0m }, new[] { Stock(goods[0], goods[2]), Stock(goods[1], goods[2]) });
+                list.Find<CheckBox>("checkBox1").Checked = true;
+                Ui.Answer(() => Click(list, "取消作废ToolStripMenuItem"), Ui.Ok);
+                Assert.Equal(new[] { 6m, 4m }, new[] { Stock(goods[0], goods[2]), Stock(goods[1], goods[2]) });
+            }
+        }
+
+        [Fact]
+        public void EditedTransferTakesBackItsOldLinesBeforeMovingTheNewOnes()
+        {
+            var goods = Goods();
+            string dh = Transfer(goods);
+            using (var list = Menu("M70"))
+            {
+                Search(list, dh);
+                Ui.Answer(() => Click(list, "ButEdit"),
+                    f =>
+                    {
+                        Edit(f, 1, "KCSL", 1);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Ok);
+            }
+            Assert.Equal(new[] { 9m, 1m }, new[] { Stock(goods[0], goods[2]), Stock(goods[1], goods[2]) });
+        }
+
+        [Fact]
+        public void StocktakeLoadsTheBookStockAndPostsItsGainsAndLosses()
+        {
+            var goods = Goods();
+            string other = Code(), dept = Code();
+            Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, cpzj) values (@p0, @p0, 2)", other);
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, 数量合计) values (@p0, @p1, 5, 5)", goods[0], other);
+            Db.Sql.ExecuteNonQuery("insert into t_base_bmb (bmbh, BMMC, BMSX) values (@p0, @p0, '药库')", dept);
+            using (var list = Menu("M113"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        Click(f, "ButDhd");
+                        var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+                        int a = Enumerable.Range(1, g.Rows.Count - 1).Single(r => (string)g[r, "ypmc"] == goods[2]);
+                        int b = Enumerable.Range(1, g.Rows.Count - 1).Single(r => (string)g[r, "ypmc"] == other);
+                        Assert.Equal(10m, g[a, "kcsl"]);
+                        Edit(f, a, "cksl", 12);
+                        Edit(f, b, "cksl", 1);
+                        Assert.Equal(-4m, g[b, "slcz"]);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    t =>
+                    {
+                        var tree = t.Find<MyTreeViewEx>("myTreeViewEx1").MyTree;
+                        tree.SelectedNode = tree.Nodes.Find(dept, true)[0];
+                        t.Press("ButOk");
+                    },
+                    Ui.Ok, Ui.Ok);
+            }
+            Assert.Equal(12m, Stock(goods[0], goods[2]));
+            Assert.Equal(1m, Stock(goods[0], other));
+        }
+
+        [Fact]
+        public void PriceAdjustmentWritesTheNewPricesToTheProduct()
+        {
+            var goods = Goods();
+            using (var list = Menu("M112"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        AddLine(f);
+                        var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+                        Assert.Equal(12.5m, g[1, "LSJG"]);
+                        Edit(f, 1, "LSJG", 15);
+                        Edit(f, 1, "SJPFJ", 11);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Take(goods[2]), Ui.Ok);
+            }
+            var p = Db.Table("select GHJ, LSJ, PFJ from ypxxb where ypdm=@p0", goods[2]).Rows[0];
+            Assert.Equal(new object[] { 6m, 15m, 11m }, p.ItemArray);
+            Assert.Equal(15m, Db.Scalar("select m.LSJG from YP_KCBQ_DCZB m join DCZB z on z.DH=m.DH where z.CKMC=@p0", goods[0]));
+        }
     }
 }
