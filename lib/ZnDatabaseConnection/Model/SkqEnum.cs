@@ -12,8 +12,6 @@ namespace ZnDatabaseConnection.Model.SkqEnum
         yyyyMMdd,
         BuildDateTimeFirst,
         LastDateTime,
-        工作站,
-        Day,
-        Date
+        工作站
     }
 }
