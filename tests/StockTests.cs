@@ -95,6 +95,16 @@ namespace ErpTests
         }
 
         /// <summary>Queries the list over every date and narrows it to the rows that hold the text.</summary>
+        /// <summary>Clicks the category tree's node of the code, as the user does.</summary>
+        private static void ClickNode(Form f, string code)
+        {
+            var tree = f.Find<MyTreeViewEx>("myTreeViewEx1").MyTree;
+            var node = tree.Nodes.Find(code, true).Single();
+            var at = new System.Drawing.Point(node.Bounds.X + 2, node.Bounds.Y + 2);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, at.X, at.Y) });
+        }
+
         private static void Search(Form list, string text)
         {
             list.Find<MyDateTime10>("mydatetime011").Value = "";
@@ -315,6 +325,61 @@ namespace ErpTests
             var p = Db.Table("select GHJ, LSJ, PFJ from ypxxb where ypdm=@p0", goods[2]).Rows[0];
             Assert.Equal(new object[] { 6m, 15m, 11m }, p.ItemArray);
             Assert.Equal(15m, Db.Scalar("select m.LSJG from YP_KCBQ_DCZB m join DCZB z on z.DH=m.DH where z.CKMC=@p0", goods[0]));
+        }
+
+
+        [Fact]
+        public void CostQueryShowsEachWarehousesStockAtCost()
+        {
+            var goods = Goods();
+            using (var f = Menu("M35"))
+            {
+                f.Find<ComboBox>("ComboCk").Text = goods[0];
+                Click(f, "ButSum");
+                ClickNode(f, goods[2].Substring(0, 2));
+                var row = Bs(f, "_bsQuery").Cast<DataRowView>().Single(r => (string)r["WZMC"] == goods[2]);
+                Assert.Equal(new object[] { 10m, 60m, 0m, 0m }, new[] { row["REAL_QTY"], row["N_ZBHZHDJ"], row["N_总SXCB"], row["N_单SXCB"] });
+            }
+        }
+
+        [Fact]
+        public void ReceivablesComingDueListTheUnpaidLinesByDueDate()
+        {
+            var goods = Goods();
+            string soon = Code(), later = Code();
+            foreach (var d in new[] { new { dh = soon, days = 2 }, new { dh = later, days = 20 } })
+            {
+                Db.Sql.ExecuteNonQuery("insert into cxckzb1 (DH, RQ, RKMC, JKDW, FKQZ, WFK) values (@p0, localtimestamp, @p1, 'c', current_date + @p2, 30)", d.dh, goods[0], d.days);
+                Db.Sql.ExecuteNonQuery("insert into cxckmx1 (DH, YPMC, SL, DJ) values (@p0, @p1, 3, 10)", d.dh, goods[2]);
+            }
+            using (var f = Menu("M101"))
+            {
+                f.Find<ComboBox>("ComboCk").Text = goods[0];
+                f.Find<RadioButton>("radioButton2").Checked = true;
+                f.Find<CheckBox>("checkBox1").Checked = true;
+                f.Find<NumericUpDown>("numericUpDown1").Value = 5;
+                Click(f, "ButSum");
+                ClickNode(f, goods[2].Substring(0, 2));
+                Assert.Equal(new[] { later }, Bs(f, "_bsQuery").Cast<DataRowView>().Select(r => (string)r["DH"]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void OpeningStockRebuildSumsTheOpeningDocumentsOnce()
+        {
+            var goods = Goods();
+            int id = (int)Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]);
+            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7)", id, goods[0]);
+            using (var f = Menu("M103"))
+            {
+                Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
+                Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
+                Assert.Equal(new object[] { 7m, 7m }, Db.Table("select KCSL, QCYSAAA from KCKCDTB where YPID=@p0", id).Rows.Cast<DataRow>().Single().ItemArray);
+                Ui.Field<ToolStripComboBox>(f, "ComboCk").Text = goods[0];
+                Click(f, "ButSum");
+                ClickNode(f, goods[2].Substring(0, 2));
+                Assert.Equal(goods[2], Bs(f, "_bsQuery").Cast<DataRowView>().Single()["YPMC"]);
+            }
         }
     }
 }

@@ -217,25 +217,25 @@ namespace ZnCommon.ZnClass
         /// <summary>
         /// The opening-stock detail of the kind (C: AB documents, D: auxiliary quantities) for a
         /// warehouse, all warehouses when it is empty: the rows of the stock-cost table KCKCDTB
-        /// with each product's names.
+        /// with each product's name and category (the first two letters of its code).
         /// </summary>
         public static DataTable KcFzmx(string strZm, string strCkmc)
         {
             return new RunSqlCommon().GetDataTableSql(
-                "select k.*, y.YPMC from KCKCDTB k left join ypxxb y on y.id=k.YPID where @p0='' or k.CKID=@p0 order by k.YPID",
+                "select k.*, y.YPMC, left(y.ypdm, 2) as SCBH from KCKCDTB k left join ypxxb y on y.id=k.YPID where @p0='' or k.CKID=@p0 order by k.YPID",
                 "KCKCDTB", strCkmc ?? "");
         }
 
         /// <summary>
-        /// The stock-cost rows into dt: a whole SELECT runs as it stands, a condition filters the
-        /// stock-cost table KCKCDTB read as AA.
+        /// The stock rows into dt: a whole SELECT runs as it stands; a condition filters the lines
+        /// of the unpaid sales issues with their due dates (KCKCDTB_DUE, read as AA).
         /// </summary>
         public static void GetKcdtb(ref DataTable dt, string strSql)
         {
             string s = (strSql ?? "").Trim();
             dt = s.StartsWith("select ", StringComparison.OrdinalIgnoreCase)
                 ? new RunSqlCommon().GetDataTableSql(s, FromTable(s))
-                : new RunSqlCommon().GetDataTableSql("select * from KCKCDTB AA" + Where(s), "KCKCDTB");
+                : new RunSqlCommon().GetDataTableSql("select * from KCKCDTB_DUE AA" + Where(s), "KCKCDTB_DUE");
         }
 
         /// <summary>

@@ -168,12 +168,11 @@ namespace SoltaRo.Ekcgl
             }
             _bsQuery.DataSource = _dtQuery;
             MyC1GridClass.GetC1FlexGrid(myC1FlexGrid1, _bsQuery, _strGridName, null, "G_1_02_020");
-            // Selecting the first tree node filters on YPID, while clicking a node filters on
-            // SCBH.
+            // Selecting the first tree node filters on the category SCBH, as clicking a node does.
             if (myTreeViewEx1.MyTree.Nodes.Count > 0)
             {
                 myTreeViewEx1.MyTree.SelectedNode = myTreeViewEx1.MyTree.Nodes[0];
-                ZnGeneral.TreeFilter(myTreeViewEx1.MyTree.SelectedNode, _bsQuery, "YPID");
+                ZnGeneral.TreeFilter(myTreeViewEx1.MyTree.SelectedNode, _bsQuery, "SCBH");
             }
         }
 
@@ -274,7 +273,9 @@ namespace SoltaRo.Ekcgl
             // The grid is unbound before the rebuild so it does not repaint while rows are
             // recomputed; ButFzClick rebinds it once the rebuild is done.
             _bsQuery.DataSource = null;
-            var dtKcKcdtb = MySql.GetDataTable("KCKCDTB", MySql.SqlBit(true), "");
+            // The table is rebuilt from the opening documents, so it is read empty (for its columns) and
+            // each sum starts a new row.
+            var dtKcKcdtb = MySql.GetDataTable("*", "KCKCDTB", "1=" + MySql.SqlBit(false));
             // Each step gets a base progress value nine apart (0, 9, ... 81) and adds up to 10 of
             // its own, so neighbouring steps overlap by one point; SumKc starts at 90 and the
             // final PtValue(100) closes the bar.
@@ -370,7 +371,7 @@ namespace SoltaRo.Ekcgl
             // Amounts are summed as absolute values, so signs in the source are lost; rows with
             // BJ=3 are counted only when they join to V_SY_XXFLMX, while every other BJ except 3
             // is counted directly.
-            string strCxsql = string.Format(@"SELECT 1 BJ,YPID,CKID,SUM(AAA) AAA
+            string strCxsql = string.Format(@"SELECT 1 cb,YPID,CKID,SUM(AAA) AAA
                                             from (
                                                select YPID,CKID,SUM(CASE WHEN {1}>0 THEN {1} ELSE -1*{1} END) AAA
                                                from {0} zb

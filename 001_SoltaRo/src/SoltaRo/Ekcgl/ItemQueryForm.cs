@@ -69,7 +69,7 @@ namespace SoltaRo.Ekcgl
             };
             // The tree is built from the distinct category codes, ordered by FLH.
             _dtLb = ZnCommon.ZnClass.MySql.GetDataTable(@"
-            SELECT ID,FLH,FLMC,FLH as CPID,FLMC AS CPMC FROM View_jxc_wzbm 
+            SELECT MIN(ID) ID,FLH,FLMC,FLH as CPID,FLMC AS CPMC FROM View_jxc_wzbm 
             GROUP BY FLH,FLMC 
             ORDER BY FLH");
             myTreeViewEx1.DtTreeDict = _dtLb;
@@ -183,7 +183,7 @@ namespace SoltaRo.Ekcgl
             {
                 //选中该节点
                 myTreeViewEx1.MyTree.SelectedNode = nd;
-                ZnGeneral.TreeFilter(nd, _bsQuery, "BWMC");
+                ZnGeneral.TreeFilter(nd, _bsQuery, "WZMC");
             }
 
         }

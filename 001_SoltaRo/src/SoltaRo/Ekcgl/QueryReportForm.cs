@@ -50,6 +50,7 @@ namespace SoltaRo.Ekcgl
             this.components = null;
             this.InitializeComponent();
             this.myTreeViewEx1.MyTree.MouseClick += new MouseEventHandler(this.MyTree_MouseClick);
+            this.myTreeViewEx1.MyTree.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.MyTreeView1NodeMouseClick);
         }
 
         private void FrmBjXqLoad(object sender, EventArgs e)
