@@ -351,3 +351,72 @@ from (values ('期初库存_期初单AB单明细'), ('辅助数量_期初单明�
              ('盘赢数量', '盘赢数量', 0, 27, 'System.Decimal'), ('调入数量', '调入数量', 0, 28, 'System.Decimal'),
              ('采购数量', '采购数量', 0, 29, 'System.Decimal'), ('委入数量', '委入数量', 0, 30, 'System.Decimal'),
              ('委出数量', '委出数量', 0, 31, 'System.Decimal')) f(fiel, cap, vis, xh, typ);
+
+------------------------------------------------------------------------------------------------
+-- 7. Product stock ledger (StockLedgerForm)
+------------------------------------------------------------------------------------------------
+-- The products (JXC_YPXXB) and their batches (JXC_YPPHB): YPBM is the product's id as text, the
+-- code InventoryBreakdownForm's ledger button hands on; stock is not kept by batch, so each
+-- product has the one batch 全部.
+create view JXC_YPXXB as select id::varchar as YPBM, YPMC, ypdm as XPBM, GG, zjm as PZWH, BZDW as JX, left(ypdm, 2) as FLBM
+    from ypxxb order by id;
+create view JXC_YPPHB as select id::varchar as YPBM, '全部'::varchar as PH from ypxxb;
+
+-- Every stock movement as a ledger line, by the ledger's code (DJBM = code and document number):
+--   D02 opening stock (期初数量)     M01 transfer in (RCKMC)      M02 transfer out (CCKMC)
+--   D01 requisition and write-off    X02 stocktake difference (+ gain, - loss)    X04 sales issue
+-- YPSL the quantity, YPJG the price, YPDJ the amount; JZBZ the date the list filters, SCBZ voided.
+-- Each warehouse column name the ledger's selects use (CKBM, CKBM1, YYCKBM) is the line's warehouse.
+create view stock_ledger_all as
+select l.code, l.DJH, y.id::varchar as YPBM, y.YPMC, y.GG as YPGG, y.YBCD as SCCJ, y.ypdm as CJBM, y.zjm as PZWH,
+       y.ypdm as YBYPBM, l.sl as YPSL, y.BZDW as YPDW, null::numeric as YPHL, l.je as YPDJ, l.dj as YPJG, y.ypdm as XPBM,
+       y.ypdm as YPTM, l.czy as CZY, l.ck as CKBM, l.ck as CKBM1, l.ck as YYCKBM, '全部'::varchar as PH,
+       null::varchar as CLZT, l.rq as CLRQ, l.czy as CLY, null::varchar as FHTJ, l.rq as YWRQ, l.czy as BJY, l.czy as ZZR,
+       l.rq as JZBZ, coalesce(l.del, 0) as SCBZ
+from (
+    select 'D02' as code, ''::varchar as DJH, 仓库名 as ck, 商品名称 as mc, 期初数量 as sl, null::numeric as dj,
+           null::numeric as je, timestamp '1900-01-01' as rq, null::varchar as czy, 0 as del
+    from 联系_KqKcmx where 期初数量 <> 0
+    union all
+    select 'M01', z.DH, z.RCKMC, b.YPMC, b.KCSL, b.KCDJ, b.KCJE, z.RQ, z.ZDR, z.del from ZNKC_KCDBB b join ZNKC_KCDBZ z on z.DH = b.DH
+    union all
+    select 'M02', z.DH, z.CCKMC, b.YPMC, b.KCSL, b.KCDJ, b.KCJE, z.RQ, z.ZDR, z.del from ZNKC_KCDBB b join ZNKC_KCDBZ z on z.DH = b.DH
+    union all
+    select 'D01', z.dh, z.ckmc, m.ypmc, m.sl, m.ckdj, m.je, z.rq, z.zdr, z.Isdel from trkmx_all m join trkzb_all z on z.kt = m.kt and z.dh = m.dh
+    union all
+    select 'X02', z.djbh, z.ckmc, m.ypmc, m.slcz, m.hqhscbj, round(m.slcz * coalesce(m.hqhscbj, 0), 2), z.kcpdrq, z.zdr, z.chbz
+    from yp_kcpdmx m join yp_kcpd z on z.djbh = m.djbh where coalesce(m.slcz, 0) <> 0
+    union all
+    select 'X04', z.DH, z.RKMC, m.YPMC, m.SL, m.DJ, m.JE, z.RQ, z.JBR, z.CkD_bDel from cxckmx_all m join cxckzb_all z on z.kt = m.kt and z.DH = m.DH
+) l join ypxxb y on y.YPMC = l.mc;
+create view VIEW_D02 as select * from stock_ledger_all where code = 'D02';
+create view VIEW_M01 as select * from stock_ledger_all where code = 'M01';
+create view VIEW_M02 as select * from stock_ledger_all where code = 'M02';
+create view VIEW_D01 as select * from stock_ledger_all where code = 'D01';
+create view VIEW_X02 as select * from stock_ledger_all where code = 'X02';
+create view VIEW_X04 as select * from stock_ledger_all where code = 'X04';
+-- Codes with no document of their own in this program.
+create view VIEW_D03 as select * from stock_ledger_all where false;
+create view VIEW_X01 as select * from stock_ledger_all where false;
+create view VIEW_X03 as select * from stock_ledger_all where false;
+create view VIEW_01 as select * from stock_ledger_all where false;
+
+-- The source documents the ledger opens (TYPEID the first two letters of DJBM, ID the DJBM): a
+-- transfer's lines are M01/M02, whose code the ledger rewrites to 011/012.
+create view JXC_PARAMETER as
+    select '01'::varchar as TYPEID, '011' || DH as ID, * from ZNKC_KCDBZ
+    union all
+    select '01', '012' || DH, * from ZNKC_KCDBZ;
+
+-- The ledger's layout: the line, its movement in (FIELD_11 quantity, FIELD_16 amount) and out
+-- (FIELD_17 quantity, FIELD_13 amount), its price (FIELD_12) and the running balance (FIELD_14
+-- quantity, FIELD_15 amount, FIELD_YPDJ unit cost).
+insert into SY_SYSGRIDSET (TABLENAME, FIELNAME, CAPTION, XH, COLTYPE)
+select 'JXCEKC_FrmKctz1', f, c, n, t from (values
+    ('FIELD_YWRQ', '日期', 1, 'System.DateTime'), ('DJBM', '单据', 2, 'System.String'), ('DJLX', '单据类型', 3, 'System.String'),
+    ('CKBM', '仓库', 4, 'System.String'), ('YPBM', '商品ID', 5, 'System.String'), ('FIELD_YPBM', '商品ID', 6, 'System.String'),
+    ('FIELD_YPMC', '商品名称', 7, 'System.String'), ('PH', '批号', 8, 'System.String'), ('PZWH', '批准文号', 9, 'System.String'),
+    ('ZDYMC', '制单人', 10, 'System.String'), ('CZY', '操作员', 11, 'System.String'), ('BJY', '记账员', 12, 'System.String'),
+    ('FIELD_12', '单价', 13, 'System.Decimal'), ('FIELD_11', '入库数量', 14, 'System.Decimal'), ('FIELD_16', '入库金额', 15, 'System.Decimal'),
+    ('FIELD_17', '出库数量', 16, 'System.Decimal'), ('FIELD_13', '出库金额', 17, 'System.Decimal'), ('FIELD_14', '结存数量', 18, 'System.Decimal'),
+    ('FIELD_15', '结存金额', 19, 'System.Decimal'), ('FIELD_YPDJ', '结存单价', 20, 'System.Decimal')) v(f, c, n, t);

@@ -379,6 +379,36 @@ namespace ErpTests
                 Click(f, "ButSum");
                 ClickNode(f, goods[2].Substring(0, 2));
                 Assert.Equal(goods[2], Bs(f, "_bsQuery").Cast<DataRowView>().Single()["YPMC"]);
+                Ui.Answer(() => Click(f, "ButTz"), Ui.Ok, l =>
+                {
+                    Assert.Equal(10m, Bs(l, "_bsQuery").Cast<DataRowView>().Last()["FIELD_14"]);
+                    l.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void LedgerRunsTheBalanceOfAWarehouseAndOpensTheTransferOfALine()
+        {
+            var goods = Goods();
+            string dh = Transfer(goods);
+            string id = Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]).ToString();
+            using (var f = Menu("M66"))
+            {
+                f.Find<MyQuery>("myQuerz1").TextQuery.Text = id;
+                f.Find<ComboBox>("ComCkmc").Text = goods[0];
+                Ui.Answer(() => Click(f, "ButQuery"), Ui.Ok);
+                var rows = Bs(f, "_bsQuery").Cast<DataRowView>().ToList();
+                Assert.Equal(new[] { "D02", "M02" + dh }, rows.Select(r => (string)r["DJBM"]));
+                Assert.Equal(new[] { 10m, 6m }, rows.Select(r => (decimal)r["FIELD_14"]));
+                Assert.Equal(Stock(goods[0], goods[2]), rows.Last()["FIELD_14"]);
+                Bs(f, "_bsQuery").Position = 1;
+                Ui.Answer(() => Click(f, "ButMx"), e =>
+                {
+                    Assert.Equal(dh, Ui.Field<ToolStripTextBox>(e, "TxtDh").Text);
+                    Assert.Equal(4m, Ui.Field<DataTable>(e, "_dtRkmx").Rows[0]["KCSL"]);
+                    e.Close();
+                });
             }
         }
     }

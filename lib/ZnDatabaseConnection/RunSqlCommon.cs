@@ -183,7 +183,8 @@ namespace ZnDatabaseConnection
         /// <summary>
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
-        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type).
+        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type);
+        /// cast(x as nvarchar(n)) casts to varchar.
         /// </summary>
         public static string Adapt(string sql)
         {
@@ -191,6 +192,7 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\[([^\]'\r\n]+)\]", "$1");
+            sql = Regex.Replace(sql, @"\bas\s+nvarchar\b", "as varchar", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
             var top = Regex.Match(sql, @"^\s*select\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);

@@ -121,7 +121,7 @@ select '全部' YPBM,'全部'  PH UNION ALL select YPBM,PH from JXC_YPPHB where 
             myC1FlexGridPh.DataSource = _bsPh;
             myC1FlexGridPh.Cols.Count = myC1FlexGridPh.Cols.Fixed;
             _bsQuery.Filter = "";
-            _bsPh.Sort = "YPBM";
+            _bsPh.Sort = "ypbm"; // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             //增加表格
             MyC1GridClass.ColumnAddC1FlexGrid(myC1FlexGridPh, _bsPh, false, "PH", "药品编码", 186, "", "");
             myC1FlexGridPh.AllowEditing = false;
@@ -208,6 +208,8 @@ select '全部' YPBM,'全部'  PH UNION ALL select YPBM,PH from JXC_YPPHB where 
                 // The second character is read before DJBM is rewritten below, so it reflects the
                 // original code.
                 string strReadFlag = drvMain["DJBM"].ToString().Substring(1, 1);
+                // The document's kind is its first letter, also read before the rewrite.
+                string strKind = drvMain["DJBM"].ToString().Substring(0, 1);
                 if (drvMain["DJBM"].ToString().Substring(0, 1) == @"M")
                 {
                     // This rewrite is written back into the bound ledger row, not just into a
@@ -216,10 +218,10 @@ select '全部' YPBM,'全部'  PH UNION ALL select YPBM,PH from JXC_YPPHB where 
                 }
                 // Substring(0, 2) throws if DJBM is shorter than 2 characters. If no parameter row
                 // matches, no form opens.
-                DataTable dtJk = MySql.GetDataTable("MasterConn", string.Format(@"select * from JXC_PARAMETER where TYPEID='{0}'", drvMain["DJBM"].ToString().Substring(0, 2).Replace("'", "''")), string.Format(@"ID={0}", drvMain["DJBM"]));
+                DataTable dtJk = MySql.GetDataTable("MasterConn", string.Format(@"select * from JXC_PARAMETER where TYPEID='{0}'", drvMain["DJBM"].ToString().Substring(0, 2).Replace("'", "''")), string.Format(@"ID='{0}'", drvMain["DJBM"].ToString().Replace("'", "''")));
                 if (dtJk.Rows.Count > 0)
                 {
-                    switch (drvMain["DJBM"].ToString().Substring(0, 1))
+                    switch (strKind)
                     {
                         case "D":
                             //采购入库单
@@ -241,13 +243,13 @@ select '全部' YPBM,'全部'  PH UNION ALL select YPBM,PH from JXC_YPPHB where 
                             break;
                         case "E":
                             //盘点单
-                            FrmKcPdEdit frmKcPdEdit = new FrmKcPdEdit(dtJk.Rows[0], "修改");
+                            FrmKcPdEdit frmKcPdEdit = new FrmKcPdEdit(dtJk.Rows[0], "*");
                             frmKcPdEdit.ShowDialog();
                             frmKcPdEdit.Dispose();
                             break;
                         case "M":
                             //调拨单
-                            FrmKcDbEdit frmKcDbEdit = new FrmKcDbEdit(dtJk.Rows[0], "修改");
+                            FrmKcDbEdit frmKcDbEdit = new FrmKcDbEdit(dtJk.Rows[0], "M");
                             frmKcDbEdit.ShowDialog();
                             frmKcDbEdit.Dispose();
                             break;
@@ -299,8 +301,9 @@ select '全部' YPBM,'全部'  PH UNION ALL select YPBM,PH from JXC_YPPHB where 
                         strSql += string.Format(@"
 Union All
 {0}", GetSqlTable(strTj, strFiel, drvYpxx["YPBM"].ToString().Trim(), strQzrq1));
-                        strQzrq1 = strQzrq.Replace("CKBM", "");
-                        strFiel = GetFielQ(string.Format("", MySql.SqlSubString("", 3, 14)));
+                        // The second select of "01" takes the other warehouse column, CKBM.
+                        strQzrq1 = strQzrq;
+                        strFiel = GetFielQ(@"CKBM FIELD_CKBM,PH FIELD_PH,CLZT FIELD_FHTJ,CLRQ FIELD_YWRQ,CLY FIELD_BJY,ZZR FIELD_ZZR,");
                     }
                     else if (strTj == "D03" || strTj == "X01")
                     {
@@ -311,7 +314,7 @@ Union All
                     }
                     else
                     {
-                        strFiel = GetFielQ(@"'123'");
+                        strFiel = GetFielQ(@"CKBM FIELD_CKBM,PH FIELD_PH,FHTJ FIELD_FHTJ,YWRQ FIELD_YWRQ,BJY FIELD_BJY,ZZR FIELD_ZZR,");
                     }
                     // The first select is not prefixed with Union All. Every later one is.
                     if (string.IsNullOrEmpty(strSql))
@@ -360,8 +363,8 @@ YPJG FIELD_YPJG,
 XPBM FIELD_XPBM,
 YPTM FIELD_YPTM,
 cast('' as nvarchar(30))FIELD_11,
-cast('' as numeric(19,4))FIELD_12,
-cast('' as numeric(19,4))FIELD_13,
+cast(null as numeric(19,4))FIELD_12,
+cast(null as numeric(19,4))FIELD_13,
 cast('0' as numeric(19,4))FIELD_14,
 cast('0' as numeric(19,4))FIELD_15";
         }
@@ -374,9 +377,9 @@ cast('0' as numeric(19,4))FIELD_15";
             // empty literal.
             string strYpbmSafe = strYpbm?.Replace("'", "''");
             return $@"
-select {strFiel},'{strTable}' FIELD_DJBM
+select {strFiel},'{strTable}'||DJH FIELD_DJBM
 from VIEW_{strTable}
-WHERE YPBM='{strYpbmSafe}' {strWhere}";
+WHERE YPBM='{strYpbmSafe}' and {strWhere}";
         }
 
         /// <summary>
@@ -429,20 +432,21 @@ WHERE YPBM='{strYpbmSafe}' {strWhere}";
                         {
                             DataRow drQueryBak = drQueryBaks[j];
                             DataRow drQuery = _dtQuery.NewRow();
-                            // Rows whose DJBM is shorter than 2 characters are skipped entirely.
-                            // They add nothing to the balance or the progress count.
-                            if (drQueryBak["DJBM"].ToString().Trim().Length >= 2)
+                            // Rows whose DJBM (the view's 3-character code and the document's
+                            // number) is shorter than 3 characters are skipped entirely. They add
+                            // nothing to the balance or the progress count.
+                            if (drQueryBak["FIELD_DJBM"].ToString().Trim().Length >= 3)
                             {
-                                string strDjbs = drQueryBak["DJBM"].ToString().Trim().Substring(0, 2);
-                                drQuery["YPBM"] = drQueryBak["YPBM"];
-                                drQuery["DJBM"] = drQueryBak["DJBM"].ToString().Trim();
-                                drQuery["ZDYMC"] = drQueryBak["ZDYMC"];
-                                drQuery["PH"] = drQueryBak["PH"];
+                                string strDjbs = drQueryBak["FIELD_DJBM"].ToString().Trim().Substring(0, 3);
+                                drQuery["YPBM"] = drQueryBak["FIELD_YPBM"];
+                                drQuery["DJBM"] = drQueryBak["FIELD_DJBM"].ToString().Trim();
+                                drQuery["ZDYMC"] = drQueryBak["FIELD_ZZR"];
+                                drQuery["PH"] = drQueryBak["FIELD_PH"];
                                 drQuery["FIELD_YWRQ"] = drQueryBak["FIELD_YWRQ"];
-                                drQuery["CKBM"] = drQueryBak["CKBM"];
-                                drQuery["CZY"] = drQueryBak["CZY"];
-                                drQuery["BJY"] = drQueryBak["BJY"];
-                                drQuery["PZWH"] = drQueryBak["PZWH"].ToString().Trim();
+                                drQuery["CKBM"] = drQueryBak["FIELD_CKBM"];
+                                drQuery["CZY"] = drQueryBak["FIELD_CZY"];
+                                drQuery["BJY"] = drQueryBak["FIELD_BJY"];
+                                drQuery["PZWH"] = drQueryBak["FIELD_PZWH"].ToString().Trim();
                                 drQuery["FIELD_YPBM"] = drQueryBak["FIELD_YPBM"];
                                 drQuery["FIELD_YPMC"] = drQueryBak["FIELD_YPMC"];
                                 drQuery["DJLX"] = SoltaRo.ZnClass.JxcClass.GetDocPrefixName(strDjbs);
@@ -453,13 +457,13 @@ WHERE YPBM='{strYpbmSafe}' {strWhere}";
                                 if (strDjbs == "M01" || strDjbs == "D02" || strDjbs == "X01" || (strDjbs == "X02" && dSl > 0) || strDjbs == "" || strDjbs == "X03")
                                 {
                                     drQuery["FIELD_11"] = dSl;
-                                    drQuery["FIELD_12"] = drQueryBak[""];
-                                    drQuery[""] = drQueryBak["FIELD_YPDJ"];
+                                    drQuery["FIELD_12"] = drQueryBak["FIELD_YPJG"];
+                                    drQuery["FIELD_16"] = drQueryBak["FIELD_YPDJ"];
                                 }
                                 else if (strDjbs == "D01" || strDjbs == "M02" || strDjbs == "" || strDjbs == "" || strDjbs == "X04")
                                 {
-                                    drQuery[""] = dSl;
-                                    drQuery["FIELD_12"] = drQueryBak[""];
+                                    drQuery["FIELD_17"] = dSl;
+                                    drQuery["FIELD_12"] = drQueryBak["FIELD_YPJG"];
                                     drQuery["FIELD_13"] = drQueryBak["FIELD_YPDJ"];
                                 }
                                 else if (strDjbs == "X02" && dSl < 0)
@@ -467,16 +471,16 @@ WHERE YPBM='{strYpbmSafe}' {strWhere}";
                                     // A negative X02 quantity has its sign flipped, so it is
                                     // stored as a positive value. Its unit price is negated to
                                     // match.
-                                    drQuery[""] = -1 * dSl;
-                                    drQuery["FIELD_12"] = drQueryBak[""];
+                                    drQuery["FIELD_17"] = -1 * dSl;
+                                    drQuery["FIELD_12"] = drQueryBak["FIELD_YPJG"];
                                     drQuery["FIELD_13"] = -1 * ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQueryBak["FIELD_YPDJ"]);
                                 }
                                 // The running quantity is the previous balance plus this line's
                                 // inbound quantity minus its outbound quantity. For example, a
                                 // balance of 10 followed by a receipt of 5 gives 15. Lines must be
                                 // visited in date order for this to hold.
-                                drQuery["FIELD_14"] = dSumYpsl + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery["FIELD_11"]) - ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery[""]);
-                                drQuery["FIELD_15"] = dSumJffy + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery[""]) - ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery["FIELD_13"]);
+                                drQuery["FIELD_14"] = dSumYpsl + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery["FIELD_11"]) - ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery["FIELD_17"]);
+                                drQuery["FIELD_15"] = dSumJffy + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery["FIELD_16"]) - ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQuery["FIELD_13"]);
                                 // Unit cost is amount divided by quantity, rounded to 4 places.
                                 // For example, an amount of 80 over a quantity of 15 gives 5.3333.
                                 // When the balance quantity is 0 the division is skipped, so
@@ -507,7 +511,7 @@ WHERE YPBM='{strYpbmSafe}' {strWhere}";
         private void myC1FlexGridQuery_AfterDataRefresh(object sender, ListChangedEventArgs e)
         {
             // Adds a totals row after each refresh of the ledger grid.
-            MyC1GridClass.AddRowHj(myC1FlexGridQuery, new[] { "FIELD_11", "", "", "FIELD_13" }, false);
+            MyC1GridClass.AddRowHj(myC1FlexGridQuery, new[] { "FIELD_11", "FIELD_16", "FIELD_17", "FIELD_13" }, false);
         }
 
         private void label2_Click(object sender, EventArgs e)
