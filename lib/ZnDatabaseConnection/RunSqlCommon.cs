@@ -184,7 +184,8 @@ namespace ZnDatabaseConnection
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
         /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type);
-        /// a quoted alias (as '名称') becomes a quoted name (as "名称"); "outer apply (select top N ...) x"
+        /// cast(x as nvarchar(n)) casts to varchar; a quoted alias (as '名称') becomes a quoted name (as "名称");
+        /// "outer apply (select top N ...) x"
         /// becomes "left join lateral (select ... limit N) x on true".
         /// </summary>
         public static string Adapt(string sql)
@@ -193,6 +194,7 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\[([^\]'\r\n]+)\]", "$1");
+            sql = Regex.Replace(sql, @"\bas\s+nvarchar\b", "as varchar", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bas\s*'([^'\r\n]+)'", "as \"$1\"", RegexOptions.IgnoreCase);

@@ -23,6 +23,8 @@ namespace ZnCommon.ZnClass
         /// <summary>The connection keys the code passes where the fields go; there is one database.</summary>
         private static readonly string[] ConnectionKeys = { "DB", "SJDB", "CW", "MasterConn", "Text" };
 
+        /// <summary>The logged-in operator's name.</summary>
+        public static string UserXm => ZnPublicClass.StrCzy;
         /// <summary>
         /// Whether another row of the row's table holds the same value in one of the fields: says
         /// which and returns true. In add mode ("A", "ADD") every stored row counts, else all but
@@ -50,8 +52,6 @@ namespace ZnCommon.ZnClass
             }
             return false;
         }
-        /// <summary>The logged-in operator's name.</summary>
-        public static string UserXm => ZnPublicClass.StrCzy;
 
         /// <summary>A whole SELECT, or a table name whose rows are all read.</summary>
         public static DataTable GetDataTable(string sqlOrTable)
@@ -240,25 +240,25 @@ namespace ZnCommon.ZnClass
         /// <summary>
         /// The opening-stock detail of the kind (C: AB documents, D: auxiliary quantities) for a
         /// warehouse, all warehouses when it is empty: the rows of the stock-cost table KCKCDTB
-        /// with each product's names.
+        /// with each product's name and category (the first two letters of its code).
         /// </summary>
         public static DataTable KcFzmx(string strZm, string strCkmc)
         {
             return new RunSqlCommon().GetDataTableSql(
-                "select k.*, y.YPMC from KCKCDTB k left join ypxxb y on y.id=k.YPID where @p0='' or k.CKID=@p0 order by k.YPID",
+                "select k.*, y.YPMC, left(y.ypdm, 2) as SCBH from KCKCDTB k left join ypxxb y on y.id=k.YPID where @p0='' or k.CKID=@p0 order by k.YPID",
                 "KCKCDTB", strCkmc ?? "");
         }
 
         /// <summary>
-        /// The stock-cost rows into dt: a whole SELECT runs as it stands, a condition filters the
-        /// stock-cost table KCKCDTB read as AA.
+        /// The stock rows into dt: a whole SELECT runs as it stands; a condition filters the lines
+        /// of the unpaid sales issues with their due dates (KCKCDTB_DUE, read as AA).
         /// </summary>
         public static void GetKcdtb(ref DataTable dt, string strSql)
         {
             string s = (strSql ?? "").Trim();
             dt = s.StartsWith("select ", StringComparison.OrdinalIgnoreCase)
                 ? new RunSqlCommon().GetDataTableSql(s, FromTable(s))
-                : new RunSqlCommon().GetDataTableSql("select * from KCKCDTB AA" + Where(s), "KCKCDTB");
+                : new RunSqlCommon().GetDataTableSql("select * from KCKCDTB_DUE AA" + Where(s), "KCKCDTB_DUE");
         }
 
         /// <summary>

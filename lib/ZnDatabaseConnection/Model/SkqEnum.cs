@@ -12,13 +12,6 @@ namespace ZnDatabaseConnection.Model.SkqEnum
         yyyyMMdd,
         BuildDateTimeFirst,
         LastDateTime,
-        工作站,
-        Day,
-        Date,
-        In,
-        YyyyMmDd,
-        GetYMD,
-        DateTimeBetween,
-        DateTimeType_2
+        工作站
     }
 }
