@@ -39,6 +39,25 @@ namespace ZnDatabaseConnection
             }
         }
 
+        /// <summary>The connection of this instance: dbconfig.ini's database, or the one given.</summary>
+        private readonly string _connectionString;
+
+        public RunSqlCommon()
+        {
+        }
+
+        /// <summary>
+        /// A data layer on another database of the same kind (the POS's server): its address
+        /// ("host" or "host:port"; without a port, dbconfig.ini's), database, user and password.
+        /// </summary>
+        public RunSqlCommon(string server, string database, string user, string password)
+        {
+            string[] hp = server.Split(':');
+            var b = new NpgsqlConnectionStringBuilder(ConnectionString) { Host = hp[0], Database = database, Username = user, Password = password };
+            if (hp.Length > 1) b.Port = int.Parse(hp[1]);
+            _connectionString = b.ConnectionString;
+        }
+
         public bool IsDataConnection()
         {
             try
@@ -59,7 +78,7 @@ namespace ZnDatabaseConnection
         public DataTable GetDataTableSql(string sql, string tableName, params object[] values)
         {
             var dt = new DataTable(string.IsNullOrEmpty(tableName) ? "Table" : tableName);
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             using (var cmd = Command(conn, sql, values))
             using (var da = new NpgsqlDataAdapter(cmd))
             {
@@ -70,7 +89,7 @@ namespace ZnDatabaseConnection
 
         public int ExecuteNonQuery(string sql, params object[] values)
         {
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             using (var cmd = Command(conn, sql, values))
             {
                 return cmd.ExecuteNonQuery();
@@ -79,7 +98,7 @@ namespace ZnDatabaseConnection
 
         public object ExecuteScalar(string sql, params object[] values)
         {
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             using (var cmd = Command(conn, sql, values))
             {
                 return cmd.ExecuteScalar();
@@ -92,7 +111,7 @@ namespace ZnDatabaseConnection
         /// </summary>
         public object RunDataAdd(DataRow row)
         {
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             {
                 object key = Insert(conn, row.Table.TableName, row);
                 if (row.RowState == DataRowState.Added) row.AcceptChanges();
@@ -102,7 +121,7 @@ namespace ZnDatabaseConnection
 
         public void RunDataAddAll(DataTable dt)
         {
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             {
                 foreach (DataRow row in dt.Rows)
                 {
@@ -114,7 +133,7 @@ namespace ZnDatabaseConnection
         /// <summary>Updates the row in its table by the table's primary key.</summary>
         public void RunDataEdit(DataRow row)
         {
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             {
                 Update(conn, row.Table.TableName, row);
             }
@@ -140,7 +159,7 @@ namespace ZnDatabaseConnection
         public void RunUpData(ref DataTable dt, string table)
         {
             string t = table != null && Regex.IsMatch(table.Trim(), @"^[A-Za-z_][A-Za-z0-9_\.]*$") ? table.Trim() : dt.TableName;
-            using (var conn = Open())
+            using (var conn = Open(_connectionString))
             using (var tr = conn.BeginTransaction())
             {
                 foreach (DataRow row in dt.Rows)
@@ -163,9 +182,9 @@ namespace ZnDatabaseConnection
             dt.AcceptChanges();
         }
 
-        private static NpgsqlConnection Open()
+        private static NpgsqlConnection Open(string connectionString = null)
         {
-            var conn = new NpgsqlConnection(ConnectionString);
+            var conn = new NpgsqlConnection(connectionString ?? ConnectionString);
             conn.Open();
             return conn;
         }
@@ -183,7 +202,8 @@ namespace ZnDatabaseConnection
         /// <summary>
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
-        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type).
+        /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type)
+        /// (bit as boolean); a temporary table's name (from #x, join #x) loses its #.
         /// </summary>
         public static string Adapt(string sql)
         {
@@ -191,8 +211,9 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\[([^\]'\r\n]+)\]", "$1");
-            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date|bit)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\b(from|join)\s+#(\w+)", "$1 $2", RegexOptions.IgnoreCase);
             var top = Regex.Match(sql, @"^\s*select\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);
             if (top.Success)
             {
@@ -207,6 +228,7 @@ namespace ZnDatabaseConnection
             {
                 case "nvarchar": return "varchar";
                 case "datetime": return "timestamp";
+                case "bit": return "boolean";
                 default: return t;
             }
         }

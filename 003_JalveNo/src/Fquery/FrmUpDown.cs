@@ -7,6 +7,8 @@ using System.Text;
 using System.Windows.Forms;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
+using SkqExtensions;
+using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 
 namespace JalveNo.Fquery
@@ -82,7 +84,52 @@ namespace JalveNo.Fquery
         }
         private void button3_Click(object sender, EventArgs e)
         {
+            var server = Server();
+            if (server != null) Transfer(_dtUp, new RunSqlCommon(), server, textBox1, true);
+        }
 
+        private void button4_Click(object sender, EventArgs e)
+        {
+            var server = Server();
+            if (server != null) Transfer(_dtDown, server, new RunSqlCommon(), textBox2, false);
+        }
+
+        /// <summary>The server that FrmServerSet saved: address, database, user and password.</summary>
+        private static RunSqlCommon Server()
+        {
+            string[] ips = DataPublic._znrw.IniReadN("系统参数", "服务器IP").Split('\t');
+            if (ips.Length < 4 || ips[0] == "")
+            {
+                "请先设置服务器参数！".Message();
+                return null;
+            }
+            return new RunSqlCommon(ips[0], ips[1], ips[2], ips[3]);
+        }
+
+        /// <summary>
+        /// Copies each ticked table from one database to the other: the target's rows (on upload,
+        /// those of the chosen dates) are replaced by the source's, and the log box tells how many.
+        /// </summary>
+        private void Transfer(DataTable dtList, RunSqlCommon from, RunSqlCommon to, TextBox log, bool byDate)
+        {
+            foreach (DataRow dr in dtList.Rows)
+            {
+                if (!DataConversion.GetValueBool(dr["bo"])) continue;
+                string table = dr["bm"].ToString().Trim();
+                string rqzd = dr["rqzd"].ToString().Trim();
+                string where = byDate && rqzd != "" ? " where " + ZnGeneral.GetQzrq(mydatetime011, rqzd) : "";
+                try
+                {
+                    DataTable dt = from.GetDataTableSql("select * from " + table + where, table);
+                    to.ExecuteNonQuery("delete from " + table + where);
+                    to.RunDataAddAll(dt);
+                    log.AppendText(string.Format("{0} {1}：{2}\r\n", DateTime.Now.ToString("HH:mm:ss"), dr["mc"], dt.Rows.Count));
+                }
+                catch (Exception ex)
+                {
+                    log.AppendText(string.Format("{0} {1}：{2}\r\n", DateTime.Now.ToString("HH:mm:ss"), dr["mc"], ex.Message));
+                }
+            }
         }
         #region 上架菜单
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
@@ -468,6 +515,7 @@ namespace JalveNo.Fquery
             button4.Text = "";
             button4.TextImageRelation = TextImageRelation.ImageBeforeText;
             button4.UseVisualStyleBackColor = true;
+            button4.Click += new EventHandler(button4_Click);
             // 
             // button1
             // 

@@ -24,7 +24,7 @@ namespace ZnCommon.ZnClass
         /// captions, widths and visibility; the other fields follow as they come. The columns named
         /// in strColRead are read-only.
         /// </summary>
-        public static void GetC1FlexGrid(MyC1FlexGrid myC1FlexGrid1, BindingSource bs, string strKey = null, string[] strColRead = null, string strGridLb = "")
+        public static void GetC1FlexGrid(this MyC1FlexGrid myC1FlexGrid1, BindingSource bs, string strKey = null, string[] strColRead = null, string strGridLb = "")
         {
             myC1FlexGrid1.DataSource = bs;
             if (!string.IsNullOrEmpty(strKey))
@@ -90,6 +90,20 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
+        /// Adds a column for the field strFiel to the grid bound to bs, with its caption and width;
+        /// the user may edit it only where blEdit is set.
+        /// </summary>
+        public static void ColumnAddC1FlexGrid(this MyC1FlexGrid myC1FlexGrid1, BindingSource bs, bool blEdit, string strFiel, string strCaption, int iWidth, string strKey, string strFormat)
+        {
+            if (myC1FlexGrid1.DataSource != bs) myC1FlexGrid1.DataSource = bs;
+            var col = myC1FlexGrid1.Cols[strFiel] ?? myC1FlexGrid1.Cols.Add();
+            col.Name = strFiel;
+            col.Caption = strCaption;
+            col.Width = iWidth;
+            col.AllowEditing = blEdit;
+        }
+
+        /// <summary>
         /// The column set-up dialog: the grid's columns in their order with caption, width and
         /// visibility, which the user may change and move up or down. OK saves them as the layout of
         /// the key and variant and returns DialogResult.OK; the caller then binds the grid again.
@@ -143,7 +157,7 @@ namespace ZnCommon.ZnClass
         /// Adds the totals row under the grid's lines: 合计 in the first shown text column and the sum
         /// of each named column that the grid has.
         /// </summary>
-        public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols)
+        public static void AddRowHj(this MyC1FlexGrid myC1FlexGrid1, string[] strCols)
         {
             int first = myC1FlexGrid1.Rows.Fixed;
             int last = myC1FlexGrid1.Rows.Count;
@@ -166,7 +180,7 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>The totals row, added only when blHj is set.</summary>
-        public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols, bool blHj)
+        public static void AddRowHj(this MyC1FlexGrid myC1FlexGrid1, string[] strCols, bool blHj)
         {
             if (blHj) AddRowHj(myC1FlexGrid1, strCols);
         }

@@ -22,6 +22,11 @@ namespace ZnDatabaseConnection.ZnPub
             return i < 0 ? "" : lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
         }
 
+        public void IniWriteN(string section, string key, bool value)
+        {
+            IniWriteN(section, key, value.ToString());
+        }
+
         public void IniWriteN(string section, string key, string value)
         {
             string file = FileOf(ref section);

@@ -58,6 +58,9 @@ namespace ZnTcProc.MyForm
             ini.IniWriteN("User", "Bm", ZnPublicClass.StrCzyBm);
             ini.IniWriteN("User", "Name", ZnPublicClass.StrCzy);
             ini.IniWriteN("User", "Xm", ZnPublicClass.StrCzy);
+            // The point of sale dates its sales by the server's day and counts a shift by the cashier's name.
+            ini.IniWriteN("Time", "ServerRq", ZnGeneral.GetServerTime(8));
+            ini.IniWriteN("zh", "userzh", ZnPublicClass.StrCzy);
             // The main menu reads the operator's code under the hidden string table's keys.
             ini.IniWriteN(StringTable.StringTable.Get(0), StringTable.StringTable.Get(32), ZnPublicClass.StrCzyBm);
             sql.ExecuteNonQuery("delete from SOLTARO_LOGINUSER where CZYBM=@p0", ZnPublicClass.StrCzyBm);
