@@ -27,10 +27,13 @@ if ! $RUN "$BIN/pg_ctl -D '$DATA' status" >/dev/null 2>&1; then
 fi
 if [ -n "$FRESH" ] || [ "$1" = "--reload" ]; then
     PSQL="psql -h 127.0.0.1 -p $PORT -U postgres -v ON_ERROR_STOP=1 -q"
-    $PSQL -c "drop database if exists erp with (force)" -c "drop role if exists erp" \
-          -c "create role erp login password 'erp'" -c "create database erp owner erp" postgres
-    for f in "$DB_DIR"/*.sql; do
-        PGPASSWORD=erp psql -h 127.0.0.1 -p $PORT -U erp -d erp -v ON_ERROR_STOP=1 -q -f "$f"
+    # erp_server stands for the point of sale's server (upload and download) on this machine
+    $PSQL -c "drop database if exists erp with (force)" -c "drop database if exists erp_server with (force)" -c "drop role if exists erp" \
+          -c "create role erp login password 'erp'" -c "create database erp owner erp" -c "create database erp_server owner erp" postgres
+    for d in erp erp_server; do
+        for f in "$DB_DIR"/*.sql; do
+            PGPASSWORD=erp psql -h 127.0.0.1 -p $PORT -U erp -d $d -v ON_ERROR_STOP=1 -q -f "$f"
+        done
     done
 fi
-echo "PostgreSQL on 127.0.0.1:$PORT, database erp"
+echo "PostgreSQL on 127.0.0.1:$PORT, databases erp and erp_server"

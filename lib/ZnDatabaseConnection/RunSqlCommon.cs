@@ -203,7 +203,8 @@ namespace ZnDatabaseConnection
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
         /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type)
-        /// (bit as boolean); a temporary table's name (from #x, join #x) loses its #.
+        /// (bit as boolean); a temporary table's name (from #x, join #x) loses its #; a select list's
+        /// "name=expr" becomes "expr as name".
         /// </summary>
         public static string Adapt(string sql)
         {
@@ -214,12 +215,43 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date|bit)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\b(from|join)\s+#(\w+)", "$1 $2", RegexOptions.IgnoreCase);
+            if (Regex.IsMatch(sql, @"\bselect\s+[\w\u4e00-\u9fa5]+\s*=[^=]", RegexOptions.IgnoreCase)) sql = SelectAliases(sql);
             var top = Regex.Match(sql, @"^\s*select\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);
             if (top.Success)
             {
                 sql = "select " + top.Groups[1].Value + sql.Substring(top.Length) + " limit " + top.Groups[2].Value;
             }
             return sql;
+        }
+
+        /// <summary>Each select list's items "name=expr" (at the list's own depth, up to its FROM) as "expr as name".</summary>
+        private static string SelectAliases(string sql)
+        {
+            var sb = new System.Text.StringBuilder();
+            int i = 0;
+            foreach (Match m in Regex.Matches(sql, @"\bselect\b", RegexOptions.IgnoreCase))
+            {
+                if (m.Index < i) continue;
+                int start = m.Index + m.Length, depth = 0, item = start, end = start;
+                var items = new List<string>();
+                for (; end < sql.Length; end++)
+                {
+                    char c = sql[end];
+                    if (c == '(') depth++;
+                    else if (c == ')') { if (depth-- == 0) break; }
+                    else if (depth == 0 && c == ',') { items.Add(sql.Substring(item, end - item)); item = end + 1; }
+                    else if (depth == 0 && Regex.IsMatch(sql.Substring(end), @"^from\b", RegexOptions.IgnoreCase) && !char.IsLetterOrDigit(sql[end - 1])) break;
+                }
+                items.Add(sql.Substring(item, end - item));
+                sb.Append(sql, i, start - i);
+                sb.Append(string.Join(",", items.Select(t =>
+                {
+                    var a = Regex.Match(t, @"^(\s*)([\w\u4e00-\u9fa5]+)\s*=(?!=)(.*?)(\s*)$", RegexOptions.Singleline);
+                    return a.Success ? a.Groups[1].Value + a.Groups[3].Value.Trim() + " as " + a.Groups[2].Value + a.Groups[4].Value : t;
+                })));
+                i = end;
+            }
+            return sb.Append(sql.Substring(i)).ToString();
         }
 
         private static string PgType(string t)
@@ -255,7 +287,8 @@ namespace ZnDatabaseConnection
                 {
                     var list = new List<string>();
                     var keys = new List<string>();
-                    using (var cmd = new NpgsqlCommand("select column_name from information_schema.columns where table_name=@t order by ordinal_position", conn))
+                    // A generated column is the database's to fill: it is neither inserted nor updated.
+                    using (var cmd = new NpgsqlCommand("select column_name from information_schema.columns where table_name=@t and is_generated='NEVER' order by ordinal_position", conn))
                     {
                         cmd.Parameters.AddWithValue("t", table.ToLower());
                         using (var r = cmd.ExecuteReader()) while (r.Read()) list.Add(r.GetString(0));

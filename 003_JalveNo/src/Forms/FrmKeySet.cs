@@ -169,9 +169,10 @@ namespace JalveNo.Forms
                     runKey += string.Format("{0},{1},{2}\t", m.Name.Substring(1), m.Text.Trim(), m.Tag);
                 }
             }
-            // Quotes are doubled so the text stays one SQL string literal.
-            _runsqlcommon.ExecuteNonQuery(String.Format("Insert Into UserKey Values('{0}')", runKey.Replace("'", "''")));
-            // RunKey is updated only after the insert, so an exception from the insert leaves it
+            // Quotes are doubled so the text stays one SQL string literal. The keys are kept where the
+            // sale screen reads them (JXC_USERINFO, usr 'xt_A').
+            _runsqlcommon.ExecuteNonQuery(String.Format("Update JXC_USERINFO Set biaozhi='{0}' Where usr='xt_A'", runKey.Replace("'", "''")));
+            // RunKey is updated only after the update, so an exception from it leaves it
             // unchanged.
             RunKey = runKey.Split('\t');
             SkqExtensions.SkqMess.Message("设置完毕,数据永久保存!", 1);

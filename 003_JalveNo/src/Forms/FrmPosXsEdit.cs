@@ -79,7 +79,7 @@ namespace JalveNo.Forms
             // _strDj is the item column whose value becomes LSJG on each new line.
             _strDj = SoltaRo.ZnClass.JxcClass.GetJjFiel(ZnTcProc.MyClass.JxcMyCommon.FindSySet(ref _dtSySet, "XS_XSJJ"));
 
-            ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("User", "Print",
+            ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("Time", "_blPosPrint",
                 ZnTcProc.MyClass.JxcMyCommon.FindSySet(ref _dtSySet, "POS_PRINT"));
 
             // Each tab-separated entry is "function,key caption,key code". Entries with fewer than
@@ -126,8 +126,7 @@ namespace JalveNo.Forms
             // POS_TABSTYLE is "font name,size,style", e.g. "微软雅黑,10.5,1". With fewer than three
             // parts the grid keeps its designer font. T字号 writes the value back in the same
             // format.
-            var dr = _dtSySet.Select("csmc='POS_TABSTYLE'");
-            string strsetf = dr[0]["csz"].ToString().Trim();
+            string strsetf = ZnTcProc.MyClass.JxcMyCommon.FindSySet(ref _dtSySet, "POS_TABSTYLE").Trim();
             var ff = strsetf.Split(',');
             if (ff.Length >= 3)
                 myC1FlexGrid1.Font = new Font(ff[0], System.Convert.ToSingle(ff[1]), (FontStyle)System.Convert.ToInt32(ff[2]));
@@ -193,8 +192,8 @@ namespace JalveNo.Forms
         {
             if (_dtRkmx != null)
             {
-                // isnull(...,0) makes an empty order total 0.00 rather than DBNull.
-                label8.Text = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(_dtRkmx.Compute("isnull(sum(je),0)", "")).ToString("f2");
+                // An empty order's sum is DBNull, which GetValueDecimal reads as 0.00.
+                label8.Text = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(_dtRkmx.Compute("sum(je)", "")).ToString("f2");
                 GetHyjf();
             }
         }
@@ -240,7 +239,7 @@ namespace JalveNo.Forms
                             }
                             else
                             {
-                                if (gn == "询")
+                                if (gn == "商品")
                                     ct.Text = gn + "\r\n" + ar[1];
                                 else
                                     ct.Text = gn + ar[1];
@@ -268,11 +267,6 @@ namespace JalveNo.Forms
                     }
                 }
             }
-
-            // KeyValue 13 is Enter and 40 is the Down arrow. Hashtable.Add throws if the key list
-            // already uses either code.
-            hsKey.Add("13", "[回车]");
-            hsKey.Add("40", "[↓]");
         }
 
         private void FrmPosXsEditKeyDown(object sender, KeyEventArgs e)
@@ -291,7 +285,7 @@ namespace JalveNo.Forms
                     case "导购":
                         myComboBox1.Focus();
                         break;
-                    case "询":
+                    case "商品":
                         MyQuery.Focus();
                         break;
                     case "数量":
@@ -319,14 +313,6 @@ namespace JalveNo.Forms
                         break;
                     case "表列":
                         ButGridClick(sender, new EventArgs());
-                        MyQuery.Focus();
-                        break;
-                    case "[回车]":
-                        myButton11_Click(sender, new EventArgs());
-                        MyQuery.Focus();
-                        break;
-                    case "[↓]":
-                        myButton16_Click(sender, new EventArgs());
                         MyQuery.Focus();
                         break;
                     case "会员":
@@ -428,7 +414,7 @@ namespace JalveNo.Forms
                 // line. Only lines whose FILIALE_ID is null or 0 are considered. The key is
                 // "id|hw", and a DBNull part turns into an empty string, e.g. "1024|".
                 var drr =
-                    _dtRkmx.Select(string.Format(" isnull(FILIALE_ID,0)=0 and  inid='{0}'",
+                    _dtRkmx.Select(string.Format(" isnull(FILIALE_ID,0)=0 and  hw='{0}'",
                         (drYp["id"] != null ? drYp["id"].ToString() : "") + "|" + (drYp["hw"] != null ? drYp["hw"].ToString() : "")));
                 if (drr.Length == 0)
                 {
@@ -520,6 +506,8 @@ namespace JalveNo.Forms
                 label13.Text = fk.RunHyDr["xm"].ToString();
                 label15.Text = fk.RunHyDr["JDMY"].ToString();
                 L累计积分.Text = fk.RunHyDr["QMLJ"].ToString();
+                label3.Tag = fk.RunHyDr["xtjbmc"];
+                label13.Tag = fk.RunHyDr["xtud46"];
                 label12.Text = "";
 
                 var dr = GetHyxx();
@@ -584,7 +572,7 @@ namespace JalveNo.Forms
 
         private DataRow GetHyxx()
         {
-            var dr = _dtJC_HYJB.Select(string.Format("id=N'{0}'", label10.Text));
+            var dr = _dtJC_HYJB.Select(string.Format("xtddBm='{0}'", Convert.ToString(label3.Tag).Replace("'", "''")));
             if (dr.Length != 0)
             {
                 return dr[0];
@@ -726,6 +714,7 @@ namespace JalveNo.Forms
                         }
                         dr["param1"] = string.Format("{0}\t{1}", str, _strUserBm);
                     }
+                    dr1["qxlb"] = _strUserBm;
                     // Each held row is added to _dtXgMx as well as saved, so it can be recalled
                     // without reloading.
                     _dtXgMx.Rows.Add(dr1);
@@ -754,7 +743,7 @@ namespace JalveNo.Forms
                 {
                     // Rows are restored in rq order. Their amounts are copied as stored and Hj is
                     // not run on them.
-                    DataRow[] drr = _dtXgMx.Select(string.Format("param1 like '{0}%' order by rq", fdgd.RunStrDh));
+                    DataRow[] drr = _dtXgMx.Select(string.Format("param1 like '{0}%'", fdgd.RunStrDh), "rq");
                     for (int i = 0; i < drr.Length; i++)
                     {
                         var dr = _dtRkmx.NewRow();
@@ -805,9 +794,9 @@ namespace JalveNo.Forms
             else
             {
                 // PaymentForm reads this array by position: member id, balance, points this sale,
-                // card number, accumulated points, name.
+                // card number, accumulated points, point balance.
                 string[] strHyxx = { label3.Text, label15.Text, ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(label20.Text).ToString(), label10.Text,
-                    L累计积分.Text,label13.Text};
+                    L累计积分.Text, Convert.ToString(label13.Tag)};
 
                 PaymentForm fs = new PaymentForm(_dtXkzb, _dtRkmx, strHyxx,
                     ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(label8.Text), TxtCkmc.Text, myComboBox1.Text, _strUserXm,

@@ -223,7 +223,7 @@ namespace JalveNo.Forms
                     Tbz.Focus();
                     break;
                 case Keys.F10:
-                    CheckBox1CheckedChanged(sender, new EventArgs());
+                    checkBox1.Checked = !checkBox1.Checked;
                     break;
                 case Keys.F11:
                     Label2Click(sender, e);
@@ -334,11 +334,11 @@ namespace JalveNo.Forms
                 strServerRq.Substring(6, 2));
             var rowZb = _dtXkzb.NewRow();
             rowZb["xsudkhbh"] = _strHyA[0];
-            rowZb["xsudxsdbh"] = ZnGeneralSql.GetXlh(_dtXkzb.TableName.Substring(0, 2), "zbud13", _dtXkzb.TableName);
+            rowZb["xsudxsdbh"] = ZnGeneralSql.GetXlh(_dtXkzb.TableName.Substring(0, 2), "xsudxsdbh", _dtXkzb.TableName);
             rowZb["xsrq"] = strrq;
             rowZb["ckmc"] = _strCk;
             rowZb["xsudywydm"] = _strDg;
-            rowZb["KcL"] = _dtXkMx.Compute("SUM(sl)", "");
+            rowZb["KcL"] = _dtXkMx.Compute("SUM(YDSQS)", "");
             rowZb["kcje"] = _dtXkMx.Compute("SUM(je)", "");
             rowZb["zyfl"] = _decHj;//xsudZHJE
             rowZb["zyD1"] = Tml.Value;
@@ -353,13 +353,13 @@ namespace JalveNo.Forms
             rowZb["acctname"] = _strCzy;
             rowZb["bbh"] = _strHyA[2];
             rowZb["UpdateTime"] = JxcMyCommon.DateTimeToString(DateTime.Now, 19);
-            rowZb["zbud40"] = _dtXkMx.Compute("SUM(cb)", "");
-            // The header is saved first; each detail row then copies the header's zbud13 value.
+            rowZb["zbud40"] = _dtXkMx.Compute("SUM(YDSJE)", "");
+            // The header is saved first; each detail row then takes the header's number as its zbud13.
             _runsqlcommon.RunDataAdd(rowZb);
 
             for (var i = 0; i < _dtXkMx.Rows.Count; i++)
             {
-                _dtXkMx.Rows[i]["zbud13"] = rowZb["zbud13"];//销售单号[XsudXsdBH], 
+                _dtXkMx.Rows[i]["zbud13"] = rowZb["xsudxsdbh"];//销售单号[XsudXsdBH], 
                 _runsqlcommon.RunDataAdd(_dtXkMx.Rows[i]);
             }
             //如果是会员重新计算会员积分余额已经积分累计
@@ -367,7 +367,8 @@ namespace JalveNo.Forms
             {
                 // Level is looked up from cumulative points plus this sale's points.
                 var hyjf = DataConversion.GetValueInt(_strHyA[4])+DataConversion.GetValueInt(_strHyA[2]);
-                if(_strKt=="储值线下销售")
+                // A sale at a till (A, B) takes the card payment off the balance and adds the points.
+                if(_strKt=="A" || _strKt=="B")
                 {
                     // Both member tables are updated in one batch: the stored-value amount is
                     // deducted and this sale's points are added.

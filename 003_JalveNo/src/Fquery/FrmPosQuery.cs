@@ -91,13 +91,14 @@ from (select 营业额=sum(round(a.jz*a.sl,2)),
       join v_cp as b on a.cpbh=b.cpbh
       where {2} and a.dwbh=(select max(bh) from pos_dw where bz='国进')
       group by b.csbm,b.cpmc
-     ) as q ", ZnCommon.ZnClass.MySql.GetFiels("#csyyejb"), _strTable, strWhere), "");
+     ) as q ", "*", _strTable, strWhere.Replace("q.", "a.")), "");
                 _bsQuery.DataSource = _dtQuery;
                 ZnCommon.ZnClass.MyC1GridClass.GetC1FlexGrid(McfgCkzb, _bsQuery, _strTable, new string[] { }, "csbm");
             }
             else
             {
-                strWhere = strWhere.Replace(" and q.sj}' as date)", "");
+                // These tables are read without an alias.
+                strWhere = strWhere.Replace("q.", "");
                 if (radioButton3.Checked)
                 {
                     _strTable = "#posyye";
@@ -154,7 +155,7 @@ from (select 营业额=sum(round(a.jz*a.sl,2)),
             if (_strTable == "#csyyejb")
                 MyC1GridClass.AddRowHj(McfgCkzb, "营业额,进价,毛利".Split(','), true);
             else
-                MyC1GridClass.AddRowHj(McfgCkzb, "ajinE,bjinE,cjinE,yfid,discount,pojine,фsjine,danzhn,discountJe,payyse".Split(','), true);
+                MyC1GridClass.AddRowHj(McfgCkzb, "ajinE,bjinE,cjinE,yfid,discount,pojine,sjine,danzhn,discountJe,payyse".Split(','), true);
         }
 
         private void ButGrid_Click(object sender, EventArgs e)

@@ -62,15 +62,17 @@ namespace JalveNo.Fquery
             // Single quotes are doubled so the name can sit inside the SQL literal. The same
             // filter picks the rows totalled here and the rows stamped in ButAdd_Click, so both
             // touch only this cashier's records.
-            strWhere = string.Format(" and f_znjjr='{0}'", (_strUser ?? string.Empty).Replace("'", "''"));
+            // Rows already stamped by an earlier handover belong to that shift.
+            strWhere = string.Format(" and f_znjjr='{0}' and f_jbsj is null", (_strUser ?? string.Empty).Replace("'", "''"));
 
-            DataTable dtQt3 = MySql.GetDataTable("f_sj,f_jyje,f_zl", "T_POS_SALE_MASTER"
+            // Each query sums this shift's rows into the "_tj" columns that QueryRowAdd copies.
+            DataTable dtQt3 = MySql.GetDataTable("sum(f_jyje) as f_jyje_tj,sum(f_zl) as f_zl_tj", "T_POS_SALE_MASTER"
                                               , strWhere);
-            DataTable dtQt4 = MySql.GetDataTable("f_sj,f_jyje,f_zl", "T_POS_SALECARD_MASTER"
+            DataTable dtQt4 = MySql.GetDataTable("sum(f_jyje) as f_jyje_tj,sum(f_zl) as f_zl_tj", "T_POS_SALECARD_MASTER"
                                               , strWhere);
-            DataTable dtQt9 = MySql.GetDataTable("f_sj,f_hcje,f_zl", "T_POS_HCARD_MASTER"
+            DataTable dtQt9 = MySql.GetDataTable("sum(f_hcje) as f_hcje_tj,sum(f_zl) as f_zl_tj", "T_POS_HCARD_MASTER"
                                               , strWhere);
-           DataTable dtQt10 = MySql.GetDataTable("f_sj,f_hcje,f_zl", "T_POS_HCARD_MASTER"
+           DataTable dtQt10 = MySql.GetDataTable("sum(f_hcje) as f_hcje_tj,sum(f_zl) as f_zl_tj", "T_POS_HCARD_MASTER"
                                               , strWhere);
 
 
@@ -79,9 +81,9 @@ namespace JalveNo.Fquery
             _dtQuery1 = MySql.GetDataTable("*", "T_POS_JB_MASTER", "0=1");
            
             // Each summary query must return at least one row, or Rows[0] throws.
-            QueryRowAdd(dtQt9.Rows[0], @"销售");
+            QueryRowAdd(dtQt3.Rows[0], @"销售");
             QueryRowAdd(dtQt10.Rows[0], @"销售退货");
-            QueryRowAdd(dtQt3.Rows[0], @"充值");
+            QueryRowAdd(dtQt9.Rows[0], @"充值");
             QueryRowAdd(dtQt4.Rows[0], @"赠送充值");
                 
             _bsQuery1.DataSource = _dtQuery1;
@@ -278,7 +280,7 @@ namespace JalveNo.Fquery
                 if (drv != null)
                 {
                     DataTable dtTj2 = MySql.GetDataTable("*", "T_POS_JB_MASTER",
-                                                     string.Format(" and f_djh='{0}' ", Convert.ToString(drv["f_djh"]).Replace("'", "''")));
+                                                     string.Format(" and f_djh='{0}' ", Convert.ToString(drv["f_xh"]).Replace("'", "''")));
                     // This replaces the empty clone made at load with the detail rows of the
                     // clicked handover.
                     _dtQuery2 = dtTj2;

@@ -1,0 +1,380 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalveNo.Forms;
+using JalveNo.Fquery;
+using Xunit;
+using ZnCommon.MyControl;
+using ZnDatabaseConnection;
+using ZnDatabaseConnection.ZnPub;
+using ZnTcProc.MyForm;
+
+namespace ErpTests
+{
+    /// <summary>The point of sale (003): the sale and its checkout, the shift handover, the takings, upload and download.</summary>
+    public class PosTests
+    {
+        private const string Ck = "POS仓";
+
+        public PosTests()
+        {
+            // logged in through the form, which writes what the till reads (operator, server day, cashier)
+            using (var frm = new FrmLogin())
+            {
+                Ui.Answer(() => frm.ShowDialog(), f => { f.Type("TxtUser", "admin"); f.Type("TxtMm", "admin"); f.Press("ButOk"); });
+            }
+            if (Convert.ToInt64(Db.Scalar("select count(*) from SY_DICT where DICTID='999017' and MC=@p0", Ck)) == 0)
+            {
+                Db.Sql.ExecuteNonQuery("insert into SY_DICT (DICTID, MC) values ('999017', @p0)", Ck);
+            }
+            Db.Sql.ExecuteNonQuery("update jxc_pos_zb_all set jbsj='old' where jbsj is null");
+        }
+
+        private static string Code()
+        {
+            return "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>A product with its price, cost and stock in the till's warehouse.</summary>
+        private static string Product(decimal lsj, decimal cost, decimal stock)
+        {
+            string code = Code();
+            Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, zjm, LSJ, cpzj) values (@p0, @p1, @p0, @p2, @p3)", code, "品" + code, lsj, cost);
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, 数量合计) values (@p0, @p1, @p2, @p2)", Ck, "品" + code, stock);
+            return code;
+        }
+
+        private static decimal Stock(string code)
+        {
+            return (decimal)Db.Scalar("select 数量合计 from 联系_KqKcmx where 仓库名=@p0 and 商品名称=@p1", Ck, "品" + code);
+        }
+
+        /// <summary>A member of the level with the discount, stored value and points.</summary>
+        private static string Member(decimal zk, decimal balance, decimal points)
+        {
+            string id = Code(), level = "L" + id;
+            Db.Sql.ExecuteNonQuery("insert into JC_HYJB (xtddBm, xtddJfMin, xtddJfMax, ZK) values (@p0, 0, 1000000, @p1)", level, zk);
+            Db.Sql.ExecuteNonQuery("insert into xt10 (xtud13, hykh, xm, xtud14, xtud46, xtudJfje, xtjbmc) values (@p0, @p0, @p0, @p1, @p2, @p2, @p3)", id, balance, points, level);
+            Db.Sql.ExecuteNonQuery("insert into xt12 (xtud13, xtud14) values (@p0, @p1)", id, balance);
+            return id;
+        }
+
+        /// <summary>The sale screen of till A, on the test's warehouse.</summary>
+        private static FrmPosXsEdit Sale()
+        {
+            var frm = new FrmPosXsEdit("A");
+            frm.Show();
+            frm.Find<ComboBox>("TxtCkmc").Text = Ck;
+            return frm;
+        }
+
+        /// <summary>A key as Windows Forms delivers it: the form first (KeyPreview), then the focused box.</summary>
+        private static void Key(Form frm, Control box, Keys key)
+        {
+            var e = new KeyEventArgs(key);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { e });
+            if (!e.Handled) typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { e });
+        }
+
+        private static void Scan(FrmPosXsEdit frm, string code, decimal qty = 1)
+        {
+            frm.Find<MyTextNumBox>("MyNum").Text = qty.ToString();
+            var box = frm.Find<TextBox>("MyQuery");
+            box.Text = code;
+            Key(frm, box, Keys.Enter);
+        }
+
+        private static DataTable Lines(FrmPosXsEdit frm)
+        {
+            return Ui.Field<DataTable>(frm, "_dtRkmx");
+        }
+
+        private static void Click(Form frm, string name)
+        {
+            typeof(FrmPosXsEdit).GetMethod(name + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Checkout: the amounts typed into the payment boxes, then save and close.</summary>
+        private static void Pay(FrmPosXsEdit frm, decimal cash, decimal card = 0, decimal stored = 0)
+        {
+            Ui.Answer(() => Click(frm, "T结帐"), f =>
+            {
+                f.Find<MyTextNumBox>("Tczk").Text = stored.ToString();
+                f.Find<MyTextNumBox>("Tsk").Text = card.ToString();
+                f.Find<MyTextNumBox>("Txj").Text = cash.ToString();
+                f.Press("ButSave");
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ScannedCodeAddsTheLineAtItsPriceAndARepeatAddsToIt()
+        {
+            string a = Product(12.5m, 8, 10), b = Product(3, 1, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Scan(frm, b);
+                // the administrator holds 混编商品: the same product again adds to its line
+                Scan(frm, a);
+                DataTable lines = Lines(frm);
+                Assert.Equal(2, lines.Rows.Count);
+                Assert.Equal(3m, lines.Rows[0]["YDSQS"]);
+                Assert.Equal(37.5m, lines.Rows[0]["JE"]);
+                Assert.Equal("40.50", frm.Find<Label>("label8").Text);
+            }
+        }
+
+        [Fact]
+        public void CheckoutSavesTheSaleTakesTheStockAndGivesChange()
+        {
+            string a = Product(12.5m, 8, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 3);
+                Pay(frm, 50);
+                Assert.Empty(Lines(frm).Rows);
+            }
+            DataRow zb = Db.Table("select * from JXC_POS_ZBA order by zbid desc limit 1").Rows[0];
+            Assert.Equal(37.5m, zb["zyfl"]);
+            Assert.Equal(37.5m, zb["SSJE"]);
+            Assert.Equal(3m, zb["KcL"]);
+            DataRow mx = Db.Table("select * from JXC_POS_MXA where ma=@p0", a).Rows[0];
+            Assert.Equal(zb["xsudxsdbh"], mx["zbud13"]);
+            Assert.Equal(7m, Stock(a));
+        }
+
+        [Fact]
+        public void LineIsEditedDeletedAndTheOrderCleared()
+        {
+            string a = Product(10, 5, 10), b = Product(4, 2, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Scan(frm, b);
+                var bs = Ui.Field<BindingSource>(frm, "_bsRkmx");
+                bs.Position = 0;
+                Ui.Answer(() => Click(frm, "T修改"), f => { f.Find<MyTextNumBox>("TYDSQS").Text = "3"; f.Find<MyTextNumBox>("TZK").Text = "90"; f.Press("ButOk"); });
+                Assert.Equal(27m, Lines(frm).Rows[0]["JE"]);
+                Assert.Equal(3m, Lines(frm).Rows[0]["XSJE"]);
+                Ui.Answer(() => Click(frm, "T删行"), Ui.Ok);
+                Assert.Single(Lines(frm).Rows);
+                Assert.Equal("4.00", frm.Find<Label>("label8").Text);
+                Ui.Answer(() => Click(frm, "T全清"), Ui.Ok);
+                Assert.Empty(Lines(frm).Rows);
+            }
+        }
+
+        [Fact]
+        public void MemberPickedByCardGetsTheLevelDiscountAndPoints()
+        {
+            string a = Product(20, 5, 10), hy = Member(80, 0, 0);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Ui.Answer(() => Click(frm, "T会员"), f => { f.Find<TextBox>("textBox1").Text = hy; f.Press("ButOk"); });
+                Assert.Equal(hy, frm.Find<Label>("label3").Text);
+                Assert.Equal(32m, Lines(frm).Rows[0]["JE"]);
+                Assert.Equal("32.00", frm.Find<Label>("label8").Text);
+                Assert.Equal("32", frm.Find<Label>("label20").Text);
+            }
+        }
+
+        [Fact]
+        public void HeldOrderIsKeptAndRecalledOnAnotherScreen()
+        {
+            string a = Product(6, 2, 10);
+            Db.Sql.ExecuteNonQuery("delete from JXC_QXLB");
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Ui.Answer(() => Click(frm, "T挂单"), Ui.Ok);
+                Assert.Empty(Lines(frm).Rows);
+            }
+            Assert.Equal("admin", Db.Scalar("select qxlb from JXC_QXLB where ma=@p0", a));
+            using (var frm = Sale())
+            {
+                Ui.Answer(() => Click(frm, "T解挂"), f => f.Press("ButOk"));
+                Assert.Equal(2m, Lines(frm).Rows[0]["YDSQS"]);
+                Assert.Equal(12m, Lines(frm).Rows[0]["JE"]);
+            }
+        }
+
+        [Fact]
+        public void ShortcutKeySetUpIsKeptAndTheKeyRunsItsFunction()
+        {
+            string a = Product(6, 2, 10);
+            try
+            {
+                using (var frm = Sale())
+                {
+                    Ui.Answer(() => typeof(FrmPosXsEdit).GetMethod("myButton11_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }),
+                        f =>
+                        {
+                            var box = f.Find<MyTextBox>("t全清");
+                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.F8) });
+                            f.Press("ButOk");
+                        }, Ui.Ok);
+                }
+                Assert.Contains("全清,F8,119", (string)Db.Scalar("select biaozhi from JXC_USERINFO where usr='xt_A'"));
+                using (var frm = Sale())
+                {
+                    Scan(frm, a);
+                    Assert.Equal("全清F8", frm.Find<Button>("T全清").Text);
+                    Ui.Answer(() => Key(frm, frm.Find<TextBox>("MyQuery"), Keys.F8), Ui.Ok);
+                    Assert.Empty(Lines(frm).Rows);
+                }
+            }
+            finally
+            {
+                Db.Sql.ExecuteNonQuery("update JXC_USERINFO set biaozhi='' where usr='xt_A'");
+            }
+        }
+
+        [Fact]
+        public void CheckoutRefusesTooLittleAndRoundsOff()
+        {
+            string a = Product(10.3m, 5, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Ui.Answer(() => Click(frm, "T结帐"), f =>
+                {
+                    f.Find<MyTextNumBox>("Txj").Text = "10";
+                    f.Press("ButSave");
+                }, box =>
+                {
+                    Ui.Ok(box);
+                    var pay = Application.OpenForms.OfType<PaymentForm>().Single();
+                    Assert.True(pay.Find<Button>("ButSave").Enabled);
+                    Ui.Answer(() => pay.Press("ButMl"), f => { f.Find<MyTextNumBox>("myTextNumBox1").Text = "0.3"; f.Press("BUTOK"); });
+                    pay.Find<MyTextNumBox>("Txj").Text = "20";
+                    Assert.Equal("10.00", pay.Find<Label>("label15").Text);
+                    Assert.Equal("10.00", pay.Find<Label>("label18").Text);
+                    pay.Press("ButSave");
+                    pay.Close();
+                });
+            }
+            DataRow zb = Db.Table("select * from JXC_POS_ZBA order by zbid desc limit 1").Rows[0];
+            Assert.Equal(0.3m, zb["zyD1"]);
+            Assert.Equal(10m, zb["SSJE"]);
+        }
+
+        [Fact]
+        public void StoredValueCardPaysAndTheMemberEarnsPoints()
+        {
+            string a = Product(20, 5, 10), hy = Member(100, 100, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Ui.Answer(() => Click(frm, "T会员"), f => { f.Find<TextBox>("textBox1").Text = hy; f.Press("ButOk"); });
+                Pay(frm, 10, 0, 30);
+            }
+            Assert.Equal(70m, Db.Scalar("select xtud14 from xt12 where xtud13=@p0", hy));
+            DataRow m = Db.Table("select * from xt10 where xtud13=@p0", hy).Rows[0];
+            Assert.Equal(70m, m["xtud14"]);
+            Assert.Equal(50m, m["xtud46"]);
+            Assert.Equal(50m, m["xtudJfje"]);
+            DataRow zb = Db.Table("select * from JXC_POS_ZBA order by zbid desc limit 1").Rows[0];
+            Assert.Equal(hy, zb["xsudkhbh"]);
+            Assert.Equal(30m, zb["jjfyje"]);
+        }
+
+        [Fact]
+        public void ShiftHandoverCountsThisShiftsTakingsOnce()
+        {
+            string a = Product(15, 5, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Pay(frm, 30);
+            }
+            using (var frm = new QueryForm())
+            {
+                frm.Show();
+                DataTable now = Ui.Field<DataTable>(frm, "_dtQuery1");
+                Assert.Equal(30m, now.Select("f_lb='销售'")[0]["f_jbje_sj"]);
+                Ui.Answer(() => typeof(QueryForm).GetMethod("ButAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }), Ui.Ok);
+                DataRow jb = Ui.Field<DataTable>(frm, "_dtQuery3").Select("", "f_jbsj desc")[0];
+                Assert.Equal(30m, jb["f_jbye"]);
+                Assert.Equal(4, Ui.Field<DataTable>(frm, "_dtQuery2").Rows.Count);
+            }
+            using (var frm = new QueryForm())
+            {
+                frm.Show();
+                Assert.Equal(0m, Ui.Field<DataTable>(frm, "_dtQuery1").Compute("sum(f_jbye)", ""));
+            }
+        }
+
+        [Fact]
+        public void TakingsQueryShowsTheSalesTheirLinesAndByProduct()
+        {
+            string a = Product(7, 3, 10);
+            string dh;
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Pay(frm, 14);
+            }
+            dh = (string)Db.Scalar("select xsudxsdbh from JXC_POS_ZBA order by zbid desc limit 1");
+            using (var frm = new FrmPosQuery())
+            {
+                frm.Show();
+                frm.Find<RadioButton>("radioButton2").Checked = true;
+                var query = typeof(FrmPosQuery).GetMethod("ButQueryClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Ui.Answer(() => query.Invoke(frm, new object[] { null, EventArgs.Empty }), Ui.Ok);
+                var bs = Ui.Field<BindingSource>(frm, "_bsQuery");
+                bs.Position = bs.Find("bh", dh);
+                Assert.Equal(14m, ((DataRowView)bs.Current)["kcje"]);
+                Ui.Answer(() => typeof(FrmPosQuery).GetMethod("ButMx_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }),
+                    f =>
+                    {
+                        Assert.Equal(a, ((DataRowView)Ui.Field<BindingSource>(f, "_bsRkmx")[0])["ma"]);
+                        f.Close();
+                    });
+
+                frm.Find<RadioButton>("radioButton4").Checked = true;
+                Ui.Answer(() => query.Invoke(frm, new object[] { null, EventArgs.Empty }), Ui.Ok);
+                Assert.Contains(Ui.Field<DataTable>(frm, "_dtQuery").Rows.Cast<DataRow>(), r => r["ma"].ToString() == a);
+
+                frm.Find<RadioButton>("radioButton5").Checked = true;
+                Ui.Answer(() => query.Invoke(frm, new object[] { null, EventArgs.Empty }), Ui.Ok);
+                DataRow p = Ui.Field<DataTable>(frm, "_dtQuery").Select("csbm='" + a + "'")[0];
+                Assert.Equal(14m, p["营业额"]);
+                Assert.Equal(8m, p["毛利"]);
+            }
+        }
+
+        [Fact]
+        public void UploadSendsTheSalesToTheServerAndDownloadFetchesItsProducts()
+        {
+            string a = Product(9, 4, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Pay(frm, 9);
+            }
+            var ini = DataPublic._znrw;
+            ini.IniWriteN("系统参数", "服务器IP", "127.0.0.1\terp_server\terp\terp");
+            var server = new RunSqlCommon("127.0.0.1", "erp_server", "erp", "erp");
+            string b = Code();
+            server.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, LSJ) values (@p0, @p0, 5)", b);
+            using (var frm = new FrmUpDown())
+            {
+                frm.Show();
+                Invoke(frm, "button3_Click");
+                Assert.Equal(1L, server.ExecuteScalar("select count(*) from JXC_POS_MXA where ma=@p0", a));
+                Invoke(frm, "button4_Click");
+                Assert.Equal(1L, Db.Scalar("select count(*) from ypxxb where ypdm=@p0", b));
+                Assert.Contains("商品信息", frm.Find<TextBox>("textBox2").Text);
+            }
+        }
+
+        private static void Invoke(Form frm, string method)
+        {
+            frm.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
