@@ -55,8 +55,8 @@ namespace ErpTests
         private static string Member(decimal zk, decimal balance, decimal points)
         {
             string id = Code(), level = "L" + id;
-            Db.Sql.ExecuteNonQuery("insert into JC_HYJB (xtddBm, xtddJfMin, xtddJfMax, ZK) values (@p0, 0, 1000000, @p1)", level, zk);
-            Db.Sql.ExecuteNonQuery("insert into xt10 (xtud13, hykh, xm, xtud14, xtud46, xtudJfje, xtjbmc) values (@p0, @p0, @p0, @p1, @p2, @p2, @p3)", id, balance, points, level);
+            Db.Sql.ExecuteNonQuery("insert into hyjb (级别名称, 促销给予下限, 促销给予上限, 会员折扣值) values (@p0, 0, 1000000, @p1)", level, zk);
+            Db.Sql.ExecuteNonQuery("insert into POS_HYXXB (bm, kahao, xm, ye, jf, ljjf, jb) values (@p0, @p0, @p0, @p1, @p2, @p2, @p3)", id, balance, (int)points, level);
             Db.Sql.ExecuteNonQuery("insert into xt12 (xtud13, xtud14) values (@p0, @p1)", id, balance);
             return id;
         }
@@ -273,10 +273,10 @@ namespace ErpTests
                 Pay(frm, 10, 0, 30);
             }
             Assert.Equal(70m, Db.Scalar("select xtud14 from xt12 where xtud13=@p0", hy));
-            DataRow m = Db.Table("select * from xt10 where xtud13=@p0", hy).Rows[0];
-            Assert.Equal(70m, m["xtud14"]);
-            Assert.Equal(50m, m["xtud46"]);
-            Assert.Equal(50m, m["xtudJfje"]);
+            DataRow m = Db.Table("select * from POS_HYXXB where bm=@p0", hy).Rows[0];
+            Assert.Equal(70m, m["ye"]);
+            Assert.Equal(50, m["jf"]);
+            Assert.Equal(50, m["ljjf"]);
             DataRow zb = Db.Table("select * from JXC_POS_ZBA order by zbid desc limit 1").Rows[0];
             Assert.Equal(hy, zb["xsudkhbh"]);
             Assert.Equal(30m, zb["jjfyje"]);
@@ -369,6 +369,19 @@ namespace ErpTests
                 Invoke(frm, "button4_Click");
                 Assert.Equal(1L, Db.Scalar("select count(*) from ypxxb where ypdm=@p0", b));
                 Assert.Contains("商品信息", frm.Find<TextBox>("textBox2").Text);
+            }
+        }
+
+        [Fact]
+        public void MenuKeysOpenMemberManagementSettingsAndTheQueries()
+        {
+            using (var frm = new JalveNo.FrmPosMain())
+            {
+                Action<Keys> key = k => typeof(JalveNo.FrmPosMain).GetMethod("FrmPosMain_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, new KeyEventArgs(k) });
+                Ui.Answer(() => key(Keys.D5), f => { Assert.IsType<SoltaRo.Ihygl.FrmHyglBrow>(f); f.Close(); });
+                Ui.Answer(() => key(Keys.D9), f => { Assert.Null(f.Controls.Find("tabPage1", true).FirstOrDefault()); f.Close(); });
+                Ui.Answer(() => key(Keys.D3), f => { Assert.IsType<QueryForm>(f); f.Close(); });
+                Ui.Answer(() => key(Keys.D7), f => { Assert.IsType<FrmUpDown>(f); f.Close(); });
             }
         }
 

@@ -1,9 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
-using System.Media;
-using System.Text;
-using System.Windows.Forms;
 
 namespace ZnCommon.ZnClass
 {
@@ -40,57 +36,6 @@ namespace ZnCommon.ZnClass
                 "农历" + m + d,
                 "星期" + "日一二三四五六"[(int)now.DayOfWeek]
             };
-        }
-
-        /// <summary>An amount in capital Chinese numerals, e.g. 105.50 gives "壹佰零伍元伍角整".</summary>
-        public static string RmbDx(decimal dec)
-        {
-            const string digits = "零壹贰叁肆伍陆柒捌玖";
-            const string units = "元拾佰仟万拾佰仟亿拾佰仟";
-            long fen = (long)decimal.Round(Math.Abs(dec) * 100);
-            long yuan = fen / 100;
-            var sb = new StringBuilder();
-            string s = yuan.ToString();
-            bool zero = false;
-            for (int i = 0; i < s.Length; i++)
-            {
-                int pos = s.Length - 1 - i, n = s[i] - '0';
-                if (n == 0)
-                {
-                    zero = true;
-                    if (pos % 4 == 0 && yuan > 0) sb.Append(units[pos]);
-                    continue;
-                }
-                if (zero && sb.Length > 0) sb.Append('零');
-                zero = false;
-                sb.Append(digits[n]).Append(pos == 0 ? "" : units[pos].ToString());
-            }
-            if (yuan > 0 && !sb.ToString().EndsWith("元")) sb.Append('元');
-            int jiao = (int)(fen / 10 % 10), f = (int)(fen % 10);
-            if (jiao > 0) sb.Append(digits[jiao]).Append('角');
-            else if (f > 0 && yuan > 0) sb.Append('零');
-            if (f > 0) sb.Append(digits[f]).Append('分');
-            if (sb.Length == 0) sb.Append("零元");
-            if (f == 0) sb.Append('整');
-            return (dec < 0 ? "负" : "") + sb;
-        }
-
-        /// <summary>Plays the sound file (a .wav beside the program, the extension optional); where there is none, or no sound device, nothing is heard.</summary>
-        public static void SoundPlay1(string strFile)
-        {
-            string file = Path.Combine(Application.StartupPath, strFile);
-            if (!File.Exists(file)) file += ".wav";
-            if (!File.Exists(file)) return;
-            try
-            {
-                using (var sp = new SoundPlayer(file))
-                {
-                    sp.Play();
-                }
-            }
-            catch (Exception)
-            {
-            }
         }
     }
 }
