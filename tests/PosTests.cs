@@ -8,7 +8,6 @@ using JalveNo.Fquery;
 using Xunit;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.ZnPub;
 using ZnTcProc.MyForm;
 
 namespace ErpTests
@@ -263,6 +262,41 @@ namespace ErpTests
         }
 
         [Fact]
+        public void ReceiptIsPrintedWhenTheSettingSaysSoAndF10TurnsItOff()
+        {
+            string a = Product(5, 2, 10);
+            Db.Sql.ExecuteNonQuery("update t_Config set Setval='True' where BM='POS_PRINT'");
+            try
+            {
+                using (var frm = Sale())
+                {
+                    Scan(frm, a);
+                    Ui.Answer(() => Click(frm, "T结帐"), f =>
+                    {
+                        Assert.True(f.Find<CheckBox>("checkBox1").Checked);
+                        f.Find<MyTextNumBox>("Txj").Text = "5";
+                        f.Press("ButSave");
+                        f.Close();
+                    }, preview => { Assert.IsType<PrintPreviewDialog>(preview); preview.Close(); });
+                    Scan(frm, a);
+                    Ui.Answer(() => Click(frm, "T结帐"), f =>
+                    {
+                        typeof(PaymentForm).GetMethod("FrmSf_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, new KeyEventArgs(Keys.F10) });
+                        Assert.False(f.Find<CheckBox>("checkBox1").Checked);
+                        f.Find<MyTextNumBox>("Txj").Text = "5";
+                        f.Press("ButSave");
+                        f.Close();
+                    });
+                }
+                Assert.Equal("False", Db.Scalar("select xtA06 from znaa06"));
+            }
+            finally
+            {
+                Db.Sql.ExecuteNonQuery("update t_Config set Setval='False' where BM='POS_PRINT'");
+            }
+        }
+
+        [Fact]
         public void StoredValueCardPaysAndTheMemberEarnsPoints()
         {
             string a = Product(20, 5, 10), hy = Member(100, 100, 10);
@@ -356,14 +390,26 @@ namespace ErpTests
                 Scan(frm, a);
                 Pay(frm, 9);
             }
-            var ini = DataPublic._znrw;
-            ini.IniWriteN("系统参数", "服务器IP", "127.0.0.1\terp_server\terp\terp");
             var server = new RunSqlCommon("127.0.0.1", "erp_server", "erp", "erp");
             string b = Code();
             server.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, LSJ) values (@p0, @p0, 5)", b);
             using (var frm = new FrmUpDown())
             {
                 frm.Show();
+                // the server: this machine (dbconfig.ini's port), its second database
+                Ui.Answer(() => Invoke(frm, "button1_Click"), f =>
+                {
+                    f.Type("myTextBox1", "127.0.0.1");
+                    f.Type("myTextBox2", "erp_server");
+                    f.Type("myTextBox3", "erp");
+                    f.Type("myTextBox4", "erp");
+                    f.Press("button1");
+                }, box =>
+                {
+                    Ui.Ok(box);
+                    var set = Application.OpenForms.OfType<FrmServerSet>().Single();
+                    set.BeginInvoke((MethodInvoker)set.Close);
+                });
                 Invoke(frm, "button3_Click");
                 Assert.Equal(1L, server.ExecuteScalar("select count(*) from JXC_POS_MXA where ma=@p0", a));
                 Invoke(frm, "button4_Click");
