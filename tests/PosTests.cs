@@ -28,6 +28,10 @@ namespace ErpTests
             {
                 Db.Sql.ExecuteNonQuery("insert into SY_DICT (DICTID, MC) values ('999017', @p0)", Ck);
             }
+            if (Convert.ToInt64(Db.Scalar("select count(*) from SY_DICT where DICTID='999028' and MC='导购甲'")) == 0)
+            {
+                Db.Sql.ExecuteNonQuery("insert into SY_DICT (DICTID, MC) values ('999028', '导购甲')");
+            }
             Db.Sql.ExecuteNonQuery("update jxc_pos_zb_all set jbsj='old' where jbsj is null");
         }
 
@@ -37,10 +41,10 @@ namespace ErpTests
         }
 
         /// <summary>A product with its price, cost and stock in the till's warehouse.</summary>
-        private static string Product(decimal lsj, decimal cost, decimal stock)
+        private static string Product(decimal lsj, decimal cost, decimal stock, string zjm = null)
         {
             string code = Code();
-            Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, zjm, LSJ, cpzj) values (@p0, @p1, @p0, @p2, @p3)", code, "品" + code, lsj, cost);
+            Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, zjm, LSJ, cpzj) values (@p0, @p1, @p4, @p2, @p3)", code, "品" + code, lsj, cost, zjm ?? code);
             Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, 数量合计) values (@p0, @p1, @p2, @p2)", Ck, "品" + code, stock);
             return code;
         }
@@ -112,6 +116,10 @@ namespace ErpTests
         public void ScannedCodeAddsTheLineAtItsPriceAndARepeatAddsToIt()
         {
             string a = Product(12.5m, 8, 10), b = Product(3, 1, 10);
+            // a mnemonic that begins two products' lets the cashier pick one
+            string zjm = Code();
+            Product(2, 1, 10, zjm + "A");
+            string d = Product(2, 1, 10, zjm + "B");
             using (var frm = Sale())
             {
                 Scan(frm, a, 2);
@@ -123,6 +131,15 @@ namespace ErpTests
                 Assert.Equal(3m, lines.Rows[0]["YDSQS"]);
                 Assert.Equal(37.5m, lines.Rows[0]["JE"]);
                 Assert.Equal("40.50", frm.Find<Label>("label8").Text);
+
+                Ui.Answer(() => Scan(frm, zjm), f =>
+                {
+                    var bs = Ui.Field<BindingSource>(f, "_bsYp");
+                    Assert.Equal(2, bs.Count);
+                    bs.Position = bs.Find("ma", d);
+                    f.Press("ButOk");
+                });
+                Assert.Equal(d, Lines(frm).Rows[2]["ma"]);
             }
         }
 
@@ -133,13 +150,21 @@ namespace ErpTests
             using (var frm = Sale())
             {
                 Scan(frm, a, 3);
-                Pay(frm, 50);
+                frm.Find<ComboBox>("myComboBox1").Text = "导购甲";
+                Ui.Answer(() => Click(frm, "T结帐"), f =>
+                {
+                    f.Find<MyTextNumBox>("Txj").Text = "50";
+                    Assert.Equal("12.50", f.Find<Label>("label18").Text);
+                    f.Press("ButSave");
+                    f.Close();
+                });
                 Assert.Empty(Lines(frm).Rows);
             }
             DataRow zb = Db.Table("select * from JXC_POS_ZBA order by zbid desc limit 1").Rows[0];
             Assert.Equal(37.5m, zb["zyfl"]);
             Assert.Equal(37.5m, zb["SSJE"]);
             Assert.Equal(3m, zb["KcL"]);
+            Assert.Equal("导购甲", zb["xsudywydm"]);
             DataRow mx = Db.Table("select * from JXC_POS_MXA where ma=@p0", a).Rows[0];
             Assert.Equal(zb["xsudxsdbh"], mx["zbud13"]);
             Assert.Equal(7m, Stock(a));
