@@ -1,11 +1,9 @@
 using System;
 using System.Data;
-using System.Threading;
 using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.ZnPub;
 using ZnTcProc.MyForm;
 
 namespace JalveNo

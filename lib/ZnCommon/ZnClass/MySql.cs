@@ -181,20 +181,6 @@ namespace ZnCommon.ZnClass
             return string.Format("{0}({1},{2},{3})", SqlSubString(), field, start, length);
         }
 
-        /// <summary>The last characters of a field, as SQL: right(field,length).</summary>
-        public static string SqlRightStr(string field, int length)
-        {
-            return string.Format("RIGHT({0},{1})", field, length);
-        }
-
-        /// <summary>The table's columns as a field list ("a,b,c"), each behind the prefix when one is given ("p.a,p.b").</summary>
-        public static string GetFiels(string strTable, string strBs = "")
-        {
-            DataTable dt = GetDataTable("*", strTable, "1=0");
-            string bs = string.IsNullOrEmpty(strBs) ? "" : strBs + ".";
-            return string.Join(",", dt.Columns.Cast<DataColumn>().Select(c => bs + c.ColumnName));
-        }
-
         /// <summary>
         /// The product list (ypxxb) for the line pickers, read anew into dt, ordered by code. Each
         /// product's id is also given as YPID, the column by which the print lists (DrugPrintForm)
