@@ -453,6 +453,18 @@ namespace ErpTests
                 Ui.Answer(() => key(Keys.D9), f => { Assert.Null(f.Controls.Find("tabPage1", true).FirstOrDefault()); f.Close(); });
                 Ui.Answer(() => key(Keys.D3), f => { Assert.IsType<QueryForm>(f); f.Close(); });
                 Ui.Answer(() => key(Keys.D7), f => { Assert.IsType<FrmUpDown>(f); f.Close(); });
+                // the password change, for the operator who logged in (read as Load reads it; the rest of
+                // Load, the birthday count, is a hidden string's SQL)
+                typeof(JalveNo.FrmPosMain).GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                try
+                {
+                    Ui.Answer(() => key(Keys.D6), f => { f.Type("TxtOld", "admin"); f.Type("TxtNew", "pos"); f.Type("TxtAgain", "pos"); f.Press("ButOk"); }, Ui.Ok);
+                    Assert.Equal("pos", Db.Scalar("select MM from SY_CZY where CZYBM='admin'"));
+                }
+                finally
+                {
+                    Db.Sql.ExecuteNonQuery("update SY_CZY set MM='admin' where CZYBM='admin'");
+                }
             }
         }
 

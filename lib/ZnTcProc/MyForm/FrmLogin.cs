@@ -63,6 +63,8 @@ namespace ZnTcProc.MyForm
             ini.IniWriteN("zh", "userzh", ZnPublicClass.StrCzy);
             // The main menu reads the operator's code under the hidden string table's keys.
             ini.IniWriteN(StringTable.StringTable.Get(0), StringTable.StringTable.Get(32), ZnPublicClass.StrCzyBm);
+            // The point of sale's menu reads it under its own keys for the password change.
+            ini.IniWriteN(ResourceHost.StringTable.GetString(314), ResourceHost.StringTable.GetString(346), ZnPublicClass.StrCzyBm);
             sql.ExecuteNonQuery("delete from SOLTARO_LOGINUSER where CZYBM=@p0", ZnPublicClass.StrCzyBm);
             sql.ExecuteNonQuery("insert into SOLTARO_LOGINUSER (CZYBM, CZYXM, DLSJ, JSJ) values (@p0, @p1, @p2, @p3)",
                 ZnPublicClass.StrCzyBm, ZnPublicClass.StrCzy, DateTime.Now, Environment.MachineName);
