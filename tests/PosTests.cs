@@ -223,7 +223,11 @@ namespace ErpTests
                 Ui.Answer(() => Click(frm, "T解挂"), f => f.Press("ButOk"));
                 Assert.Equal(2m, Lines(frm).Rows[0]["YDSQS"]);
                 Assert.Equal(12m, Lines(frm).Rows[0]["JE"]);
+                // paid, the order is no longer held
+                Pay(frm, 12);
+                Assert.Empty(Ui.Field<DataTable>(frm, "_dtXgMx").Rows);
             }
+            Assert.Equal(0L, Db.Scalar("select count(*) from JXC_QXLB"));
         }
 
         [Fact]
