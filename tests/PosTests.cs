@@ -192,6 +192,28 @@ namespace ErpTests
         }
 
         [Fact]
+        public void GridFontIsKeptForTheNextSale()
+        {
+            try
+            {
+                using (var frm = Sale())
+                {
+                    Ui.Answer(() => Click(frm, "T字号"), f => { f.DialogResult = DialogResult.OK; f.Close(); }, Ui.Ok);
+                }
+                string[] set = ((string)Db.Scalar("select Setval from t_Config where BM='POS_TABSTYLE'")).Split(',');
+                Assert.Equal(3, set.Length);
+                using (var frm = Sale())
+                {
+                    Assert.Equal(set[0], frm.Find<MyC1FlexGrid>("myC1FlexGrid1").Font.Name);
+                }
+            }
+            finally
+            {
+                Db.Sql.ExecuteNonQuery("update t_Config set Setval='' where BM='POS_TABSTYLE'");
+            }
+        }
+
+        [Fact]
         public void MemberPickedByCardGetsTheLevelDiscountAndPoints()
         {
             string a = Product(20, 5, 10), hy = Member(80, 0, 0);
