@@ -884,7 +884,8 @@ namespace ErpMain
             // 
             this.N119.Location = new System.Drawing.Point(370, 40);
             this.N119.Size = new System.Drawing.Size(110, 80);
-            this.N119.Text = "N119";
+            this.N119.Text = "用户投诉记录";
+            this.N119.FrmName = "SoltaRo.FrmGsp.FrmUserComplaintRecord";
             this.N119.TabIndex = 3;
             this.N119.UseVisualStyleBackColor = true;
             this.N119.Name = "N119";
@@ -893,7 +894,8 @@ namespace ErpMain
             // 
             this.M71.Location = new System.Drawing.Point(10, 130);
             this.M71.Size = new System.Drawing.Size(110, 80);
-            this.M71.Text = "M71";
+            this.M71.Text = "顾客意见登记";
+            this.M71.FrmName = "SoltaRo.FrmGsp.FrmClientMind";
             this.M71.TabIndex = 4;
             this.M71.UseVisualStyleBackColor = true;
             this.M71.Name = "M71";
@@ -1343,7 +1345,8 @@ namespace ErpMain
             // 
             this.T18.Location = new System.Drawing.Point(370, 130);
             this.T18.Size = new System.Drawing.Size(110, 80);
-            this.T18.Text = "T18";
+            this.T18.Text = "月度统计表";
+            this.T18.FrmName = "SoltaRo.Gstgl.FrmMonth";
             this.T18.TabIndex = 7;
             this.T18.UseVisualStyleBackColor = true;
             this.T18.Name = "T18";
@@ -1532,7 +1535,8 @@ namespace ErpMain
             // 
             this.A88.Location = new System.Drawing.Point(130, 220);
             this.A88.Size = new System.Drawing.Size(110, 80);
-            this.A88.Text = "A88";
+            this.A88.Text = "业务培训记录";
+            this.A88.FrmName = "SoltaRo.FrmGsp.FrmBusinessTrainRecord";
             this.A88.TabIndex = 9;
             this.A88.UseVisualStyleBackColor = true;
             this.A88.Name = "A88";
@@ -1541,7 +1545,8 @@ namespace ErpMain
             // 
             this.B15.Location = new System.Drawing.Point(250, 220);
             this.B15.Size = new System.Drawing.Size(110, 80);
-            this.B15.Text = "B15";
+            this.B15.Text = "贵重药品目录";
+            this.B15.FrmName = "SoltaRo.FrmGsp.FrmSpecialtyDrugs";
             this.B15.TabIndex = 10;
             this.B15.UseVisualStyleBackColor = true;
             this.B15.Name = "B15";
@@ -1789,7 +1794,8 @@ namespace ErpMain
             // 
             this.m45.Location = new System.Drawing.Point(250, 220);
             this.m45.Size = new System.Drawing.Size(110, 80);
-            this.m45.Text = "m45";
+            this.m45.Text = "公告";
+            this.m45.FrmName = "SoltaRo.Gstgl.NoticeForm";
             this.m45.TabIndex = 10;
             this.m45.UseVisualStyleBackColor = true;
             this.m45.Name = "m45";
@@ -1798,7 +1804,8 @@ namespace ErpMain
             // 
             this.m44.Location = new System.Drawing.Point(370, 220);
             this.m44.Size = new System.Drawing.Size(110, 80);
-            this.m44.Text = "m44";
+            this.m44.Text = "操作日志";
+            this.m44.FrmName = "SoltaRo.Gstgl.FrmSylog";
             this.m44.TabIndex = 11;
             this.m44.UseVisualStyleBackColor = true;
             this.m44.Name = "m44";

@@ -20,7 +20,8 @@ namespace ZnCommon.MyControl
         /// <summary>
         /// The column layout as the designer saves it: "count,fixed,a,b,c,d,Columns:" followed by
         /// "index{Name:"x";Caption:"y";Width:n;Visible:False;}" entries separated by tabs. Setting it
-        /// makes that many columns (Fixed 0 or 1) and applies each entry; "" leaves the columns.
+        /// makes that many columns (Fixed 0 or 1) and applies each entry; "", or a text without the
+        /// count and fixed parts, leaves the columns.
         /// Binding a data source afterwards makes the columns anew from its fields.
         /// </summary>
         public string ColumnInfo
@@ -49,7 +50,7 @@ namespace ZnCommon.MyControl
                 string[] head = (at < 0 ? s : s.Substring(0, at)).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 int count, fix;
                 if (head.Length > 1 && int.TryParse(head[1].Trim(), out fix)) Cols.Fixed = Math.Max(0, Math.Min(1, fix));
-                if (head.Length > 0 && int.TryParse(head[0].Trim(), out count)) Cols.Count = Math.Max(Cols.Fixed, count);
+                if (head.Length > 1 && int.TryParse(head[0].Trim(), out count)) Cols.Count = Math.Max(Cols.Fixed, count);
                 if (head.Length > 2) _columnHead = string.Join(",", head, 2, head.Length - 2);
                 if (at < 0) return;
                 foreach (KeyValuePair<string, Dictionary<string, string>> entry in ParseEntries(s.Substring(at + "Columns:".Length)))

@@ -136,6 +136,12 @@ namespace ZnCommon.MyControl
             }
         }
 
+        /// <summary>"field contains text" over the fields of the table, joined by or (MyC1GridClass.MyQuery).</summary>
+        internal static string Filter(string text, DataTable table, string[] fields)
+        {
+            return new QueryField { Fields = fields }.Filter(text, table);
+        }
+
         /// <summary>One entry of the field list: its caption and the fields it searches.</summary>
         private class QueryField
         {

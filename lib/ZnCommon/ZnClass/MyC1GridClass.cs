@@ -230,6 +230,13 @@ namespace ZnCommon.ZnClass
             }
         }
 
+        /// <summary>Filters the BindingSource's rows to those whose fields contain the text; an empty text shows them all.</summary>
+        public static void MyQuery(BindingSource bs, string strText, params string[] strFiels)
+        {
+            string text = (strText ?? "").Trim();
+            bs.Filter = text == "" ? null : ZnCommon.MyControl.MyQuery.Filter(text, (bs.List as DataView)?.Table, strFiels);
+        }
+
         /// <summary>The sum of a column over the BindingSource's rows (as filtered).</summary>
         public static decimal MyTj(BindingSource bs, string strCol)
         {

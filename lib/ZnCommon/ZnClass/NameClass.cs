@@ -21,6 +21,22 @@ namespace ZnCommon.ZnClass
 
         /// <summary>Merchants (商户).</summary>
         public const string ZjShh = "ZjShh";
+
+        /// <summary>The GSP valuable-drug catalogue (贵重药品目录).</summary>
+        public const string TBGSP_GRYPMLWH = "TBGSP_GRYPMLWH";
+    }
+
+    /// <summary>The button captions that mark a register's modes (FrmSpecialtyDrugs).</summary>
+    public static class NameProc
+    {
+        /// <summary>Save: the caption of the button in use while adding or editing; passed, it returns to rest.</summary>
+        public const string BtnAdd = "保存";
+
+        /// <summary>Add, at rest.</summary>
+        public const string BtnAddNoWork = "新增";
+
+        /// <summary>Edit, at rest.</summary>
+        public const string BtnEdit = "编辑";
     }
 
     /// <summary>Tables read by the browse forms.</summary>

@@ -24,6 +24,13 @@ namespace ZnCommon.ZnClass
             return string.Format("{0}>='{1:yyyy-MM-dd}' and {0}<'{2:yyyy-MM-dd}'", strFiel, first, last.AddDays(1));
         }
 
+        /// <summary>The condition for the days from strRq[0] to strRq[1].</summary>
+        public static string GetQzrq(string[] strRq, string strFiel)
+        {
+            if (!GetRange(string.Join("～", strRq), out var first, out var last)) return "1=1 ";
+            return string.Format("{0}>='{1:yyyy-MM-dd}' and {0}<'{2:yyyy-MM-dd}'", strFiel, first, last.AddDays(1));
+        }
+
         /// <summary>The first and last day of a period word, a date or a range.</summary>
         public static bool GetRange(string value, out DateTime first, out DateTime last)
         {

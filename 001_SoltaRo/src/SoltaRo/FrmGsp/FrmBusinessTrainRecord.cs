@@ -115,7 +115,9 @@ namespace SoltaRo.FrmGsp
         /// <param name="e"></param>
         private void ButAddClick(object sender, EventArgs e)
         {
-            EditEnabled(ButAdd.Text);
+            // Captioned Unedit (保存) while adding, the button saves.
+            if (ButAdd.Text == Unedit) ButSaveClick(sender, e);
+            else EditEnabled(ButAdd.Text);
         }
 
         /// <summary>
@@ -130,6 +132,10 @@ namespace SoltaRo.FrmGsp
             if (!(_bsYwpxjlb.Current is DataRowView))
             {
                 SkqMess.Message("");
+            }
+            else if (ButEdit.Text == Unedit)
+            {
+                ButSaveClick(sender, e);
             }
             else
             {
@@ -152,7 +158,7 @@ namespace SoltaRo.FrmGsp
             {
                 // The database row is removed first and the in-memory row second, so a failing
                 // delete leaves the grid still showing the record.
-                _runsqlcommon.RunDataDel(Tablename, string.Format("", view["D_Id"]));
+                _runsqlcommon.RunDataDel(Tablename, string.Format("D_Id={0}", view["D_Id"]));
                 _dtYwpxjlb.Rows.Remove(view.Row);
                 _bsYwpxjlb.EndEdit();
                 // After removal the binding source moves to a neighbouring row, or to none;
@@ -182,7 +188,7 @@ namespace SoltaRo.FrmGsp
                 SetDataRow(row);
                 // The value returned by RunDataAdd is written into the new row before it joins the
                 // table, so the grid shows the key that the database gave the record.
-                row[""] = _runsqlcommon.RunDataAdd(row);
+                row["D_Id"] = _runsqlcommon.RunDataAdd(row);
                 _dtYwpxjlb.Rows.Add(row);
             }
             else if (_bsYwpxjlb.Current is DataRowView view)

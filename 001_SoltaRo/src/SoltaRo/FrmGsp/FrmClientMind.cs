@@ -54,7 +54,9 @@ namespace SoltaRo.FrmGsp
         /// </summary>
         private void ButAddClick(object sender, EventArgs e)
         {
-            EditEnabled(ButAdd.Text);
+            // Captioned "保存" while adding, the button saves.
+            if (ButAdd.Text == "保存") ButSaveClick(sender, e);
+            else EditEnabled(ButAdd.Text);
         }
 
         /// <summary>
@@ -69,7 +71,8 @@ namespace SoltaRo.FrmGsp
                 SkqMess.Message("没有选择编辑记录!");
                 return;
             }
-            EditEnabled(ButEdit.Text);
+            if (ButEdit.Text == "保存") ButSaveClick(sender, e);
+            else EditEnabled(ButEdit.Text);
         }
 
         /// <summary>
@@ -90,7 +93,7 @@ namespace SoltaRo.FrmGsp
             }
             // The id is put inside quotes with each single quote doubled, so an id holding a quote
             // stays inside the string literal.
-            _runsqlcommon.RunDataDel("jxc_gsp_grzlk", $" and id = '{dr["id"].ToString().Replace("'", "''")}'");
+            _runsqlcommon.RunDataDel("jxc_gsp_grzlk", $"id = '{dr["id"].ToString().Replace("'", "''")}'");
             // The database row is deleted first and only then the grid row, so a delete call that
             // throws leaves the grid unchanged.
             _dtMain.Rows.Remove(dr.Row);

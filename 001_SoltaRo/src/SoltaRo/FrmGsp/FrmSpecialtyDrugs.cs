@@ -58,7 +58,9 @@ namespace SoltaRo.FrmGsp
 		/// </summary>
 		private void ButAddClick(object sender, EventArgs e)
 		{
-			EditEnabled(ButAdd.Text);
+			// Captioned NameProc.BtnAdd (保存) while adding, the button saves.
+			if (ButAdd.Text == NameProc.BtnAdd) BtnSaveClick(sender, e);
+			else EditEnabled(ButAdd.Text);
 		}
 
 		/// <summary>
@@ -74,7 +76,8 @@ namespace SoltaRo.FrmGsp
 				SkqMess.Message("没有行可以编辑");
 				return;
 			}
-			EditEnabled(ButEdit.Text);
+			if (ButEdit.Text == NameProc.BtnAdd) BtnSaveClick(sender, e);
+			else EditEnabled(ButEdit.Text);
 		}
 
 		/// <summary>
@@ -196,8 +199,8 @@ namespace SoltaRo.FrmGsp
 		{
 			// ButAdd.Text doubles as the mode flag. At rest ButAdd shows NameProc.BtnAddNoWork,
 			// and clicking it passes that text here to enter add mode, which sets ButAdd.Text to
-			// NameProc.BtnAdd. A second click passes NameProc.BtnAdd and returns to rest, which
-			// acts as a cancel. ButEdit toggles the same way through its own Text.
+			// NameProc.BtnAdd; a second click saves (ButAddClick), and NameProc.BtnAdd passed here
+			// returns to rest. ButEdit toggles the same way through its own Text.
 			if (contname == NameProc.BtnAdd)
 			{
 				EnabledFalse();

@@ -2,6 +2,7 @@ using System;
 
 namespace SoltaRo.FrmGsp
 {
+    using StringTable;
     partial class FrmUserComplaintRecord : global::WeifenLuo.WinFormsUI.Docking.DockContent
     {
         /// <summary>

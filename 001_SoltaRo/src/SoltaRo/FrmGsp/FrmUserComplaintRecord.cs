@@ -55,9 +55,9 @@ namespace SoltaRo.FrmGsp
         /// </summary>
         private void ButAdd_Click(object sender, EventArgs e)
         {
-            // In add mode ButAdd is labelled ConstS._Save. A second click passes that caption here
-            // and returns to browse state without saving, which acts as cancel.
-            EditEnabled(ButAdd.Text);
+            // In add mode ButAdd is labelled ConstS._Save, and a second click saves.
+            if (ButAdd.Text == ConstS._Save) ButSave_Click(sender, e);
+            else EditEnabled(ButAdd.Text);
         }
         /// <summary>
         /// 编辑
@@ -72,7 +72,8 @@ namespace SoltaRo.FrmGsp
                 SkqMess.Message("请选择要编辑的记录");
                 return;
             }
-            EditEnabled(ButEdit.Text);
+            if (ButEdit.Text == ConstS._Save) ButSave_Click(sender, e);
+            else EditEnabled(ButEdit.Text);
         }
         /// <summary>
         /// 删除

@@ -36,9 +36,9 @@ namespace SoltaRo.Gstgl
             dateTimePicker1.Value = new DateTime(dtnow.Year, dtnow.Month, 1);
             _dtJs = MySql.GetDataTable("gstjszb");
             _bsJs.DataSource = _dtJs;
-            // Converting 年度 and 月度 to Int32 makes months sort as numbers, newest first. As
-            // strings, "10" would sort before "9".
-            _bsJs.Sort = "Convert([年度],'System.Int32') DESC,Convert([月度],'System.Int32') DESC";
+            // 年度 and 月度 are numbers, so the months sort newest first ("10" after "9"); a sort
+            // takes column names only, not Convert expressions.
+            _bsJs.Sort = "年度 DESC,月度 DESC";
             MyC1GridClass.GetC1FlexGrid(myC1FlexGrid1, _bsJs, "gstjszb");
 
         }
@@ -52,7 +52,7 @@ namespace SoltaRo.Gstgl
             var zynd = dateTimePicker1.Value.ToString("yyyy-MM");
             // If the month already has a row, it is overwritten in place after a second
             // confirmation instead of a duplicate being added.
-            var dr = _dtJs.Select(string.Format("记录号='{0}'", zynd));
+            var dr = _dtJs.Select(string.Format("年月份='{0}'", zynd));
             if (dr.Length > 0)
             {
                 if (SkqMess.MessageOKCancel(string.Format("本月【{0}】统计表已生成，是否重新计算？", zynd)) == false)
@@ -90,42 +90,42 @@ namespace SoltaRo.Gstgl
             row["年月份"] = _hsTj["记录号"];
             // This stamps the time of calculation, not a voucher date.
             row["制单日期"] = DateTime.Now.DateTimeToString();
-            row["资金借"] = _hsTj["资金借"];
-            row["资金贷"] = _hsTj["资金贷"];
-            row["贸易借"] = _hsTj["贸易借"];
-            row["贸易贷"] = _hsTj["贸易贷"];
-            row["自有借"] = _hsTj["自有借"];
-            row["自有贷"] = _hsTj["自有贷"];
-            row["非资TF借"] = _hsTj["非资TF借"];
-            row["非资TF贷"] = _hsTj["非资TF贷"];
-            row["期货借"] = _hsTj["期货借"];
-            row["期货贷"] = _hsTj["期货贷"];
-            row["RJ借"] = _hsTj["RJ借"];
-            row["RJ贷"] = _hsTj["RJ贷"];
-            row["TF借"] = _hsTj["TF借"];
-            row["TF贷"] = _hsTj["TF贷"];
-            row["投行借"] = _hsTj["投行借"];
-            row["投行贷"] = _hsTj["投行贷"];
-            row["问题借"] = _hsTj["问题借"];
-            row["问题贷"] = _hsTj["问题贷"];
+            row["资金借"] = _hsTj["Kt"];
+            row["资金贷"] = _hsTj["KtJe"];
+            row["贸易借"] = _hsTj["KtCsly"];
+            row["贸易贷"] = _hsTj["Xkt"];
+            row["自有借"] = _hsTj["XktJe"];
+            row["自有贷"] = _hsTj["XktCsly"];
+            row["非资TF借"] = _hsTj["XktJec"];
+            row["非资TF贷"] = _hsTj["XktCsec"];
+            row["期货借"] = _hsTj["Ktcx"];
+            row["期货贷"] = _hsTj["KtcxJe"];
+            row["RJ借"] = _hsTj["KtcxCsly"];
+            row["RJ贷"] = _hsTj["Tkcx"];
+            row["TF借"] = _hsTj["TkcxJe"];
+            row["TF贷"] = _hsTj["TkcxCsly"];
+            row["投行借"] = _hsTj["Jecx"];
+            row["投行贷"] = _hsTj["Ccxjec"];
+            row["问题借"] = _hsTj["Cxcjec"];
+            row["问题贷"] = _hsTj["ZlCc"];
             // The text "预收账款-期货保证金贷方" is stripped out of this value before it is stored.
-            row["调汇_2219调整"] = _hsTj["调汇_2219调整"].ToString().Replace("预收账款-期货保证金贷方", "");
-            row["损益借"] = _hsTj["损益借"];
-            row["损益贷"] = _hsTj["损益贷"];
-            row["调汇借"] = _hsTj["调汇借"];
-            row["调汇贷"] = _hsTj["调汇贷"];
-            row["资金其他借"] = _hsTj["资金其他借"];
-            row["资金其他贷"] = _hsTj["资金其他贷"];
-            row["贸易其他借"] = _hsTj["贸易其他借"];
-            row["贸易其他贷"] = _hsTj["贸易其他贷"];
-            row["预定强制"] = _hsTj["预定强制"];
-            row["预定不强制"] = _hsTj["预定不强制"];
-            row["调汇_调增"] = _hsTj["调汇_调增"];
-            row["调汇_调减"] = _hsTj["调汇_调减"];
-            row["调汇_FBNR"] = _hsTj["调汇_FBNR"];
-            row["调汇_FBPR"] = _hsTj["调汇_FBPR"];
-            row["调汇_flag"] = _hsTj["调汇_flag"];
-            row["调汇_浮动盈亏"] = _hsTj["调汇_浮动盈亏"];
+            row["调汇_2219调整"] = _hsTj["ZlZl"].ToString().Replace("预收账款-期货保证金贷方", "");
+            row["损益借"] = _hsTj["Zw"];
+            row["损益贷"] = _hsTj["ZwJe"];
+            row["调汇借"] = _hsTj["ZwCsly"];
+            row["调汇贷"] = _hsTj["Th"];
+            row["资金其他借"] = _hsTj["ThJe"];
+            row["资金其他贷"] = _hsTj["ThCsly"];
+            row["贸易其他借"] = _hsTj["Zw2"];
+            row["贸易其他贷"] = _hsTj["Zw2Je"];
+            row["预定强制"] = _hsTj["Zw2Csly"];
+            row["预定不强制"] = _hsTj["TCd"];
+            row["调汇_调增"] = _hsTj["TCdCprice"];
+            row["调汇_调减"] = _hsTj["TCdTcs"];
+            row["调汇_FBNR"] = _hsTj["CgZrd"];
+            row["调汇_FBPR"] = _hsTj["CgZrdTcs"];
+            row["调汇_flag"] = _hsTj["CsZrd"];
+            row["调汇_浮动盈亏"] = _hsTj["CsZrdTcs"];
             // A new row takes the id returned by the insert. An existing row is updated under its
             // current id.
             if (dr.Length == 0)
