@@ -42,6 +42,12 @@ namespace ErpTests
             Ui.Field<TextBox>(f, box).Text = text;
         }
 
+        private static void Preview(Form p)
+        {
+            Assert.IsType<PrintPreviewDialog>(p);
+            p.Close();
+        }
+
         private static void Cancel(Form box)
         {
             box.DialogResult = DialogResult.Cancel;
@@ -51,7 +57,7 @@ namespace ErpTests
         /// <summary>
         /// A register: a record added with its add button captioned 保存, another with the save button,
         /// one found by the quick search, edited (the edit button captioned 保存 saves), deleted alone;
-        /// then its columns set up under its table's key.
+        /// then the list printed and its columns set up under its table's key.
         /// </summary>
         [Theory]
         [InlineData("M71", "_bsMain", "TxtGs_djr", "jxc_gsp_grzlk", "gs_djr")]
@@ -81,6 +87,7 @@ namespace ErpTests
                 Assert.Equal(1L, count(b));
 
                 Click(f, "BtnQuan");
+                Ui.Answer(() => Click(f, "BtnPrint"), Preview);
                 Ui.Answer(() => Click(f, "ButColumn"), d => d.Press("ButOk"));
                 Assert.NotEqual(0L, Db.Scalar("select count(*) from SY_SYSGRIDSET where TABLENAME=@p0", table));
             }
@@ -140,6 +147,7 @@ namespace ErpTests
 
                 var bs = Ui.Field<BindingSource>(f, "_bsJs");
                 bs.Position = bs.Find("年月份", "2001-03");
+                Ui.Answer(() => Click(f, "ButPrt"), Preview);
                 Ui.Answer(() => Click(f, "toolStripButton1"), q =>
                 {
                     var grid = q.Find<DataGridView>("DgvJs");
