@@ -60,10 +60,10 @@ namespace ErpTests
         /// then the list printed and its columns set up under its table's key.
         /// </summary>
         [Theory]
-        [InlineData("M71", "_bsMain", "TxtGs_djr", "jxc_gsp_grzlk", "gs_djr")]
+        [InlineData("M105", "_bsMain", "TxtGs_djr", "jxc_gsp_grzlk", "gs_djr")]
         [InlineData("N119", "_bsMain", "TxtGs_jdy", "gsp_userComplaintRecord", "gs_jdy")]
         [InlineData("B15", "_bsMain", "TxtGs_mc", "TBGSP_GRYPMLWH", "ypmc")]
-        [InlineData("A88", "_bsYwpxjlb", "TxtGs_zzr", "Ywpxjlb", "Gs_zzr")]
+        [InlineData("A138", "_bsYwpxjlb", "TxtGs_zzr", "Ywpxjlb", "Gs_zzr")]
         public void RegisterAddsFindsEditsAndDeletesOnlyTheChosenRecord(string button, string bs, string box, string table, string col)
         {
             string a = "甲" + Id, b = "乙" + Id, c = "丙" + Id;
@@ -101,7 +101,7 @@ namespace ErpTests
         [Fact]
         public void TrainingRecordKeepsItsTimesAndPassRate()
         {
-            Form f = Open("A88");
+            Form f = Open("A138");
             try
             {
                 var start = new DateTime(2026, 3, 5, 14, 30, 0);
@@ -136,7 +136,7 @@ namespace ErpTests
         {
             Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where 制单日期 < '2002-01-01'; " +
                 "insert into ktbb_zb (制单日期, 可强制, JE) values ('2001-03-01', 0, 100), ('2001-03-31 18:00', 0, 20.5), ('2001-03-10', 1, 50), ('2001-04-01', 0, 7)");
-            Form f = Open("T18");
+            Form f = Open("m42");
             try
             {
                 Compute(f, new DateTime(2001, 3, 15), Ui.Ok, Ui.Ok);
@@ -166,7 +166,7 @@ namespace ErpTests
         public void MonthAlreadyDoneIsRefusedOrComputedAgainInPlace()
         {
             Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-05'; delete from ktbb_zb where 制单日期 < '2002-01-01'");
-            Form f = Open("T18");
+            Form f = Open("m42");
             try
             {
                 var may = new DateTime(2001, 5, 1);

@@ -894,8 +894,7 @@ namespace ErpMain
             // 
             this.M71.Location = new System.Drawing.Point(10, 130);
             this.M71.Size = new System.Drawing.Size(110, 80);
-            this.M71.Text = "顾客意见登记";
-            this.M71.FrmName = "SoltaRo.FrmGsp.FrmClientMind";
+            this.M71.Text = "M71";
             this.M71.TabIndex = 4;
             this.M71.UseVisualStyleBackColor = true;
             this.M71.Name = "M71";
@@ -1345,8 +1344,7 @@ namespace ErpMain
             // 
             this.T18.Location = new System.Drawing.Point(370, 130);
             this.T18.Size = new System.Drawing.Size(110, 80);
-            this.T18.Text = "月度统计表";
-            this.T18.FrmName = "SoltaRo.Gstgl.FrmMonth";
+            this.T18.Text = "T18";
             this.T18.TabIndex = 7;
             this.T18.UseVisualStyleBackColor = true;
             this.T18.Name = "T18";
@@ -1517,7 +1515,8 @@ namespace ErpMain
             // 
             this.M105.Location = new System.Drawing.Point(370, 130);
             this.M105.Size = new System.Drawing.Size(110, 80);
-            this.M105.Text = "M105";
+            this.M105.Text = "顾客意见登记";
+            this.M105.FrmName = "SoltaRo.FrmGsp.FrmClientMind";
             this.M105.TabIndex = 7;
             this.M105.UseVisualStyleBackColor = true;
             this.M105.Name = "M105";
@@ -1526,7 +1525,8 @@ namespace ErpMain
             // 
             this.A138.Location = new System.Drawing.Point(10, 220);
             this.A138.Size = new System.Drawing.Size(110, 80);
-            this.A138.Text = "A138";
+            this.A138.Text = "业务培训记录";
+            this.A138.FrmName = "SoltaRo.FrmGsp.FrmBusinessTrainRecord";
             this.A138.TabIndex = 8;
             this.A138.UseVisualStyleBackColor = true;
             this.A138.Name = "A138";
@@ -1535,8 +1535,7 @@ namespace ErpMain
             // 
             this.A88.Location = new System.Drawing.Point(130, 220);
             this.A88.Size = new System.Drawing.Size(110, 80);
-            this.A88.Text = "业务培训记录";
-            this.A88.FrmName = "SoltaRo.FrmGsp.FrmBusinessTrainRecord";
+            this.A88.Text = "A88";
             this.A88.TabIndex = 9;
             this.A88.UseVisualStyleBackColor = true;
             this.A88.Name = "A88";
@@ -1776,7 +1775,8 @@ namespace ErpMain
             // 
             this.m42.Location = new System.Drawing.Point(10, 220);
             this.m42.Size = new System.Drawing.Size(110, 80);
-            this.m42.Text = "m42";
+            this.m42.Text = "月度统计表";
+            this.m42.FrmName = "SoltaRo.Gstgl.FrmMonth";
             this.m42.TabIndex = 8;
             this.m42.UseVisualStyleBackColor = true;
             this.m42.Name = "m42";
