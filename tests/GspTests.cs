@@ -62,7 +62,7 @@ namespace ErpTests
         [Theory]
         [InlineData("M105", "_bsMain", "TxtGs_djr", "jxc_gsp_grzlk", "gs_djr")]
         [InlineData("N119", "_bsMain", "TxtGs_jdy", "gsp_userComplaintRecord", "gs_jdy")]
-        [InlineData("B15", "_bsMain", "TxtGs_mc", "TBGSP_GRYPMLWH", "ypmc")]
+        [InlineData("B15", "_bsMain", "TxtGs_mc", "gsp_grypmlwh", "ypmc")]
         [InlineData("A138", "_bsYwpxjlb", "TxtGs_zzr", "Ywpxjlb", "Gs_zzr")]
         public void RegisterAddsFindsEditsAndDeletesOnlyTheChosenRecord(string button, string bs, string box, string table, string col)
         {
