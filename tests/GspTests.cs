@@ -134,8 +134,8 @@ namespace ErpTests
         [Fact]
         public void MonthIsComputedFromItsVouchersSavedListedAndShown()
         {
-            Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where 制单日期 < '2002-01-01'; " +
-                "insert into ktbb_zb (制单日期, 可强制, JE) values ('2001-03-01', 0, 100), ('2001-03-31 18:00', 0, 20.5), ('2001-03-10', 1, 50), ('2001-04-01', 0, 7)");
+            Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where RQ < '2002-01-01'; " +
+                "insert into ktbb_zb (RQ, YSFBZ, JE) values ('2001-03-01', 0, 100), ('2001-03-31 18:00', 0, 20.5), ('2001-03-10', 1, 50), ('2001-04-01', 0, 7)");
             Form f = Open("m42");
             try
             {
@@ -158,20 +158,20 @@ namespace ErpTests
             finally
             {
                 f.Close();
-                Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where 制单日期 < '2002-01-01'");
+                Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where RQ < '2002-01-01'");
             }
         }
 
         [Fact]
         public void MonthAlreadyDoneIsRefusedOrComputedAgainInPlace()
         {
-            Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-05'; delete from ktbb_zb where 制单日期 < '2002-01-01'");
+            Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-05'; delete from ktbb_zb where RQ < '2002-01-01'");
             Form f = Open("m42");
             try
             {
                 var may = new DateTime(2001, 5, 1);
                 Compute(f, may, Ui.Ok, Ui.Ok);
-                Db.Sql.ExecuteNonQuery("insert into ktbb_zb (制单日期, JE) values ('2001-05-02', 9)");
+                Db.Sql.ExecuteNonQuery("insert into ktbb_zb (RQ, JE) values ('2001-05-02', 9)");
                 Compute(f, may, Ui.Ok, Cancel);
                 Assert.Equal(0m, Db.Scalar("select 资金借 from gstjszb where 年月份='2001-05'"));
                 Compute(f, may, Ui.Ok, Ui.Ok, Ui.Ok);
@@ -181,7 +181,7 @@ namespace ErpTests
             finally
             {
                 f.Close();
-                Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-05'; delete from ktbb_zb where 制单日期 < '2002-01-01'");
+                Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-05'; delete from ktbb_zb where RQ < '2002-01-01'");
             }
         }
 

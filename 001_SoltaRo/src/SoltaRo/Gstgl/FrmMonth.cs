@@ -63,10 +63,11 @@ namespace SoltaRo.Gstgl
             // The first of the next month minus one day is the month's last day. For a leap-year
             // February that is the 29th.
             DateTime db = da.AddMonths(1).AddDays(-1);
-            string qzrq = ZnGeneral.GetQzrq(new[] { da.DateTimeToString(), db.DateTimeToString() }, "制单日期");
+            // FillBalanceTotals' documents carry their date in RQ and the 可强制 flag in YSFBZ.
+            string qzrq = ZnGeneral.GetQzrq(new[] { da.DateTimeToString(), db.DateTimeToString() }, "RQ");
             // bq, bq1 and bq3 keep only vouchers whose 可强制 flag is false. bq2 is the bare date
             // range, so that total includes the flagged vouchers too.
-            string bq = qzrq + " AND 可强制='" + MySql.SqlBit(false) + "'";
+            string bq = qzrq + " AND YSFBZ='" + MySql.SqlBit(false) + "'";
             string bq1 = bq;
             string bq2 = qzrq;
             string bq3 = bq;
