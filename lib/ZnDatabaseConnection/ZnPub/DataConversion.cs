@@ -34,7 +34,7 @@ namespace ZnDatabaseConnection.ZnPub
             return d;
         }
 
-        /// <summary>Formats a date: 0 (or 10, its length) date only, 1 (or 19) date and time, 2 year-month, 3 time only.</summary>
+        /// <summary>Formats a date: 0 date only, 1 date and time, 2 year-month, 3 time only.</summary>
         public static string GetDateTimeToString(this object value, int type)
         {
             if (value is System.Windows.Forms.DateTimePicker picker) value = picker.Value;
@@ -42,7 +42,8 @@ namespace ZnDatabaseConnection.ZnPub
             switch (type)
             {
                 case 1:
-                case 19: return d.ToString("yyyy-MM-dd HH:mm:ss");
+                case 19: // the forms that pass a length: 19 characters are date and time
+                    return d.ToString("yyyy-MM-dd HH:mm:ss");
                 case 2: return d.ToString("yyyy-MM");
                 case 3: return d.ToString("HH:mm:ss");
                 default: return d.ToString("yyyy-MM-dd");
