@@ -150,8 +150,8 @@ namespace ErpTests
                 Ui.Answer(() => Click(f, "ButPrt"), Preview);
                 Ui.Answer(() => Click(f, "toolStripButton1"), q =>
                 {
-                    var grid = q.Find<DataGridView>("DgvJs");
-                    Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.Equals("资金贷") && r.Cells[1].Value.Equals("120.50"));
+                    var lines = q.Find<ListView>("ListTj").Items.Cast<ListViewItem>();
+                    Assert.Contains(lines, i => i.Text == "资金贷" && i.SubItems[1].Text == "120.50");
                     q.Close();
                 });
             }

@@ -1,9 +1,9 @@
 // Written for this project in its plainest form: FrmMonth opens it with one month's figures, and
-// no form of the project shows them.
+// no form of the project shows them; the totals panel MyTj lists them.
 using System.Collections;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using ZnCommon.MyControl;
 
 namespace SoltaRo.Gstgl
 {
@@ -12,27 +12,11 @@ namespace SoltaRo.Gstgl
     {
         public FrmJsQuery(Hashtable hsZb)
         {
-            var dt = new DataTable();
-            dt.Columns.Add("项目");
-            dt.Columns.Add("数额");
-            foreach (DictionaryEntry de in hsZb)
-            {
-                dt.Rows.Add(de.Key, de.Value);
-            }
-            dt.DefaultView.Sort = "项目";
-            Text = "月度统计表 " + hsZb["记录号"];
+            Text = "月度统计表";
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             ClientSize = new Size(420, 520);
-            Controls.Add(new DataGridView
-            {
-                Name = "DgvJs",
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AllowUserToAddRows = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-                DataSource = dt.DefaultView
-            });
+            Controls.Add(new MyTj { Name = "myTj1", Dock = DockStyle.Fill, MyCatpionText = hsZb["记录号"] as string, MyHs = hsZb });
         }
     }
 }
