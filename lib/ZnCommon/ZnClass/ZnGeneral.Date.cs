@@ -30,6 +30,13 @@ namespace ZnCommon.ZnClass
             return GetQzrq(myDateTime10, strFiel, (DateTimeType)type);
         }
 
+        /// <summary>The condition for the days from strRq[0] to strRq[1].</summary>
+        public static string GetQzrq(string[] strRq, string strFiel)
+        {
+            if (!GetRange(string.Join("～", strRq), out var first, out var last)) return "1=1 ";
+            return string.Format("{0}>='{1:yyyy-MM-dd}' and {0}<'{2:yyyy-MM-dd}'", strFiel, first, last.AddDays(1));
+        }
+
         /// <summary>The same condition for the lists that name their filter kind by SkqEnum.</summary>
         public static string GetQzrq(MyDateTime10 myDateTime10, string strFiel, SkqEnum.DateTimeType type)
         {
