@@ -142,6 +142,26 @@ namespace ErpTests
         }
 
         [Fact]
+        public void ReportPrintsThroughThePreviewAndSavesItsColumnSetUp()
+        {
+            string name = SoldProduct();
+            using (var frm = Open("T79"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = name;
+                Query(frm, Feb);
+                Ui.Answer(() => Ui.Field<ToolStripItem>(frm, "ButPrint").PerformClick(), p => { Assert.IsType<PrintPreviewDialog>(p); p.Close(); });
+                Ui.Answer(() => Ui.Field<ToolStripItem>(frm, "ButGrid").PerformClick(), d =>
+                {
+                    var grid = d.Find<DataGridView>("DgvCol");
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["FIELNAME"].Value.ToString() == "累计销售金额").Cells["CAPTION"].Value = "金额" + name;
+                    d.Press("ButOk");
+                });
+                Assert.Equal("金额" + name, frm.Find<MyC1FlexGrid>("McfgRkzb").Cols["累计销售金额"].Caption);
+            }
+            Run("delete from SY_SYSGRIDSET where TABLENAME='V_SP_JTTJ03'");
+        }
+
+        [Fact]
         public void ProductConsumptionIsListedForTheSupplierTyped()
         {
             string code = Code();
@@ -261,6 +281,21 @@ namespace ErpTests
                 Assert.Equal(120m, Dec(r["JE"]));
                 Assert.Equal("饮片", r["NAME"]);
                 Assert.Equal(120m, Rows(frm, "_bsCypmx").Where(x => x["INETID"].ToString() == code).Sum(x => Dec(x["JE"])));
+            }
+        }
+
+        [Fact]
+        public void CasualWorkIsSummedByJobType()
+        {
+            string code = Code();
+            Run("insert into KC_BM (LBID, LBMC) values (@p0, '搬运')", code);
+            Line("xC", "xC" + code + "1", 1m, 60m, "LBID, NUM", code, 2m);
+            Line("xC", "xC" + code + "2", 2m, 40m, "LBID, NUM", code, 1m);
+            using (var frm = Open("M13"))
+            {
+                Query(frm, Feb, box: "Trq");
+                var r = Row(frm, "_bsRypfl", "LBID", code);
+                Assert.Equal(new object[] { "搬运", 100m, 3m }, new object[] { r["LBMC"], Dec(r["JE"]), Dec(r["NUM"]) });
             }
         }
 
