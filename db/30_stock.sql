@@ -133,7 +133,9 @@ create table cxckzb_all (
 );
 create index cxckzb_all_dh on cxckzb_all (kt, DH);
 -- The kind views also show RQ, DH, SHBZ and RKMC under the list's names (CkD_Rq, CkD_DjH,
--- CkD_bShhs, 仓库名) and the lines' DH as Djh, for the list's filters and the void's reversal.
+-- CkD_bShhs, 仓库名) and the lines' DH as Djh, for the list's filters and the void's reversal;
+-- kinds 1 and 3 show the header under the names of the payment record (JxcClass.UpdateExpenseRecord:
+-- kdwmc 付款金额 Z_DATETIME 操作人 Djh 已结金额 JSfs), which their insert reads back.
 
 -- Lines: DH YPMC SL ZKL DJ PFJ HJ JE ZKK XJ are written by the editor.
 -- JxcClass.KcUpdate also reads 商品名称, 商品颜色 and zsl from each line. The item picker
@@ -170,9 +172,9 @@ create table cxckmx_all (
 );
 create index cxckmx_all_dh on cxckmx_all (kt, DH);
 
-create view cxckzb1 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名 from cxckzb_all where kt = '1';
+create view cxckzb1 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名, JKDW as kdwmc, XJ as 付款金额, RQ as Z_DATETIME, JBR as 操作人, DH as Djh, BCFK as 已结金额, cast(null as varchar(50)) as JSfs from cxckzb_all where kt = '1';
 alter view cxckzb1 alter column kt set default '1';
-create view cxckzb3 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名 from cxckzb_all where kt = '3';
+create view cxckzb3 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名, JKDW as kdwmc, XJ as 付款金额, RQ as Z_DATETIME, JBR as 操作人, DH as Djh, BCFK as 已结金额, cast(null as varchar(50)) as JSfs from cxckzb_all where kt = '3';
 alter view cxckzb3 alter column kt set default '3';
 create view cxckzb4 as select *, RQ as CkD_Rq, DH as CkD_DjH, SHBZ as CkD_bShhs, RKMC as 仓库名 from cxckzb_all where kt = '4';
 alter view cxckzb4 alter column kt set default '4';

@@ -251,12 +251,35 @@ namespace ErpTests
                         Click(f, "ButSave");
                         f.Close();
                     },
-                    Take(goods[2]), Ui.Ok);
+                    Take(goods[2]), Ui.Ok, Ui.Ok); // the unpaid amount, then the save
             }
             var line = Db.Table("select m.SL, m.DJ, m.JE, z.XJ, z.WFK from cxckmx1 m join cxckzb1 z on z.DH=m.DH where z.JKDW=@p0", customer).Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { 3m, 12.5m, 37.5m, 37.5m, 37.5m }, line.ItemArray.Select(Convert.ToDecimal));
             Assert.Equal(7m, Stock(goods));
         }
+        [Fact]
+        public void IssuePaidAtItsSaveRecordsThePayment()
+        {
+            var goods = Goods();
+            string customer = Code();
+            using (var list = IssueList(""))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"), Ui.Ok,
+                    f =>
+                    {
+                        NewIssue(f, goods, customer, "零售价");
+                        Edit(f, 1, "SL", 2);
+                        f.Find<MyTextNumBox>("TxtBcfk").Text = "25";
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Take(goods[2]), Ui.Ok);
+            }
+            string dh = (string)Db.Scalar("select DH from cxckzb1 where JKDW=@p0", customer);
+            var record = Db.Table("select k.JE, k.yllx, f.dwdm, f.PayInMoney from FkSKB收款 k join f收款 f on f.Djh=k.Djh where k.ywlx=@p0", customer).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 25m, "债务", dh, 25m }, record.ItemArray);
+        }
+
         [Fact]
         public void PriceTypeRepricesTheIssueLines()
         {

@@ -257,7 +257,7 @@ namespace Inventory.DocumentSelection {
                     // The current lines are applied to stock against the warehouse now selected,
                     // and then payment is recorded with the amount entered for this time.
                     SoltaRo.ZnClass.JxcClass.KcUpdate(_dtRkmx, TxtCkmc.Text.Trim(), Strings.GetString(5800));
-                    SoltaRo.ZnClass.JxcClass.UpdateExpenseRecord(_strFs, _drZb, _strAe, ref _dtFkSk, TxtBcfk.Value, myTextButton1.myTextBox1.Text.Trim());
+                    SoltaRo.ZnClass.JxcClass.UpdateExpenseRecord(_strFs, _drZb, (_strAe == Strings.GetString(5754) ? MySql.SqlAddEdit.Add : MySql.SqlAddEdit.Edit).ToString(), ref _dtFkSk, TxtBcfk.Value, myTextButton1.myTextBox1.Text.Trim());
                 }
                 // After a successful save the form stays in edit mode. The backup is refreshed so
                 // that the next save compares against what was just stored.

@@ -309,7 +309,7 @@ namespace SoltaRo.Cxsgl
                         JxcClass.KcUpdate(_dtRkmxBak, _strOldCkmc, "-");//恢复库存
                     }
                     JxcClass.KcUpdate(_dtRkmx, TxtCkmc.Text.Trim(), "");//生成库存
-                    JxcClass.UpdateExpenseRecord(_strFs, _drZb, _strAe, ref _dtFkSk, TxtBcfk.Value, myTextButton1.myTextBox1.Text.Trim());
+                    JxcClass.UpdateExpenseRecord(_strFs, _drZb, (_strAe == "A" ? MySql.SqlAddEdit.Add : MySql.SqlAddEdit.Edit).ToString(), ref _dtFkSk, TxtBcfk.Value, myTextButton1.myTextBox1.Text.Trim());
                 }
                 _strAe = "E";
                 Text = Text.Replace("新增", "修改");
