@@ -9,8 +9,6 @@ using ZnCommon.ZnClass;
 using ZnCommon.ZnForm;
 using PribeVel.A维修模块;
 using PribeVel.Frm;
-using ZnTcProc.D销售管理;
-using ZnTcProc.D账务管理;
 using ZnTcProc.MyClass;
 
 namespace PribeVel
@@ -44,7 +42,7 @@ namespace PribeVel
                     ZnPublicJxc.StrDw);
             }
             // Only this user type sees the background button.
-            if (ZnPublicJxc.StrUsLx != "系统管理员")
+            if (ZnPublicJxc.StrUsLx != MyMenuClass.Admin)
             {
                 B背景设置.Visible = false;
             }
@@ -88,7 +86,7 @@ namespace PribeVel
 
         private void B背景设置_Click(object sender, EventArgs e)
         {
-            var frmDwShowSet = new FrmDwShowSet(new Panel[] { B导航, panel1 }, textShadow1, _strFielLr, _drSySetFont,
+            var frmDwShowSet = new FrmDwShowSet(new Panel[] { B导航, myPanel2 }, textShadow1, _strFielLr, _drSySetFont,
                 ZnPublicJxc.StrDw);
             frmDwShowSet.ShowDialog();
             // ShowDialog does not dispose the form when it closes, so each handler disposes it
@@ -117,7 +115,8 @@ namespace PribeVel
         {
             textBox1.Focus();
             // Wired to B商品销售.
-            var frmTemp = new Frm商品销售() { Owner = this };
+            var frmTemp = MenuOpen.Create("JalveNo.Forms.FrmPosXsEdit", "A");
+            frmTemp.Owner = this;
             frmTemp.ShowDialog();
             frmTemp.Dispose();
         }

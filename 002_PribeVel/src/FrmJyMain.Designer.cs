@@ -24,6 +24,7 @@ namespace PribeVel {
 			this.B会员管理 = new System.Windows.Forms.ToolStripButton();
 			this.B财务管理 = new System.Windows.Forms.ToolStripButton();
 			this.B统计报表 = new System.Windows.Forms.ToolStripButton();
+			this.B营业查询 = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			this.B退出系统 = new System.Windows.Forms.ToolStripButton();
 			this.statusStrip2 = new System.Windows.Forms.StatusStrip();
@@ -80,6 +81,7 @@ namespace PribeVel {
             this.B会员管理,
             this.B财务管理,
             this.B统计报表,
+            this.B营业查询,
             this.toolStripSeparator4,
             this.B退出系统});
 			this.toolStrip1.Location = new System.Drawing.Point(0, 25);
@@ -202,6 +204,17 @@ namespace PribeVel {
 			this.B财务管理.Text = "财务管理";
 			this.B财务管理.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.B财务管理.Click += new System.EventHandler(this.B财务管理_Click);
+			// 
+			// B营业查询
+			// 
+			this.B营业查询.AutoToolTip = false;
+			this.B营业查询.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.B营业查询.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
+			this.B营业查询.Name = "B营业查询";
+			this.B营业查询.Size = new System.Drawing.Size(60, 53);
+			this.B营业查询.Text = "营业查询";
+			this.B营业查询.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.B营业查询.Click += new System.EventHandler(this.B营业查询_Click);
 			// 
 			// B统计报表
 			// 
@@ -563,6 +576,7 @@ namespace PribeVel {
         private System.Windows.Forms.ToolStripButton B商品销售;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripButton B统计报表;
+        private System.Windows.Forms.ToolStripButton B营业查询;
         private System.Windows.Forms.ToolStripButton B财务管理;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripButton B系统设置;

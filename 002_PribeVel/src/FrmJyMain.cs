@@ -10,9 +10,6 @@ using ZnCommon.ZnForm;
 using ZnDatabaseConnection.ZnPub;
 using PribeVel.A维修模块;
 using PribeVel.Frm;
-using ZnTcProc.D账务管理;
-using ZnTcProc.D销售管理;
-using ZnTcProc.D营业查询;
 using ZnTcProc.MyClass;
 
 namespace PribeVel {
@@ -47,7 +44,7 @@ namespace PribeVel {
         void FrmMain_Load(object sender, EventArgs e) {
 			Control.CheckForIllegalCrossThreadCalls = false;
 		    try {
-				ZnCurrentClass._znsa.ZnSoftZc(this,LabSq);
+				ZnPublibClbss._znsa.ZnSoftZc(this,LabSq);
                 _db.DataAutoBackup();
 				_strQx[0] = DataPublic._znrw.IniReadN("dbconfig.ini", "Czlx");
 				_strQx[1] = DataPublic._znrw.IniReadN("dbconfig.ini", "Czmenu");
@@ -205,7 +202,7 @@ namespace PribeVel {
 		/// 系统日志
 		/// </summary>
 		void 操作日志ToolStripMenuItemClick(object sender, EventArgs e) {
-			FrmSylog frmSylog=new FrmSylog();
+			Form frmSylog = ZnCommon.MyControl.MenuOpen.Create("SoltaRo.Gstgl.FrmSylog", "");
 			frmSylog.ShowDialog();
 			frmSylog.Dispose();
 		}
@@ -294,7 +291,8 @@ namespace PribeVel {
         }
 
         private void B营业查询_Click(object sender, EventArgs e) {
-            Frm营业查询 frm营业查询 = new Frm营业查询 { Owner = this };
+            Form frm营业查询 = ZnCommon.MyControl.MenuOpen.Create("JalveNo.Fquery.FrmPosQuery", "");
+            frm营业查询.Owner = this;
             frm营业查询.ShowDialog();
             frm营业查询.Dispose();
         }
@@ -342,7 +340,8 @@ namespace PribeVel {
         }
 
         private void B商品销售_Click(object sender, EventArgs e) {
-            Frm商品销售 frm商品销售 = new Frm商品销售 { Owner = this };
+            Form frm商品销售 = ZnCommon.MyControl.MenuOpen.Create("JalveNo.Forms.FrmPosXsEdit", "A");
+            frm商品销售.Owner = this;
             frm商品销售.ShowDialog();
             frm商品销售.Dispose();
         }

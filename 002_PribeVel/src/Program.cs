@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using SkqExtensions;
 using SkqConvert = SkqExtensions.SkqConvert;
 using SkqSystem = SkqExtensions.SkqSystem;
-using ZnCurrentClass = ZnCommon.ZnClass.ZnCurrentClass;
+using ZnPublibClbss = ZnCommon.ZnClass.ZnPublibClbss;
 using ZnGeneral = ZnCommon.ZnClass.ZnGeneral;
 using ZnMenuClass = ZnCommon.ZnClass.ZnMenuClass;
 using DataConnectionClass = ZnDatabaseConnection.DataConnectionClass;
@@ -29,7 +29,7 @@ namespace PribeVel
                 DataConnectionClass.IsDataConnection();
 
                 //设置客户码。
-                ZnCurrentClass.SetStringMess("/0uZ85asPDMjUwtAmkO5W7OrCI9JEijn6dVlaP0UCvuXzTxddjWvew==");
+                ZnPublibClbss.SetStringMess("/0uZ85asPDMjUwtAmkO5W7OrCI9JEijn6dVlaP0UCvuXzTxddjWvew==");
 
                 //程序异常设置。
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);

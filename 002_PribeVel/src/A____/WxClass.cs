@@ -7,7 +7,6 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using DevComponents.DotNetBar;
 using SkqExtensions;
-using DevComponents.DotNetBar.Controls;
 
 namespace PribeVel.A维修模块
 {

@@ -40,7 +40,7 @@ namespace PribeVel.Frm
 
         private void B单位员工设置_Click(object sender, EventArgs e)
         {
-            var frm = new ZnTcProc.D系统设置.Frm员工浏览 { Owner = this };
+            var frm = new SoltaRo.Meltavex.FrmYgBrow { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
             textBox1.Focus();
@@ -65,7 +65,7 @@ namespace PribeVel.Frm
 
         private void B商品设置_Click(object sender, EventArgs e)
         {
-            var frm = new ZnTcProc.D商品管理.Frm商品信息浏览() { Owner = this };
+            var frm = new SoltaRo.Meltavex.FrmJxcSysTemSet() { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
             textBox1.Focus();
@@ -75,7 +75,7 @@ namespace PribeVel.Frm
         {
             // Suppliers and customers share one browse form, and the string argument selects which
             // list it shows.
-            var frm = new ZnTcProc.D商品管理.Frm供货商浏览("供货商") { Owner = this };
+            var frm = new SoltaRo.Meltavex.RecordBrowseForm(ZnCommon.ZnClass.StaticName.ShangGhs, "") { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
             textBox1.Focus();
@@ -83,7 +83,7 @@ namespace PribeVel.Frm
 
         private void B客户设置_Click(object sender, EventArgs e)
         {
-            var frm = new ZnTcProc.D商品管理.Frm供货商浏览("客户") { Owner = this };
+            var frm = new SoltaRo.Meltavex.RecordBrowseForm(ZnCommon.ZnClass.StaticName.Xiaoshou, "") { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
             textBox1.Focus();

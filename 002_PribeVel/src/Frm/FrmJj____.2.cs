@@ -25,7 +25,7 @@ namespace PribeVel.Frm {
 
         private void B商品设置_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = new ZnTcProc.D商品管理.Frm商品信息浏览 { Owner = this };
+            var frm = new SoltaRo.Meltavex.FrmJxcSysTemSet { Owner = this };
             // Forms shown with ShowDialog are not disposed on close, so each handler disposes its
             // own form.
             frm.ShowDialog();
@@ -35,7 +35,7 @@ namespace PribeVel.Frm {
         private void B供货商设置_Click(object sender, EventArgs e) {
             textBox1.Focus();
             // The supplier browser is reused for customers, matching the button's text "客户设置".
-            var frm = new ZnTcProc.D商品管理.Frm供货商浏览("客户") { Owner = this };
+            var frm = new SoltaRo.Meltavex.RecordBrowseForm(ZnCommon.ZnClass.StaticName.Xiaoshou, "") { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -50,7 +50,8 @@ namespace PribeVel.Frm {
 
         private void B商品销售_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = new ZnTcProc.D销售管理.Frm商品销售 { Owner = this };
+            var frm = ZnCommon.MyControl.MenuOpen.Create("JalveNo.Forms.FrmPosXsEdit", "A");
+            frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -59,35 +60,37 @@ namespace PribeVel.Frm {
             textBox1.Focus();
             // The same form handles goods issue and customer returns; the string passed here
             // chooses which.
-            var frm = new ZnTcProc.D销售管理.Frm商品出库退货("K") { Owner = this };
+            var frm = new SoltaRo.Cxsgl.FrmXsCkBrow("W6") { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
         }
 
         private void B库存查询_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = new ZnTcProc.D库存管理.Frm库存查询 { Owner = this };
+            var frm = ZnCommon.MyControl.MenuOpen.Create("SoltaRo.Ekcgl.ItemQueryForm", "");
+            frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
         }
 
         private void B客户退货_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = new ZnTcProc.D销售管理.Frm商品出库退货("T") { Owner = this };
+            var frm = new Frm客户退货 { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
         }
 
         private void B销售单查询_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = new ZnTcProc.D库存管理.Frm单据查询("销售出库单") { Owner = this };
+            var frm = new SoltaRo.Cxsgl.FrmXsCkBrow("W6") { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
         }
 
         private void B客户账务_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = new ZnTcProc.D统计报表.Frm客户统计(true) { Owner = this };
+            var frm = ZnCommon.MyControl.MenuOpen.Create("App.Consumption.RecordQueryForm", "");
+            frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
         }

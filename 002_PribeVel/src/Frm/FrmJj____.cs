@@ -30,7 +30,7 @@ namespace PribeVel.Frm
             textBox1.Focus();
             // One dialog serves receipts and returns; only the "K" or "T" argument tells them
             // apart.
-            var frm采购进退货 = new ZnTcProc.D进货管理.Frm采购进退货("K") { Owner = this };
+            var frm采购进退货 = new Inventory.DocumentSelection.FrmCgRkBrow("BJCGRKD") { Owner = this };
             // ShowDialog does not dispose the form on close, so each dialog is disposed here.
             frm采购进退货.ShowDialog();
             frm采购进退货.Dispose();
@@ -38,7 +38,7 @@ namespace PribeVel.Frm
 
         private void B采购退货_Click(object sender, EventArgs e)
         {
-            var frm采购进退货 = new ZnTcProc.D进货管理.Frm采购进退货("T") { Owner = this };
+            var frm采购进退货 = new Inventory.DocumentSelection.FrmCgRkBrow("BJCGRKD") { Owner = this };
             frm采购进退货.ShowDialog();
             frm采购进退货.Dispose();
             // Here focus returns after the dialog closes, not before it opens.
@@ -48,7 +48,8 @@ namespace PribeVel.Frm
         private void B库存查询_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            var frm库存查询 = new ZnTcProc.D库存管理.Frm库存查询() { Owner = this };
+            var frm库存查询 = ZnCommon.MyControl.MenuOpen.Create("SoltaRo.Ekcgl.ItemQueryForm", "");
+            frm库存查询.Owner = this;
             frm库存查询.ShowDialog();
             frm库存查询.Dispose();
         }
@@ -56,7 +57,7 @@ namespace PribeVel.Frm
         private void B采购单查询_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            var frm单据查询 = new ZnTcProc.D库存管理.Frm单据查询("采购进货单") { Owner = this };
+            var frm单据查询 = new Inventory.DocumentSelection.FrmCgRkBrow("BJCGRKD") { Owner = this };
             frm单据查询.ShowDialog();
             frm单据查询.Dispose();
         }
@@ -64,7 +65,8 @@ namespace PribeVel.Frm
         private void B供货商账务_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            var frm供货商统计 = new ZnTcProc.D统计报表.Frm供货商统计(true) { Owner=this};
+            var frm供货商统计 = ZnCommon.MyControl.MenuOpen.Create("App.Consumption.RecordQueryForm", "");
+            frm供货商统计.Owner = this;
             frm供货商统计.ShowDialog();
             frm供货商统计.Dispose();
         }
@@ -72,7 +74,7 @@ namespace PribeVel.Frm
         private void B商品设置_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            var frm商品设置 = new ZnTcProc.D商品管理.Frm商品信息浏览() { Owner = this };
+            var frm商品设置 = new SoltaRo.Meltavex.FrmJxcSysTemSet() { Owner = this };
             frm商品设置.ShowDialog();
             frm商品设置.Dispose();
         }
@@ -80,7 +82,7 @@ namespace PribeVel.Frm
         private void B供货商设置_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            var frm供货商 = new ZnTcProc.D商品管理.Frm供货商浏览("供货商") { Owner = this };
+            var frm供货商 = new SoltaRo.Meltavex.RecordBrowseForm(ZnCommon.ZnClass.StaticName.ShangGhs, "") { Owner = this };
             frm供货商.ShowDialog();
             frm供货商.Dispose();
         }

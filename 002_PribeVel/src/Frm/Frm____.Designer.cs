@@ -37,6 +37,8 @@ namespace PribeVel.Frm
             this.B会员生日查询 = new ZnCommon.MyControl.ButtonTool();
             this.B会员转账查询 = new ZnCommon.MyControl.ButtonTool();
             this.B会员基本信息 = new ZnCommon.MyControl.ButtonTool();
+            this.B会员级别 = new ZnCommon.MyControl.ButtonTool();
+            this.B会员消费查询 = new ZnCommon.MyControl.ButtonTool();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.panelEx1.SuspendLayout();
             this.SuspendLayout();
@@ -52,10 +54,12 @@ namespace PribeVel.Frm
             this.panelEx1.Controls.Add(this.B会员生日查询);
             this.panelEx1.Controls.Add(this.B会员转账查询);
             this.panelEx1.Controls.Add(this.B会员基本信息);
+            this.panelEx1.Controls.Add(this.B会员级别);
+            this.panelEx1.Controls.Add(this.B会员消费查询);
             this.panelEx1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelEx1.Location = new System.Drawing.Point(0, 0);
             this.panelEx1.Name = "panelEx1";
-            this.panelEx1.Size = new System.Drawing.Size(476, 215);
+            this.panelEx1.Size = new System.Drawing.Size(476, 235);
             this.panelEx1.TabIndex = 0;
             // 
             // panel3
@@ -173,6 +177,36 @@ namespace PribeVel.Frm
             this.B会员基本信息.UseVisualStyleBackColor = false;
             this.B会员基本信息.Click += new System.EventHandler(this.B会员基本信息_Click);
             // 
+            // B会员级别
+            // 
+            this.B会员级别.AutoSize = true;
+            this.B会员级别.BackColor = System.Drawing.Color.Transparent;
+            this.B会员级别.FlatAppearance.BorderSize = 0;
+            this.B会员级别.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.B会员级别.Location = new System.Drawing.Point(194, 4);
+            this.B会员级别.Name = "B会员级别";
+            this.B会员级别.Size = new System.Drawing.Size(90, 70);
+            this.B会员级别.TabIndex = 25;
+            this.B会员级别.Text = "会员级别";
+            this.B会员级别.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.B会员级别.UseVisualStyleBackColor = false;
+            this.B会员级别.Click += new System.EventHandler(this.B会员级别_Click);
+            // 
+            // B会员消费查询
+            // 
+            this.B会员消费查询.AutoSize = true;
+            this.B会员消费查询.BackColor = System.Drawing.Color.Transparent;
+            this.B会员消费查询.FlatAppearance.BorderSize = 0;
+            this.B会员消费查询.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.B会员消费查询.Location = new System.Drawing.Point(194, 158);
+            this.B会员消费查询.Name = "B会员消费查询";
+            this.B会员消费查询.Size = new System.Drawing.Size(90, 70);
+            this.B会员消费查询.TabIndex = 26;
+            this.B会员消费查询.Text = "会员消费查询";
+            this.B会员消费查询.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.B会员消费查询.UseVisualStyleBackColor = false;
+            this.B会员消费查询.Click += new System.EventHandler(this.B会员消费查询_Click);
+            // 
             // textBox1
             // 
             this.textBox1.Location = new System.Drawing.Point(334, 54);
@@ -184,7 +218,7 @@ namespace PribeVel.Frm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(237)))), ((int)(((byte)(255)))));
-            this.ClientSize = new System.Drawing.Size(476, 215);
+            this.ClientSize = new System.Drawing.Size(476, 235);
             this.Controls.Add(this.panelEx1);
             this.Controls.Add(this.textBox1);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -209,6 +243,8 @@ namespace PribeVel.Frm
 
         private ZnCommon.MyControl.MyPanel panelEx1;
         private ZnCommon.MyControl.ButtonTool B会员基本信息;
+        private ZnCommon.MyControl.ButtonTool B会员级别;
+        private ZnCommon.MyControl.ButtonTool B会员消费查询;
         private System.Windows.Forms.TextBox textBox1;
         private ZnCommon.MyControl.ButtonTool B积分兑现查询;
         private ZnCommon.MyControl.ButtonTool B会员充值查询;

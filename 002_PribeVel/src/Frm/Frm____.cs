@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ZnCommon;
 using ZnCommon.MyControl;
 using ZnTcProc.MyClass;
-using QuaromexExtensions;
+using SkqExtensions;
 
 
 namespace PribeVel.Frm
@@ -51,7 +51,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员基本信息_Click(object sender, EventArgs e)
         {
-            ZnTcProc.D会员管理.Frm会员浏览 frm = new ZnTcProc.D会员管理.Frm会员浏览();
+            Form frm = MenuOpen.Create("SoltaRo.Ihygl.FrmHyglBrow", "");
             // Owner keeps the screen above this menu. ShowDialog blocks until the screen closes
             // but does not dispose it, so Dispose follows. Every handler below repeats this order.
             frm.Owner = this;
@@ -68,7 +68,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员级别_Click(object sender, EventArgs e)
         {
-            ZnTcProc.D会员管理.Frm会员设置 frm = new ZnTcProc.D会员管理.Frm会员设置();
+            Form frm = MenuOpen.Create("SoltaRo.Ihygl.BasicInfoBrowser", "");
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
@@ -82,7 +82,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员消费查询_Click(object sender, EventArgs e)
         {
-            ZnTcProc.D会员管理.FrmQ会员消费查询 frm = new ZnTcProc.D会员管理.FrmQ会员消费查询();
+            Form frm = MenuOpen.Create("App.Consumption.QueryReportForm", "");
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
@@ -96,7 +96,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员充值查询_Click(object sender, EventArgs e)
         {
-            ZnTcProc.D会员管理.FrmQ会员充值查询 frm = new ZnTcProc.D会员管理.FrmQ会员充值查询();
+            Form frm = MenuOpen.Create("SoltaRo.Ihygl.FrmHyglBrow", "");
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
@@ -124,7 +124,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B积分兑现查询_Click(object sender, EventArgs e)
         {
-            ZnTcProc.D会员管理.FrmQ会员兑换商品查询 frm = new ZnTcProc.D会员管理.FrmQ会员兑换商品查询();
+            Form frm = MenuOpen.Create("SoltaRo.Ihygl.FrmHyglBrow", "");
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();

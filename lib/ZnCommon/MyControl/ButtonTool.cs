@@ -47,18 +47,33 @@ namespace ZnCommon.MyControl
     {
         public static Form Open(Control owner, string frmName, string frmArgs)
         {
-            if (string.IsNullOrEmpty(frmName)) return null;
-            var type = AppDomain.CurrentDomain.GetAssemblies()
-                .Select(a => a.GetType(frmName, false)).FirstOrDefault(t => t != null);
-            if (type == null) return null;
-            var args = string.IsNullOrEmpty(frmArgs) ? new string[0] : frmArgs.Split(',');
-            var ctor = type.GetConstructors().First(c => c.GetParameters().Length == args.Length);
-            var frm = (Form)ctor.Invoke(ctor.GetParameters().Select((p, i) => Arg(p.ParameterType, args[i])).ToArray());
+            var frm = Create(frmName, frmArgs);
+            if (frm == null) return null;
             var host = owner.FindForm();
             if (host != null && host.MdiParent != null) frm.MdiParent = host.MdiParent;
             else if (host != null && host.IsMdiContainer) frm.MdiParent = host;
             frm.Show();
             return frm;
+        }
+
+        /// <summary>
+        /// The form named by its type name, built with its arguments and not yet shown; null where
+        /// no assembly of the program (or one that the program references) holds it.
+        /// </summary>
+        public static Form Create(string frmName, string frmArgs)
+        {
+            if (string.IsNullOrEmpty(frmName)) return null;
+            var entry = System.Reflection.Assembly.GetEntryAssembly();
+            if (entry != null)
+            {
+                foreach (var name in entry.GetReferencedAssemblies()) System.Reflection.Assembly.Load(name);
+            }
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .Select(a => a.GetType(frmName, false)).FirstOrDefault(t => t != null);
+            if (type == null) return null;
+            var args = string.IsNullOrEmpty(frmArgs) ? new string[0] : frmArgs.Split(',');
+            var ctor = type.GetConstructors().First(c => c.GetParameters().Length == args.Length);
+            return (Form)ctor.Invoke(ctor.GetParameters().Select((p, i) => Arg(p.ParameterType, args[i])).ToArray());
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace ZnCommon.ZnClass
         private static DataTable Layout(string strKey, string strGridLb)
         {
             return new RunSqlCommon().GetDataTableSql(
-                "select FIELNAME, CAPTION, WIDTH, VISIBLE from SY_SYSGRIDSET where TABLENAME=@p0 and GRIDLB=@p1 order by XH, ID",
+                "select FIELNAME, CAPTION, WIDTH, VISIBLE from SY_SYSGRIDSET where upper(TABLENAME)=upper(@p0) and GRIDLB=@p1 order by XH, ID",
                 "SY_SYSGRIDSET", strKey, strGridLb ?? "");
         }
 
@@ -129,7 +129,7 @@ namespace ZnCommon.ZnClass
                 if (frm.ShowDialog(owner) != DialogResult.OK) return DialogResult.Cancel;
             }
             var sql = new RunSqlCommon();
-            sql.ExecuteNonQuery("delete from SY_SYSGRIDSET where TABLENAME=@p0 and GRIDLB=@p1", strKey, strGridLb ?? "");
+            sql.ExecuteNonQuery("delete from SY_SYSGRIDSET where upper(TABLENAME)=upper(@p0) and GRIDLB=@p1", strKey, strGridLb ?? "");
             int xh = 0;
             foreach (DataRow dr in dt.Rows)
             {
@@ -141,10 +141,11 @@ namespace ZnCommon.ZnClass
             return DialogResult.OK;
         }
 
-        /// <summary>As ButGridColSet(key, grid), with the grid first.</summary>
-        public static DialogResult ButGridColSet(MyC1FlexGrid myC1FlexGrid1, string strKey)
+        /// <summary>As ButGridColSet(key, grid, variant), keyed by the name of the table the grid shows.</summary>
+        public static DialogResult ButGridColSet(MyC1FlexGrid myC1FlexGrid1, string strGridLb = "")
         {
-            return ButGridColSet(strKey, myC1FlexGrid1);
+            var bs = myC1FlexGrid1.DataSource as BindingSource;
+            return ButGridColSet(((bs?.DataSource ?? myC1FlexGrid1.DataSource) as DataTable)?.TableName ?? "", myC1FlexGrid1, strGridLb);
         }
 
         /// <summary>The BindingSource's current row, or null when there is none.</summary>

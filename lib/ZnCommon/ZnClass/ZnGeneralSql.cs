@@ -14,6 +14,18 @@ namespace ZnCommon.ZnClass
                 DateTime.Today, DateTime.Now, ZnPublicClass.StrCzy ?? "", text);
         }
 
+        /// <summary>Takes the logged-in operator off the list of operators logged in.</summary>
+        public static void DelSyLoginuser()
+        {
+            new RunSqlCommon().ExecuteNonQuery("delete from SOLTARO_LOGINUSER where CZYBM=@p0", ZnPublicClass.StrCzyBm);
+        }
+
+        /// <summary>Clears the operation log.</summary>
+        public static void DelSyLog()
+        {
+            new RunSqlCommon().RunDataDel("SOLTARO_SYLOG", null);
+        }
+
         /// <summary>
         /// The next number of a series for the field of a table. The series is named by strXl:
         /// "NAME.NEXTVAL" takes the database sequence NAME; an expression such as

@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 using SkqExtensions;
@@ -8,6 +10,21 @@ namespace ZnCommon.ZnClass
 {
     public static class ZnMenuClass
     {
+        /// <summary>A UI-thread exception: reported through MailBug, and the program goes on.</summary>
+        public static void ApplicationThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            var ex = e.Exception;
+            ZnGeneral.MailBug(string.Format("程序异常：{0}\r\n异常类型：{1}\r\n异常消息：{2}\r\n异常信息：{3}\r\n",
+                SkqConvert.ToDateTimeString(DateTime.Now), ex.GetType().Name, ex.Message, ex.StackTrace));
+        }
+
+        /// <summary>An exception on another thread: reported through MailBug.</summary>
+        public static void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        {
+            ZnGeneral.MailBug(string.Format("程序异常：{0}\r\n异常信息：{1}\r\n",
+                SkqConvert.ToDateTimeString(DateTime.Now), e.ExceptionObject));
+        }
+
         /// <summary>Starts the system calculator; where there is none, nothing happens.</summary>
         public static void RunJsq()
         {

@@ -77,7 +77,7 @@ namespace ZnTcProc.MyClass
         }
 
         /// <summary>The dictionary window of SetDict.</summary>
-        private class FrmDictSet : Form
+        public class FrmDictSet : Form
         {
             private readonly string _strDict;
             private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();

@@ -10,7 +10,7 @@ using ZnDatabaseConnection.ZnPub;
 using SkqExtensions;
 using ZnTcProc.MyClass;
 using SkqExtensions.SkqControl.ZnProgressBar;
-using ZnTcProc.D系统设置;
+using SoltaRo.Meltavex;
 using SoltaRo.Dzwgl;
 
 namespace SoltaRo.ZnClass
@@ -551,7 +551,7 @@ namespace SoltaRo.ZnClass
         /// <param name="mcb"></param>
         public static void EditYgDict(MyComboBox[] mcb)
         {
-            Frm员工浏览 f = new Frm员工浏览();
+            FrmYgBrow f = new FrmYgBrow();
             f.ShowDialog();
             f.Dispose();
             // The lists are reloaded after the staff editor closes, so edits show up at once.
