@@ -17,12 +17,16 @@ namespace PribeVel.Frm
         }
 
         /// <summary>
-        /// Each ticked group is cleared on its own, in the order below, and tables within a group
-        /// go left to right. The success message appears whenever this method finishes, even when
-        /// no box is ticked.
+        /// After confirmation, each ticked group is cleared on its own, in the order below, and
+        /// tables within a group go left to right. The success message appears whenever this method
+        /// finishes, even when no box is ticked.
         /// </summary>
         private void B开始初始化_Click(object sender, EventArgs e)
         {
+            if (!SkqExtensions.SkqMess.MessageOKCancel("初始化将清除所选各项的全部数据，确定吗？"))
+            {
+                return;
+            }
             //商品基本信息
             if (c商品基本信息.Checked == true)
             {
