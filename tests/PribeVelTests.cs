@@ -64,7 +64,7 @@ namespace ErpTests
         public void TrialEndsWhenTheSalesIssuesPassTheLimit()
         {
             string dh = Code();
-            DataPublic._znrw.IniWriteN("tempconfig.ini", "ZNSOFTTEXT", "CK_ZB;0");
+            DataPublic._znrw.IniWriteN("tempconfig.ini", "ZNSOFTTEXT", "CK_ZB;" + Db.Scalar("select count(*) from CK_ZB"));
             try
             {
                 Assert.False(ZnPublibClbss._znsa.TrialOver());

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.MyControl;
@@ -41,21 +40,6 @@ namespace ZnCommon.ZnClass
         {
             if (dh.Parent == null) return;
             dh.Location = new Point(Math.Max(0, (dh.Parent.ClientSize.Width - dh.Width) / 2), strTop.GetValueInt());
-        }
-
-        /// <summary>Today: [0] the date, [1] the Chinese calendar's date, [2] the weekday.</summary>
-        public static string[] GetRq()
-        {
-            var today = DateTime.Today;
-            var lunar = new ChineseLunisolarCalendar();
-            int year = lunar.GetYear(today), month = lunar.GetMonth(today), leap = lunar.GetLeapMonth(year);
-            string strMonth = leap > 0 && month == leap ? "闰" + (month - 1) : (leap > 0 && month > leap ? month - 1 : month).ToString();
-            return new[]
-            {
-                today.ToString("yyyy年MM月dd日"),
-                string.Format("农历{0}月{1}日", strMonth, lunar.GetDayOfMonth(today)),
-                new CultureInfo("zh-CN").DateTimeFormat.GetDayName(today.DayOfWeek)
-            };
         }
 
         /// <summary>Opens the maker's web page at the address given; with none, nothing opens.</summary>

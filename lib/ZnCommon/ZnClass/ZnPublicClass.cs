@@ -13,6 +13,9 @@ namespace ZnCommon.ZnClass
 
         /// <summary>The operator's name.</summary>
         public static string StrCzy = "";
+
+        /// <summary>The company's name (JC_USERDW), set at the start.</summary>
+        public static string StrDw = "";
     }
 
     public static class ZnPublibClbss
