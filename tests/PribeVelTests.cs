@@ -155,6 +155,42 @@ namespace ErpTests
             }
         }
 
+        [Fact]
+        public void MemberHubOpensTheMemberFormsAndItsAddedButtons()
+        {
+            using (var hub = new Frm会员管理())
+            {
+                hub.Show();
+                Opens(hub, "B会员基本信息", "SoltaRo.Ihygl.FrmHyglBrow");
+                Opens(hub, "B会员级别", "SoltaRo.Ihygl.BasicInfoBrowser");
+                Opens(hub, "B会员转账查询", "ZnTcProc.D会员管理.FrmQ会员转账查询");
+                Opens(hub, "B会员生日查询", "ZnTcProc.D会员管理.Frm生日查询");
+            }
+        }
+
+        [Fact]
+        public void BirthdayQueryListsTheMembersBornInTheMonth()
+        {
+            string a = Code(), b = Code();
+            Db.Sql.ExecuteNonQuery("insert into POS_HYXXB (bm, xm, csrq) values (@p0, '甲', '1990-03-05'), (@p1, '乙', '1991-04-05')", a, b);
+            try
+            {
+                using (var frm = new ZnTcProc.D会员管理.Frm生日查询())
+                {
+                    frm.Show();
+                    frm.Find<NumericUpDown>("NumMonth").Value = 3;
+                    frm.Press("ButQuery");
+                    var shown = ((DataTable)frm.Find<DataGridView>("Grid").DataSource).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+                    Assert.Contains(a, shown);
+                    Assert.DoesNotContain(b, shown);
+                }
+            }
+            finally
+            {
+                Db.Sql.ExecuteNonQuery("delete from POS_HYXXB where bm in (@p0, @p1)", a, b);
+            }
+        }
+
         private static void Init(string[] ticked, bool confirm)
         {
             using (var frm = new FrmJj数据初始化())

@@ -115,8 +115,7 @@ namespace PribeVel
         {
             textBox1.Focus();
             // Wired to B商品销售.
-            var frmTemp = MenuOpen.Create("JalveNo.Forms.FrmPosXsEdit", "A");
-            frmTemp.Owner = this;
+            var frmTemp = new JalveNo.Forms.FrmPosXsEdit("A") { Owner = this };
             frmTemp.ShowDialog();
             frmTemp.Dispose();
         }

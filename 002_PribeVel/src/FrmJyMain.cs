@@ -291,8 +291,7 @@ namespace PribeVel {
         }
 
         private void B营业查询_Click(object sender, EventArgs e) {
-            Form frm营业查询 = ZnCommon.MyControl.MenuOpen.Create("JalveNo.Fquery.FrmPosQuery", "");
-            frm营业查询.Owner = this;
+            var frm营业查询 = new JalveNo.Fquery.FrmPosQuery { Owner = this };
             frm营业查询.ShowDialog();
             frm营业查询.Dispose();
         }
@@ -340,8 +339,7 @@ namespace PribeVel {
         }
 
         private void B商品销售_Click(object sender, EventArgs e) {
-            Form frm商品销售 = ZnCommon.MyControl.MenuOpen.Create("JalveNo.Forms.FrmPosXsEdit", "A");
-            frm商品销售.Owner = this;
+            var frm商品销售 = new JalveNo.Forms.FrmPosXsEdit("A") { Owner = this };
             frm商品销售.ShowDialog();
             frm商品销售.Dispose();
         }

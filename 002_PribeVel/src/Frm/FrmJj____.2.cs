@@ -50,8 +50,7 @@ namespace PribeVel.Frm {
 
         private void B商品销售_Click(object sender, EventArgs e) {
             textBox1.Focus();
-            var frm = ZnCommon.MyControl.MenuOpen.Create("JalveNo.Forms.FrmPosXsEdit", "A");
-            frm.Owner = this;
+            var frm = new JalveNo.Forms.FrmPosXsEdit("A") { Owner = this };
             frm.ShowDialog();
             frm.Dispose();
         }

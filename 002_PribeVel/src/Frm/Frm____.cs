@@ -51,7 +51,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员基本信息_Click(object sender, EventArgs e)
         {
-            Form frm = MenuOpen.Create("SoltaRo.Ihygl.FrmHyglBrow", "");
+            var frm = new SoltaRo.Ihygl.FrmHyglBrow();
             // Owner keeps the screen above this menu. ShowDialog blocks until the screen closes
             // but does not dispose it, so Dispose follows. Every handler below repeats this order.
             frm.Owner = this;
@@ -68,7 +68,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员级别_Click(object sender, EventArgs e)
         {
-            Form frm = MenuOpen.Create("SoltaRo.Ihygl.BasicInfoBrowser", "");
+            var frm = new SoltaRo.Ihygl.BasicInfoBrowser();
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
@@ -96,7 +96,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B会员充值查询_Click(object sender, EventArgs e)
         {
-            Form frm = MenuOpen.Create("SoltaRo.Ihygl.FrmHyglBrow", "");
+            var frm = new SoltaRo.Ihygl.FrmHyglBrow();
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();
@@ -124,7 +124,7 @@ namespace PribeVel.Frm
         /// <param name="e"></param>
         private void B积分兑现查询_Click(object sender, EventArgs e)
         {
-            Form frm = MenuOpen.Create("SoltaRo.Ihygl.FrmHyglBrow", "");
+            var frm = new SoltaRo.Ihygl.FrmHyglBrow();
             frm.Owner = this;
             frm.ShowDialog();
             frm.Dispose();

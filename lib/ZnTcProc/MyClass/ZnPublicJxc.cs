@@ -15,7 +15,11 @@ namespace ZnTcProc.MyClass
         public static string StrUsLx => MyMenuClass.StrUserLx;
 
         /// <summary>The company's name.</summary>
-        public static string StrDw = "";
+        public static string StrDw
+        {
+            get { return ZnPublicClass.StrDw; }
+            set { ZnPublicClass.StrDw = value; }
+        }
 
         /// <summary>
         /// Hides the buttons of the container (the items of a tool strip) that the operator's
