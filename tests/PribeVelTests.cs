@@ -83,6 +83,19 @@ namespace ErpTests
         }
 
         [Fact]
+        public void SystemMenuOpensBackupRestoreUpkeepMaintainerAndAbout()
+        {
+            using (var main = new FrmJyMain("PribeVel.FrmJjDh"))
+            {
+                Opens(() => Ui.Field<ToolStripItem>(main, "数据备份ToolStripMenuItem").PerformClick(), "ZnCommon.ZnForm.FrmBackup");
+                Opens(() => Ui.Field<ToolStripItem>(main, "数据恢复ToolStripMenuItem").PerformClick(), "ZnCommon.ZnForm.FrmResume");
+                Opens(() => Ui.Field<ToolStripItem>(main, "数据维护器toolStripMenuItem7").PerformClick(), "ZnCommon.ZnForm.FrmCommon");
+                Opens(() => Ui.Field<ToolStripItem>(main, "关于ToolStripMenuItem").PerformClick(), "ZnCommon.ZnForm.FrmAbout");
+                Ui.Answer(() => Ui.Field<ToolStripItem>(main, "数据库优化ToolStripMenuItem").PerformClick(), f => f.Press("ButRun"), Ui.Ok);
+            }
+        }
+
+        [Fact]
         public void ToolbarShowsOnlyTheButtonsTheOperatorHasRightsTo()
         {
             using (var frm = new FrmJyMain("PribeVel.FrmJjDh"))
@@ -232,28 +245,17 @@ namespace ErpTests
                 "insert into wx_fyb (wxdh, isfj, FJY, HJJE) values (@p0, 1, '赵六', 80)", a, b, open);
             try
             {
-                FrmD维修单查询 frm = null;
-                Ui.Answer(() => { frm = new FrmD维修单查询(); frm.Show(); }, Ui.Ok);
-                using (frm)
+                using (var hub = new Frm维修管理())
                 {
-                    var orders = Ui.Field<BindingSource>(frm, "_bsWxJbxxb").List.Cast<DataRowView>().Select(r => r["wxdh"].ToString()).ToList();
-                    Assert.Equal(new[] { a, b }.OrderByDescending(x => x, StringComparer.Ordinal), orders.Where(s => s == a || s == b));
-                    Assert.DoesNotContain(open, orders);
-
-                    var pgz = (DataTable)Ui.Field<BindingSource>(frm, "_bsWxPgz").DataSource;
-                    Assert.Equal(150m, pgz.Select("CGRY='张三'")[0]["HJ"].GetValueDecimal());
-                    Assert.Equal(2, pgz.Select("CGRY='张三'")[0]["DS"].GetValueInt());
-                    Assert.Equal(100m, pgz.Select("CGRY='李四'")[0]["HJ"].GetValueDecimal());
-
-                    var bs = Ui.Field<BindingSource>(frm, "_bsWxJbxxb");
-                    bs.Position = bs.Find("wxdh", a);
-                    var grid1 = Ui.Field<MyC1FlexGrid>(frm, "myC1FlexGrid1");
-                    frm.GetType().GetMethod("myC1FlexGrid1_EnterCell", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { grid1, EventArgs.Empty });
-                    Assert.Equal("不开机", Ui.Field<TextBox>(frm, "TxtGzms").Text);
-                    Assert.Equal(2, Ui.Field<BindingSource>(frm, "_bsWxGzclb").Count);
-                    Assert.Equal(1, Ui.Field<BindingSource>(frm, "_bsWxFyb").Count);
-
-                    Opens(() => Ui.Field<ToolStripItem>(frm, "toolStripMenuItem22").PerformClick(), "System.Windows.Forms.PrintPreviewDialog");
+                    hub.Show();
+                    Exception failed = null;
+                    Ui.Answer(() => hub.Find<Button>("B维修综合查询").PerformClick(), Ui.Ok, f =>
+                    {
+                        try { Check((FrmD维修单查询)f, a, b, open); }
+                        catch (Exception ex) { failed = ex; }
+                        f.Close();
+                    });
+                    if (failed != null) throw failed;
                 }
             }
             finally
@@ -261,6 +263,28 @@ namespace ErpTests
                 foreach (string t in new[] { "wx_jbxxb", "wx_pgd", "wx_gzclb", "wx_fyb" })
                     Db.Sql.ExecuteNonQuery("delete from " + t + " where wxdh in (@p0, @p1, @p2)", a, b, open);
             }
+        }
+
+        private static void Check(FrmD维修单查询 frm, string a, string b, string open)
+        {
+            var orders = Ui.Field<BindingSource>(frm, "_bsWxJbxxb").List.Cast<DataRowView>().Select(r => r["wxdh"].ToString()).ToList();
+            Assert.Equal(new[] { a, b }.OrderByDescending(x => x, StringComparer.Ordinal), orders.Where(s => s == a || s == b));
+            Assert.DoesNotContain(open, orders);
+
+            var pgz = (DataTable)Ui.Field<BindingSource>(frm, "_bsWxPgz").DataSource;
+            Assert.Equal(150m, pgz.Select("CGRY='张三'")[0]["HJ"].GetValueDecimal());
+            Assert.Equal(2, pgz.Select("CGRY='张三'")[0]["DS"].GetValueInt());
+            Assert.Equal(100m, pgz.Select("CGRY='李四'")[0]["HJ"].GetValueDecimal());
+
+            var bs = Ui.Field<BindingSource>(frm, "_bsWxJbxxb");
+            bs.Position = bs.Find("wxdh", a);
+            var grid1 = Ui.Field<MyC1FlexGrid>(frm, "myC1FlexGrid1");
+            frm.GetType().GetMethod("myC1FlexGrid1_EnterCell", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { grid1, EventArgs.Empty });
+            Assert.Equal("不开机", Ui.Field<TextBox>(frm, "TxtGzms").Text);
+            Assert.Equal(2, Ui.Field<BindingSource>(frm, "_bsWxGzclb").Count);
+            Assert.Equal(1, Ui.Field<BindingSource>(frm, "_bsWxFyb").Count);
+
+            Opens(() => Ui.Field<ToolStripItem>(frm, "toolStripMenuItem22").PerformClick(), "System.Windows.Forms.PrintPreviewDialog");
         }
 
         [Fact]
