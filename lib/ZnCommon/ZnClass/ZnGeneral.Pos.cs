@@ -1,9 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
-using System.Media;
-using System.Text;
-using System.Windows.Forms;
 
 namespace ZnCommon.ZnClass
 {
@@ -40,24 +36,6 @@ namespace ZnCommon.ZnClass
                 "农历" + m + d,
                 "星期" + "日一二三四五六"[(int)now.DayOfWeek]
             };
-        }
-
-        /// <summary>Plays the sound file (a .wav beside the program, the extension optional); where there is none, or no sound device, nothing is heard.</summary>
-        public static void SoundPlay1(string strFile)
-        {
-            string file = Path.Combine(Application.StartupPath, strFile);
-            if (!File.Exists(file)) file += ".wav";
-            if (!File.Exists(file)) return;
-            try
-            {
-                using (var sp = new SoundPlayer(file))
-                {
-                    sp.Play();
-                }
-            }
-            catch (Exception)
-            {
-            }
         }
     }
 }
