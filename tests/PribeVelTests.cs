@@ -83,7 +83,7 @@ namespace ErpTests
         }
 
         [Fact]
-        public void SystemMenuOpensBackupRestoreUpkeepMaintainerAndAbout()
+        public void SystemMenuOpensBackupRestoreUpkeepMaintainerLogAndAbout()
         {
             using (var main = new FrmJyMain("PribeVel.FrmJjDh"))
             {
@@ -91,6 +91,7 @@ namespace ErpTests
                 Opens(() => Ui.Field<ToolStripItem>(main, "数据恢复ToolStripMenuItem").PerformClick(), "ZnCommon.ZnForm.FrmResume");
                 Opens(() => Ui.Field<ToolStripItem>(main, "数据维护器toolStripMenuItem7").PerformClick(), "ZnCommon.ZnForm.FrmCommon");
                 Opens(() => Ui.Field<ToolStripItem>(main, "关于ToolStripMenuItem").PerformClick(), "ZnCommon.ZnForm.FrmAbout");
+                Opens(() => Ui.Field<ToolStripItem>(main, "操作日志ToolStripMenuItem").PerformClick(), "SoltaRo.Gstgl.FrmSylog");
                 Ui.Answer(() => Ui.Field<ToolStripItem>(main, "数据库优化ToolStripMenuItem").PerformClick(), f => f.Press("ButRun"), Ui.Ok);
             }
         }

@@ -202,7 +202,7 @@ namespace PribeVel {
 		/// 系统日志
 		/// </summary>
 		void 操作日志ToolStripMenuItemClick(object sender, EventArgs e) {
-			Form frmSylog = ZnCommon.MyControl.MenuOpen.Create("SoltaRo.Gstgl.FrmSylog", "");
+			var frmSylog = new SoltaRo.Gstgl.FrmSylog();
 			frmSylog.ShowDialog();
 			frmSylog.Dispose();
 		}
