@@ -83,7 +83,7 @@ namespace ErpTests
         }
 
         [Fact]
-        public void SystemMenuOpensBackupRestoreUpkeepMaintainerLogAndAbout()
+        public void MenuOpensBackupRestoreUpkeepMaintainerLogAboutAndTakings()
         {
             using (var main = new FrmJyMain("PribeVel.FrmJjDh"))
             {
@@ -92,6 +92,7 @@ namespace ErpTests
                 Opens(() => Ui.Field<ToolStripItem>(main, "数据维护器toolStripMenuItem7").PerformClick(), "ZnCommon.ZnForm.FrmCommon");
                 Opens(() => Ui.Field<ToolStripItem>(main, "关于ToolStripMenuItem").PerformClick(), "ZnCommon.ZnForm.FrmAbout");
                 Opens(() => Ui.Field<ToolStripItem>(main, "操作日志ToolStripMenuItem").PerformClick(), "SoltaRo.Gstgl.FrmSylog");
+                Opens(() => Ui.Field<ToolStripItem>(main, "B营业查询").PerformClick(), "JalveNo.Fquery.FrmPosQuery");
                 Ui.Answer(() => Ui.Field<ToolStripItem>(main, "数据库优化ToolStripMenuItem").PerformClick(), f => f.Press("ButRun"), Ui.Ok);
             }
         }
@@ -131,6 +132,7 @@ namespace ErpTests
                 Opens(dh, "B财务管理", typeof(Frm财务管理).FullName);
                 Opens(dh, "B统计报表", typeof(FrmJj统计报表).FullName);
                 Opens(dh, "B维修管理", typeof(Frm维修管理).FullName);
+                Opens(dh, "B商品销售", "JalveNo.Forms.FrmPosXsEdit");
             }
         }
 
