@@ -441,6 +441,31 @@ namespace ErpTests
         }
 
         [Fact]
+        public void InputCodesKeptInTheCodeTableGoBeforeTheRule()
+        {
+            try
+            {
+                using (var frm = new FrmPyWbBrow())
+                {
+                    frm.Show();
+                    var dt = (DataTable)frm.Find<DataGridView>("Grid").DataSource;
+                    dt.Rows.Add("乐", "L", "QII");
+                    Ui.Answer(() => frm.Press("ButSave"), Ui.Ok);
+                }
+                DataTable codes = null;
+                Assert.Equal(new[] { "LY", "QII" }, ZnGeneral.StrToWbPy(ref codes, "乐园"));
+                Db.Sql.ExecuteNonQuery("update PYWB set PY='Y' where HZ='乐'");
+                Assert.Equal("LY", ZnGeneral.StrToWbPy(ref codes, "乐园")[0]);
+                codes = null;
+                Assert.Equal("YY", ZnGeneral.StrToWbPy(ref codes, "乐园")[0]);
+            }
+            finally
+            {
+                Db.Sql.ExecuteNonQuery("delete from PYWB where HZ='乐'");
+            }
+        }
+
+        [Fact]
         public void WarehouseListAddsAWarehouse()
         {
             string name = Code();

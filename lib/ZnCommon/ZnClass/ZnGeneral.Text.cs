@@ -41,19 +41,20 @@ namespace ZnCommon.ZnClass
         /// The input codes of a name: [0] the pinyin initials, [1] the wubi code. Each Chinese
         /// character of the first GB2312 level gives its pinyin initial (by the level's code
         /// ranges, which follow pinyin order); letters and digits are kept, upper-cased; other
-        /// characters give nothing. dtPywb keeps the characters already looked up (columns HZ,
-        /// PY). No wubi table comes with the program, so [1] is empty.
+        /// characters give nothing. dtPywb keeps the characters' codes (columns HZ, PY, WB): first
+        /// those of the input-code table PYWB (五笔拼音码设置), whose codes go before the rule's,
+        /// then the characters looked up. No wubi codes come with the program: [1] holds those
+        /// the table gives.
         /// </summary>
         public static string[] StrToWbPy(ref DataTable dtPywb, string strText)
         {
             if (dtPywb == null)
             {
-                dtPywb = new DataTable("PYWB");
-                dtPywb.Columns.Add("HZ", typeof(string));
-                dtPywb.Columns.Add("PY", typeof(string));
+                dtPywb = MySql.GetDataTable("PYWB");
                 dtPywb.PrimaryKey = new[] { dtPywb.Columns["HZ"] };
             }
             var py = new StringBuilder();
+            var wb = new StringBuilder();
             foreach (char ch in strText ?? "")
             {
                 if (ch < 128)
@@ -68,8 +69,9 @@ namespace ZnCommon.ZnClass
                     dr = dtPywb.Rows.Add(hz, PyInitial(ch));
                 }
                 py.Append(dr["PY"]);
+                wb.Append(dr["WB"]);
             }
-            return new[] { py.ToString(), "" };
+            return new[] { py.ToString(), wb.ToString() };
         }
 
         /// <summary>The first GB2312 codes of each pinyin initial (A..Z without I, U, V).</summary>

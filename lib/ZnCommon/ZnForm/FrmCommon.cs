@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using SkqExtensions;
@@ -65,6 +66,11 @@ namespace ZnCommon.ZnForm
             if (_dt == null) return;
             Grid.EndEdit();
             BindingContext[_dt].EndCurrentEdit();
+            // the grid's new line, left empty, is no row to save
+            foreach (DataRow dr in _dt.Select("", "", DataViewRowState.Added))
+            {
+                if (dr.ItemArray.All(v => v == DBNull.Value)) _dt.Rows.Remove(dr);
+            }
             try
             {
                 _runsqlcommon.RunUpData(ref _dt, _dt.TableName);
