@@ -72,7 +72,11 @@ namespace ZnCommon.MyControl
                 .Select(a => a.GetType(frmName, false)).FirstOrDefault(t => t != null);
             if (type == null) return null;
             var args = string.IsNullOrEmpty(frmArgs) ? new string[0] : frmArgs.Split(',');
-            var ctor = type.GetConstructors().First(c => c.GetParameters().Length == args.Length);
+            // A form whose one argument is a text (a code to start with) opens with "" when the
+            // button gives none.
+            var ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == args.Length)
+                       ?? type.GetConstructors().First(c => c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType == typeof(string));
+            if (ctor.GetParameters().Length != args.Length) args = new[] { "" };
             return (Form)ctor.Invoke(ctor.GetParameters().Select((p, i) => Arg(p.ParameterType, args[i])).ToArray());
         }
 
