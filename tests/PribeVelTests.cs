@@ -137,6 +137,16 @@ namespace ErpTests
         }
 
         [Fact]
+        public void HubButtonOpensTheErpsFormByItsName()
+        {
+            using (var hub = new FrmJj统计报表())
+            {
+                hub.Show();
+                Opens(hub, "B月度统计表", "SoltaRo.Gstgl.FrmMonth");
+            }
+        }
+
+        [Fact]
         public void SettingsHubOpensItsForms()
         {
             using (var hub = new FrmJj系统设置())
