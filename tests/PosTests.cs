@@ -192,6 +192,28 @@ namespace ErpTests
         }
 
         [Fact]
+        public void GridFontIsKeptForTheNextSale()
+        {
+            try
+            {
+                using (var frm = Sale())
+                {
+                    Ui.Answer(() => Click(frm, "T字号"), f => { f.DialogResult = DialogResult.OK; f.Close(); }, Ui.Ok);
+                }
+                string[] set = ((string)Db.Scalar("select Setval from t_Config where BM='POS_TABSTYLE'")).Split(',');
+                Assert.Equal(3, set.Length);
+                using (var frm = Sale())
+                {
+                    Assert.Equal(set[0], frm.Find<MyC1FlexGrid>("myC1FlexGrid1").Font.Name);
+                }
+            }
+            finally
+            {
+                Db.Sql.ExecuteNonQuery("update t_Config set Setval='' where BM='POS_TABSTYLE'");
+            }
+        }
+
+        [Fact]
         public void MemberPickedByCardGetsTheLevelDiscountAndPoints()
         {
             string a = Product(20, 5, 10), hy = Member(80, 0, 0);
@@ -223,7 +245,11 @@ namespace ErpTests
                 Ui.Answer(() => Click(frm, "T解挂"), f => f.Press("ButOk"));
                 Assert.Equal(2m, Lines(frm).Rows[0]["YDSQS"]);
                 Assert.Equal(12m, Lines(frm).Rows[0]["JE"]);
+                // paid, the order is no longer held
+                Pay(frm, 12);
+                Assert.Empty(Ui.Field<DataTable>(frm, "_dtXgMx").Rows);
             }
+            Assert.Equal(0L, Db.Scalar("select count(*) from JXC_QXLB"));
         }
 
         [Fact]
@@ -453,6 +479,18 @@ namespace ErpTests
                 Ui.Answer(() => key(Keys.D9), f => { Assert.Null(f.Controls.Find("tabPage1", true).FirstOrDefault()); f.Close(); });
                 Ui.Answer(() => key(Keys.D3), f => { Assert.IsType<QueryForm>(f); f.Close(); });
                 Ui.Answer(() => key(Keys.D7), f => { Assert.IsType<FrmUpDown>(f); f.Close(); });
+                // the password change, for the operator who logged in (read as Load reads it; the rest of
+                // Load, the birthday count, is a hidden string's SQL)
+                typeof(JalveNo.FrmPosMain).GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                try
+                {
+                    Ui.Answer(() => key(Keys.D6), f => { f.Type("TxtOld", "admin"); f.Type("TxtNew", "pos"); f.Type("TxtAgain", "pos"); f.Press("ButOk"); }, Ui.Ok);
+                    Assert.Equal("pos", Db.Scalar("select MM from SY_CZY where CZYBM='admin'"));
+                }
+                finally
+                {
+                    Db.Sql.ExecuteNonQuery("update SY_CZY set MM='admin' where CZYBM='admin'");
+                }
             }
         }
 
