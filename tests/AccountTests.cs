@@ -192,7 +192,7 @@ namespace ErpTests
         public void ProgressIsSummedByTheChosenGroupOverThePeriod()
         {
             string zy = Code(), day = DateTime.Today.ToString("yyyy-MM-dd");
-            Db.Sql.ExecuteNonQuery("insert into \"RS-ZY\" (Zt, Rq, Sl, Zz, zyn) values (0, @p1, 10, 4, @p0), (0, @p1, 5, 5, @p0), (1, @p1, 7, 0, @p0), (0, '2001-01-01', 9, 0, @p0)", zy, day);
+            Db.Sql.ExecuteNonQuery("insert into RS_ZY (Zt, Rq, Sl, Zz, zyn) values (0, @p1, 10, 4, @p0), (0, @p1, 5, 5, @p0), (1, @p1, 7, 0, @p0), (0, '2001-01-01', 9, 0, @p0)", zy, day);
             var f = Menu("M151");
             Assert.Equal("任务分析总计", f.Text);
             f.Find<MyDateTime10>("mydatetime011").Value = "本月";

@@ -886,7 +886,8 @@ namespace ErpMain
             // 
             this.N119.Location = new System.Drawing.Point(370, 40);
             this.N119.Size = new System.Drawing.Size(110, 80);
-            this.N119.Text = "N119";
+            this.N119.Text = "用户投诉记录";
+            this.N119.FrmName = "SoltaRo.FrmGsp.FrmUserComplaintRecord";
             this.N119.TabIndex = 3;
             this.N119.UseVisualStyleBackColor = true;
             this.N119.Name = "N119";
@@ -926,35 +927,42 @@ namespace ErpMain
             // 
             this.F52.Location = new System.Drawing.Point(10, 30);
             this.F52.AutoSize = true;
-            this.F52.Text = "F52";
+            this.F52.Text = "会员管理";
+            this.F52.FrmName = "SoltaRo.Ihygl.FrmHyglBrow";
             this.F52.Name = "F52";
             // 
             // F57
             // 
             this.F57.Location = new System.Drawing.Point(120, 30);
             this.F57.AutoSize = true;
-            this.F57.Text = "F57";
+            this.F57.Text = "会员查询";
+            this.F57.FrmName = "SoltaRo.Ihygl.FrmHyxfQuery";
             this.F57.Name = "F57";
             // 
             // G52
             // 
             this.G52.Location = new System.Drawing.Point(230, 30);
             this.G52.AutoSize = true;
-            this.G52.Text = "G52";
+            this.G52.Text = "会员查找";
+            this.G52.FrmName = "SoltaRo.Ihygl.FrmHyQuery";
             this.G52.Name = "G52";
             // 
             // G57
             // 
             this.G57.Location = new System.Drawing.Point(340, 30);
             this.G57.AutoSize = true;
-            this.G57.Text = "G57";
+            this.G57.Text = "会员卡号变更";
+            this.G57.FrmName = "SoltaRo.Ihygl.MemberCardForm";
+            this.G57.FrmArgs = "hyxxb";
             this.G57.Name = "G57";
             // 
             // K97
             // 
             this.K97.Location = new System.Drawing.Point(450, 30);
             this.K97.AutoSize = true;
-            this.K97.Text = "K97";
+            this.K97.Text = "会员积分查询";
+            this.K97.FrmName = "SoltaRo.Ihygl.HygieneSearchForm";
+            this.K97.FrmArgs = "OB卡,0";
             this.K97.Name = "K97";
             // 
             // N97
@@ -1534,7 +1542,8 @@ namespace ErpMain
             // 
             this.M105.Location = new System.Drawing.Point(370, 130);
             this.M105.Size = new System.Drawing.Size(110, 80);
-            this.M105.Text = "M105";
+            this.M105.Text = "顾客意见登记";
+            this.M105.FrmName = "SoltaRo.FrmGsp.FrmClientMind";
             this.M105.TabIndex = 7;
             this.M105.UseVisualStyleBackColor = true;
             this.M105.Name = "M105";
@@ -1543,7 +1552,8 @@ namespace ErpMain
             // 
             this.A138.Location = new System.Drawing.Point(10, 220);
             this.A138.Size = new System.Drawing.Size(110, 80);
-            this.A138.Text = "A138";
+            this.A138.Text = "业务培训记录";
+            this.A138.FrmName = "SoltaRo.FrmGsp.FrmBusinessTrainRecord";
             this.A138.TabIndex = 8;
             this.A138.UseVisualStyleBackColor = true;
             this.A138.Name = "A138";
@@ -1561,7 +1571,8 @@ namespace ErpMain
             // 
             this.B15.Location = new System.Drawing.Point(250, 220);
             this.B15.Size = new System.Drawing.Size(110, 80);
-            this.B15.Text = "B15";
+            this.B15.Text = "贵重药品目录";
+            this.B15.FrmName = "SoltaRo.FrmGsp.FrmSpecialtyDrugs";
             this.B15.TabIndex = 10;
             this.B15.UseVisualStyleBackColor = true;
             this.B15.Name = "B15";
@@ -1606,28 +1617,33 @@ namespace ErpMain
             // 
             this.A15.Location = new System.Drawing.Point(120, 30);
             this.A15.AutoSize = true;
-            this.A15.Text = "A15";
+            this.A15.Text = "会员级别";
+            this.A15.FrmName = "SoltaRo.Ihygl.BasicInfoBrowser";
             this.A15.Name = "A15";
             // 
             // A126
             // 
             this.A126.Location = new System.Drawing.Point(230, 30);
             this.A126.AutoSize = true;
-            this.A126.Text = "A126";
+            this.A126.Text = "会员预付项目";
+            this.A126.FrmName = "SoltaRo.Ihygl.MemberBrowseForm";
             this.A126.Name = "A126";
             // 
             // A6
             // 
             this.A6.Location = new System.Drawing.Point(340, 30);
             this.A6.AutoSize = true;
-            this.A6.Text = "A6";
+            this.A6.Text = "会员班组";
+            this.A6.FrmName = "SoltaRo.Ihygl.ReceiptBrowseForm";
             this.A6.Name = "A6";
             // 
             // A75
             // 
             this.A75.Location = new System.Drawing.Point(450, 30);
             this.A75.AutoSize = true;
-            this.A75.Text = "A75";
+            this.A75.Text = "标签";
+            this.A75.FrmName = "SoltaRo.Ihygl.FrmAddSk";
+            this.A75.FrmArgs = "A";
             this.A75.Name = "A75";
             // 
             // A130
@@ -1737,7 +1753,8 @@ namespace ErpMain
             // 
             this.M6.Location = new System.Drawing.Point(250, 40);
             this.M6.Size = new System.Drawing.Size(110, 80);
-            this.M6.Text = "M6";
+            this.M6.Text = "会员及POS设置";
+            this.M6.FrmName = "SoltaRo.HeXtgl.FrmHySysSet";
             this.M6.TabIndex = 2;
             this.M6.UseVisualStyleBackColor = true;
             this.M6.Name = "M6";
@@ -1746,7 +1763,8 @@ namespace ErpMain
             // 
             this.M11.Location = new System.Drawing.Point(370, 40);
             this.M11.Size = new System.Drawing.Size(110, 80);
-            this.M11.Text = "M11";
+            this.M11.Text = "复方计费定义";
+            this.M11.FrmName = "SoltaRo.HeXtgl.ProductAssignmentForm";
             this.M11.TabIndex = 3;
             this.M11.UseVisualStyleBackColor = true;
             this.M11.Name = "M11";
@@ -1791,7 +1809,8 @@ namespace ErpMain
             // 
             this.m42.Location = new System.Drawing.Point(10, 220);
             this.m42.Size = new System.Drawing.Size(110, 80);
-            this.m42.Text = "m42";
+            this.m42.Text = "月度统计表";
+            this.m42.FrmName = "SoltaRo.Gstgl.FrmMonth";
             this.m42.TabIndex = 8;
             this.m42.UseVisualStyleBackColor = true;
             this.m42.Name = "m42";
@@ -1809,7 +1828,8 @@ namespace ErpMain
             // 
             this.m45.Location = new System.Drawing.Point(250, 220);
             this.m45.Size = new System.Drawing.Size(110, 80);
-            this.m45.Text = "m45";
+            this.m45.Text = "公告";
+            this.m45.FrmName = "SoltaRo.Gstgl.NoticeForm";
             this.m45.TabIndex = 10;
             this.m45.UseVisualStyleBackColor = true;
             this.m45.Name = "m45";
@@ -1818,7 +1838,8 @@ namespace ErpMain
             // 
             this.m44.Location = new System.Drawing.Point(370, 220);
             this.m44.Size = new System.Drawing.Size(110, 80);
-            this.m44.Text = "m44";
+            this.m44.Text = "操作日志";
+            this.m44.FrmName = "SoltaRo.Gstgl.FrmSylog";
             this.m44.TabIndex = 11;
             this.m44.UseVisualStyleBackColor = true;
             this.m44.Name = "m44";

@@ -45,7 +45,7 @@ namespace ZnCommon.ZnClass
         private static DataTable Layout(string strKey, string strGridLb)
         {
             return new RunSqlCommon().GetDataTableSql(
-                "select FIELNAME, CAPTION, WIDTH, VISIBLE from SY_SYSGRIDSET where TABLENAME=@p0 and GRIDLB=@p1 order by XH, ID",
+                "select FIELNAME, CAPTION, WIDTH, VISIBLE from SY_SYSGRIDSET where upper(TABLENAME)=upper(@p0) and GRIDLB=@p1 order by XH, ID",
                 "SY_SYSGRIDSET", strKey, strGridLb ?? "");
         }
 
@@ -90,6 +90,35 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
+        /// Adds a column for the field strFiel to the grid bound to bs, with its caption and width;
+        /// the user may edit it only where blEdit is set.
+        /// </summary>
+        public static void ColumnAddC1FlexGrid(this MyC1FlexGrid myC1FlexGrid1, BindingSource bs, bool blEdit, string strFiel, string strCaption, int iWidth, string strKey, string strFormat)
+        {
+            if (myC1FlexGrid1.DataSource != bs) myC1FlexGrid1.DataSource = bs;
+            var col = myC1FlexGrid1.Cols[strFiel] ?? myC1FlexGrid1.Cols.Add();
+            col.Name = strFiel;
+            col.Caption = strCaption;
+            col.Width = iWidth;
+            col.AllowEditing = blEdit;
+        }
+
+        public static void ColumnAddC1FlexGrid(ref MyC1FlexGrid myC1FlexGrid1, BindingSource bs, bool blEdit, string strFiel, string strCaption, int iWidth, string strKey, string strFormat)
+        {
+            ColumnAddC1FlexGrid(myC1FlexGrid1, bs, blEdit, strFiel, strCaption, iWidth, strKey, strFormat);
+        }
+
+        /// <summary>Filters the list to the rows where one of the fields holds the text; an empty text shows all.</summary>
+        public static void MyQuery(BindingSource bs, string strText, params string[] strFiels)
+        {
+            DataTable dt = (bs.DataSource as DataTable) ?? (bs.List as DataView)?.Table;
+            string text = (strText ?? "").Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            var fields = strFiels.Where(f => !string.IsNullOrEmpty(f) && (dt == null || dt.Columns.Contains(f))).ToArray();
+            bs.Filter = text == "" || fields.Length == 0 ? null
+                : string.Join(" or ", fields.Select(f => string.Format("Convert([{0}], 'System.String') like '%{1}%'", f, text)));
+        }
+
+        /// <summary>
         /// The column set-up dialog: the grid's columns in their order with caption, width and
         /// visibility, which the user may change and move up or down. OK saves them as the layout of
         /// the key and variant and returns DialogResult.OK; the caller then binds the grid again.
@@ -115,7 +144,7 @@ namespace ZnCommon.ZnClass
                 if (frm.ShowDialog(owner) != DialogResult.OK) return DialogResult.Cancel;
             }
             var sql = new RunSqlCommon();
-            sql.ExecuteNonQuery("delete from SY_SYSGRIDSET where TABLENAME=@p0 and GRIDLB=@p1", strKey, strGridLb ?? "");
+            sql.ExecuteNonQuery("delete from SY_SYSGRIDSET where upper(TABLENAME)=upper(@p0) and GRIDLB=@p1", strKey, strGridLb ?? "");
             int xh = 0;
             foreach (DataRow dr in dt.Rows)
             {
@@ -127,10 +156,11 @@ namespace ZnCommon.ZnClass
             return DialogResult.OK;
         }
 
-        /// <summary>As ButGridColSet(key, grid), with the grid first.</summary>
-        public static DialogResult ButGridColSet(MyC1FlexGrid myC1FlexGrid1, string strKey)
+        /// <summary>As ButGridColSet(key, grid, variant), keyed by the name of the table the grid shows.</summary>
+        public static DialogResult ButGridColSet(MyC1FlexGrid myC1FlexGrid1, string strGridLb = "")
         {
-            return ButGridColSet(strKey, myC1FlexGrid1);
+            var bs = myC1FlexGrid1.DataSource as BindingSource;
+            return ButGridColSet(((bs?.DataSource ?? myC1FlexGrid1.DataSource) as DataTable)?.TableName ?? "", myC1FlexGrid1, strGridLb);
         }
 
         /// <summary>The BindingSource's current row, or null when there is none.</summary>
@@ -140,10 +170,26 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
+        /// Draws a line's text in the colour where the field strFiel is empty in the bound row, and
+        /// the rows outside the bound list (the totals row) likewise; an empty strFiel colours only those.
+        /// </summary>
+        public static void MyC1FlexGridRowColor(ref MyC1FlexGrid myC1FlexGrid1, string strFiel, BindingSource bs, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e, Color color)
+        {
+            int i = e.Row - myC1FlexGrid1.Rows.Fixed;
+            if (e.Row < myC1FlexGrid1.Rows.Fixed) return;
+            bool colour = i >= bs.Count;
+            if (!colour && !string.IsNullOrEmpty(strFiel) && bs[i] is System.Data.DataRowView drv && drv.Row.Table.Columns.Contains(strFiel))
+            {
+                colour = drv[strFiel].ToString().Trim() == "";
+            }
+            if (colour && e.Style != null) e.Style.ForeColor = color;
+        }
+
+        /// <summary>
         /// Adds the totals row under the grid's lines: 合计 in the first shown text column and the sum
         /// of each named column that the grid has.
         /// </summary>
-        public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols)
+        public static void AddRowHj(this MyC1FlexGrid myC1FlexGrid1, string[] strCols)
         {
             int first = myC1FlexGrid1.Rows.Fixed;
             int last = myC1FlexGrid1.Rows.Count;
@@ -166,7 +212,7 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>The totals row, added only when blHj is set.</summary>
-        public static void AddRowHj(MyC1FlexGrid myC1FlexGrid1, string[] strCols, bool blHj)
+        public static void AddRowHj(this MyC1FlexGrid myC1FlexGrid1, string[] strCols, bool blHj)
         {
             if (blHj) AddRowHj(myC1FlexGrid1, strCols);
         }

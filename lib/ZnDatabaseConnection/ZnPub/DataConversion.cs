@@ -35,13 +35,15 @@ namespace ZnDatabaseConnection.ZnPub
         }
 
         /// <summary>Formats a date: 0 date only, 1 date and time, 2 year-month, 3 time only, 4 the month as a number (yyyyMM).</summary>
-        public static string GetDateTimeToString(object value, int type)
+        public static string GetDateTimeToString(this object value, int type)
         {
             if (value is System.Windows.Forms.DateTimePicker picker) value = picker.Value;
             var d = GetValueDateTime(value);
             switch (type)
             {
-                case 1: return d.ToString("yyyy-MM-dd HH:mm:ss");
+                case 1:
+                case 19: // the forms that pass a length: 19 characters are date and time
+                    return d.ToString("yyyy-MM-dd HH:mm:ss");
                 case 2: return d.ToString("yyyy-MM");
                 case 3: return d.ToString("HH:mm:ss");
                 case 4: return d.ToString("yyyyMM");
