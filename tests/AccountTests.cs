@@ -315,5 +315,37 @@ namespace ErpTests
             Assert.Equal(0L, Db.Scalar("select count(*) from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0", rq));
             list.Close();
         }
+
+        [Fact]
+        public void InboundStatementSumsEachVoucherDrillsIntoItsLinesAndPaysThePartner()
+        {
+            string partner = Code(), pz = Code();
+            int rwid = new Random().Next(1000000, int.MaxValue);
+            Receipt(Code(), "2001-01-01", 50, partner);
+            Db.Sql.ExecuteNonQuery("insert into SF_XSBZ (RWID, PZHM, RECID, DWBM, DWMC, SF_SL, SF_JE) values (@p0, @p1, @p2, @p1, @p2, 2, 30), (@p0, @p1, @p2, @p1, @p2, 1, 20)", rwid, pz, partner);
+            Db.Sql.ExecuteNonQuery("insert into SF_XSBZM values (@p0); insert into SF_RKDZBM values (@p0); insert into XT_XTCS values (@p0)", rwid);
+            Db.Sql.ExecuteNonQuery("insert into SF_RKDZB (RWID, PZID, BM, MCDM, SL, JJ, JE) values (@p0, @p0, @p1, @p1, 3, 10, 30)", rwid, pz);
+            Db.Sql.ExecuteNonQuery("insert into TCS_MC (MCDM, RECID, MCMC) values (@p0, @p1, '纸')", pz, partner);
+            Db.Sql.ExecuteNonQuery("insert into SF_BBHJD (RECID, RQ) values (@p0, localtimestamp)", partner);
+            var f = Menu("M72");
+            Assert.Equal("入库复式统计", f.Text);
+            f.Find<MyDateTime10>("mydatetime011").Value = "本月";
+            Click(f, "ButQuery");
+            var bs = Bs(f, "_bsQueryZ");
+            bs.Position = bs.Find("pzhm", pz);
+            var sum = (DataRowView)bs.Current;
+            Assert.Equal(new object[] { 3m, 50m, 2L }, new[] { sum["SF_SL"], sum["SF_JE"], sum["SD_PS"] });
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.Find<MyC1FlexGrid>("McfgRkzb"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Equal(30m, Bs(f, "_bsQueryM").Cast<DataRowView>().Select(r => r["SF_JE"]).Distinct().Single());
+            Ui.Answer(() => Click(f, "ButSfk"), v =>
+            {
+                Assert.Equal(partner, v.Find<MyTextButton>("TxtDwmc").myTextBox1.Text);
+                v.Find<ComboBox>("TxtJbr").Text = "admin";
+                Click(v, "ButSave");
+            }, Ui.Ok);
+            Assert.Equal(50m, Db.Scalar("select 本次结算 from tSkc where 往来单位=@p0", partner));
+            Ui.Answer(() => Click(f, "PrintZb"), p => p.Close());
+            f.Close();
+        }
     }
 }

@@ -281,8 +281,9 @@ namespace ZnDatabaseConnection
         private static string[] TableColumns(NpgsqlConnection conn, string table)
         {
             table = Bare(table);
-            // a schema's table (DDJ_JXC.T_...) is found by its own name
+            // a schema's table (DDJ_JXC.T_...) is found in its schema, any other in the current one
             string name = table.Substring(table.LastIndexOf('.') + 1);
+            string schema = table.Contains(".") ? table.Substring(0, table.LastIndexOf('.')).ToLower() : null;
             lock (Columns)
             {
                 if (!Columns.TryGetValue(table, out var cols))
@@ -290,9 +291,10 @@ namespace ZnDatabaseConnection
                     var list = new List<string>();
                     var keys = new List<string>();
                     // A generated column is the database's to fill: it is neither inserted nor updated.
-                    using (var cmd = new NpgsqlCommand("select column_name from information_schema.columns where table_name=@t and is_generated='NEVER' order by ordinal_position", conn))
+                    using (var cmd = new NpgsqlCommand("select column_name from information_schema.columns where table_name=@t and table_schema=coalesce(@s, current_schema()) and is_generated='NEVER' order by ordinal_position", conn))
                     {
                         cmd.Parameters.AddWithValue("t", name.ToLower());
+                        cmd.Parameters.AddWithValue("s", (object)schema ?? DBNull.Value);
                         using (var r = cmd.ExecuteReader()) while (r.Read()) list.Add(r.GetString(0));
                     }
                     // A view takes the primary key of the table it shows.

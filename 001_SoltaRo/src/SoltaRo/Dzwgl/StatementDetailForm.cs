@@ -149,13 +149,13 @@ namespace SoltaRo.Dzwgl
                 strWhere = strWhere + " AND ISNULL(SF_BBHJD.YFQ,0)=0";
             }
 
-            // Grouping by PZHM and RECID gives one summary row per voucher. SD_PS is the count of
-            // joined rows in that voucher.
+            // Grouping by PZHM and RECID gives one summary row per voucher, which shows them for the
+            // drill-down and the payment. SD_PS is the count of joined rows in that voucher.
             var strSql =
                 string.Format(
                 "select SUM(ISNULL({0}.SF_SL,0)) SF_SL,SUM(ISNULL({0}.SF_JJ,0)) SF_JJ,SUM(ISNULL({0}.SF_JE,0)) SF_JE,SUM(ISNULL({0}.SF_SE,0)) SF_SE," +
-                           "SUM(ISNULL({0}.SF_JSJE,0)) SF_JSJE,COUNT(RWID) AS SD_PS FROM di1.{0} inner join {0}M on {0}.RWID=" +
-                           "{0}M.RWID {1} GROUP BY {0}.PZHM, {0}.RECID",
+                           "SUM(ISNULL({0}.SF_JSJE,0)) SF_JSJE,COUNT({0}.RWID) AS SD_PS,{0}.PZHM,{0}.RECID FROM di1.{0} inner join {0}M on {0}.RWID=" +
+                           "{0}M.RWID inner join SF_BBHJD on SF_BBHJD.RECID={0}.RECID WHERE {1} GROUP BY {0}.PZHM, {0}.RECID",
                 _strQzbk,
                 strWhere,
                 _strQzbt);
@@ -254,7 +254,7 @@ namespace SoltaRo.Dzwgl
                                "TCS_MC ON {2}.MCDM = TCS_MC.MCDM AND TCS_MC.RECID = TCS_MC.RECID inner join {2}M on {2}.RWID=" +
                                "{2}M.RWID LEFT OUTER JOIN" +
                                "(SELECT RWID, MJDM AS MJBM, MJMC, MGDM AS MMBM, MGMC AS MMMC FROM " +
-                               "{2}MD WHERE (HH = 0)) M ON {2}.RWID = M.RWID {1}",
+                               "{2}MD WHERE (HH = 0)) M ON {2}.RWID = M.RWID inner join SF_BBHJD on SF_BBHJD.RECID={0}.RECID WHERE {1}",
                     _strQzbk,
                     strWhere,
                     _strQzbt);
@@ -271,7 +271,7 @@ namespace SoltaRo.Dzwgl
 
             if (drv != null)
             {
-                var frm = new FrmFkdEdit(null, @"应付款", _strFs, drv["RECID"].ToString());
+                var frm = new FrmFkdEdit(null, "A", _strFs == "RK" ? "S" : "C", drv["RECID"].ToString());
                 frm.ShowDialog();
                 frm.Dispose();
                 // The totals are re-queried after the dialog closes, so an entry it records can
