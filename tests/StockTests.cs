@@ -379,11 +379,19 @@ namespace ErpTests
                 Click(f, "ButSum");
                 ClickNode(f, goods[2].Substring(0, 2));
                 Assert.Equal(goods[2], Bs(f, "_bsQuery").Cast<DataRowView>().Single()["YPMC"]);
-                Ui.Answer(() => Click(f, "ButTz"), Ui.Ok, l =>
+                // The ledger queries the product as it loads and says so in a message.
+                decimal balance = 0;
+                Action<Form> answer = l =>
                 {
-                    Assert.Equal(10m, Bs(l, "_bsQuery").Cast<DataRowView>().Last()["FIELD_14"]);
-                    l.Close();
-                });
+                    if (!(l is StockLedgerForm)) Ui.Ok(l);
+                    else
+                    {
+                        balance = Ui.Field<DataTable>(l, "_dtQuery").Rows.Cast<DataRow>().Select(r => (decimal)r["FIELD_14"]).LastOrDefault();
+                        l.Close();
+                    }
+                };
+                Ui.Answer(() => Click(f, "ButTz"), answer, answer);
+                Assert.Equal(10m, balance);
             }
         }
 
