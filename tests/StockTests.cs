@@ -105,11 +105,13 @@ namespace ErpTests
             typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, at.X, at.Y) });
         }
 
-        private static void Search(Form list, string text)
+        private static void Search(Form list, string text, string field = null)
         {
             list.Find<MyDateTime10>("mydatetime011").Value = "";
             Click(list, "ButQuery");
-            list.Find<MyQuery>("myQuery1").TextQuery.Text = text;
+            var query = list.Find<MyQuery>("myQuery1");
+            if (field != null) query.Find<ComboBox>("ComboFiels").SelectedItem = field;
+            query.TextQuery.Text = text;
         }
 
         [Fact]
@@ -417,6 +419,48 @@ namespace ErpTests
                     Assert.Equal(4m, Ui.Field<DataTable>(e, "_dtRkmx").Rows[0]["KCSL"]);
                     e.Close();
                 });
+            }
+        }
+
+        [Fact]
+        public void WriteOffReasonsAreKeptAsThePresetTextOfItsLines()
+        {
+            string text = Code();
+            using (var list = Menu("N72"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        Click(f, "ButYySet");
+                        f.Close();
+                    },
+                    t =>
+                    {
+                        t.Find<TextBox>("textBox1").Text = text + "\r\n" + text;
+                        Click(t, "ButOk");
+                    },
+                    Ui.Ok);
+            }
+            Assert.Equal("A" + text + "#13#10" + text, Db.Scalar("select Code1 from pop_Code1 where type='tbrkmx'"));
+        }
+
+        [Fact]
+        public void VoidedStocktakeTakesBackItsGainsAndLosses()
+        {
+            var goods = Goods();
+            string other = Code(), dh = Code();
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, Xszsl, 数量合计) values (@p0, @p1, 5, 3, 2)", goods[0], other);
+            Db.Sql.ExecuteNonQuery("update 联系_KqKcmx set Cgzsl=2, 数量合计=12 where 仓库名=@p0 and 商品名称=@p1", goods[0], goods[2]);
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpd (djbh, kcpdrq, ckmc, jbr) values (@p0, localtimestamp, @p1, 'admin')", dh, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpdmx (djbh, ypmc, 商品名称, kcsl, cksl, slcz, 数量) values (@p0, @p1, @p1, 10, 12, 2, 2), (@p0, @p2, @p2, 5, 2, -3, -3)", dh, goods[2], other);
+            using (var list = Menu("M113"))
+            {
+                Search(list, dh, "单号");
+                Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok);
+                Assert.Equal(new[] { 10m, 5m }, new[] { Stock(goods[0], goods[2]), Stock(goods[0], other) });
+                list.Find<CheckBox>("checkBox1").Checked = true;
+                Ui.Answer(() => Click(list, "取消作废ToolStripMenuItem"), Ui.Ok);
+                Assert.Equal(new[] { 12m, 2m }, new[] { Stock(goods[0], goods[2]), Stock(goods[0], other) });
             }
         }
     }

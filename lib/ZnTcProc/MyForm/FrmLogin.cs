@@ -58,6 +58,10 @@ namespace ZnTcProc.MyForm
             ini.IniWriteN("User", "Bm", ZnPublicClass.StrCzyBm);
             ini.IniWriteN("User", "Name", ZnPublicClass.StrCzy);
             ini.IniWriteN("User", "Xm", ZnPublicClass.StrCzy);
+            // The stock editors read the operator's name under these keys (FrmKcBsyEdit, FrmKcDbEdit, FrmKcTjEdit).
+            ini.IniWriteN("SysIni", "UsrXm", ZnPublicClass.StrCzy);
+            ini.IniWriteN("System", "GH_XM", ZnPublicClass.StrCzy);
+            ini.IniWriteN("group", "USERXM", ZnPublicClass.StrCzy);
             // The main menu reads the operator's code under the hidden string table's keys.
             ini.IniWriteN(StringTable.StringTable.Get(0), StringTable.StringTable.Get(32), ZnPublicClass.StrCzyBm);
             sql.ExecuteNonQuery("delete from SOLTARO_LOGINUSER where CZYBM=@p0", ZnPublicClass.StrCzyBm);
