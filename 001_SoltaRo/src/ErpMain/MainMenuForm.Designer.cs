@@ -884,7 +884,8 @@ namespace ErpMain
             // 
             this.N119.Location = new System.Drawing.Point(370, 40);
             this.N119.Size = new System.Drawing.Size(110, 80);
-            this.N119.Text = "N119";
+            this.N119.Text = "用户投诉记录";
+            this.N119.FrmName = "SoltaRo.FrmGsp.FrmUserComplaintRecord";
             this.N119.TabIndex = 3;
             this.N119.UseVisualStyleBackColor = true;
             this.N119.Name = "N119";
@@ -1535,7 +1536,8 @@ namespace ErpMain
             // 
             this.M105.Location = new System.Drawing.Point(370, 130);
             this.M105.Size = new System.Drawing.Size(110, 80);
-            this.M105.Text = "M105";
+            this.M105.Text = "顾客意见登记";
+            this.M105.FrmName = "SoltaRo.FrmGsp.FrmClientMind";
             this.M105.TabIndex = 7;
             this.M105.UseVisualStyleBackColor = true;
             this.M105.Name = "M105";
@@ -1544,7 +1546,8 @@ namespace ErpMain
             // 
             this.A138.Location = new System.Drawing.Point(10, 220);
             this.A138.Size = new System.Drawing.Size(110, 80);
-            this.A138.Text = "A138";
+            this.A138.Text = "业务培训记录";
+            this.A138.FrmName = "SoltaRo.FrmGsp.FrmBusinessTrainRecord";
             this.A138.TabIndex = 8;
             this.A138.UseVisualStyleBackColor = true;
             this.A138.Name = "A138";
@@ -1562,7 +1565,8 @@ namespace ErpMain
             // 
             this.B15.Location = new System.Drawing.Point(250, 220);
             this.B15.Size = new System.Drawing.Size(110, 80);
-            this.B15.Text = "B15";
+            this.B15.Text = "贵重药品目录";
+            this.B15.FrmName = "SoltaRo.FrmGsp.FrmSpecialtyDrugs";
             this.B15.TabIndex = 10;
             this.B15.UseVisualStyleBackColor = true;
             this.B15.Name = "B15";
@@ -1799,7 +1803,8 @@ namespace ErpMain
             // 
             this.m42.Location = new System.Drawing.Point(10, 220);
             this.m42.Size = new System.Drawing.Size(110, 80);
-            this.m42.Text = "m42";
+            this.m42.Text = "月度统计表";
+            this.m42.FrmName = "SoltaRo.Gstgl.FrmMonth";
             this.m42.TabIndex = 8;
             this.m42.UseVisualStyleBackColor = true;
             this.m42.Name = "m42";
@@ -1817,7 +1822,8 @@ namespace ErpMain
             // 
             this.m45.Location = new System.Drawing.Point(250, 220);
             this.m45.Size = new System.Drawing.Size(110, 80);
-            this.m45.Text = "m45";
+            this.m45.Text = "公告";
+            this.m45.FrmName = "SoltaRo.Gstgl.NoticeForm";
             this.m45.TabIndex = 10;
             this.m45.UseVisualStyleBackColor = true;
             this.m45.Name = "m45";
@@ -1826,7 +1832,8 @@ namespace ErpMain
             // 
             this.m44.Location = new System.Drawing.Point(370, 220);
             this.m44.Size = new System.Drawing.Size(110, 80);
-            this.m44.Text = "m44";
+            this.m44.Text = "操作日志";
+            this.m44.FrmName = "SoltaRo.Gstgl.FrmSylog";
             this.m44.TabIndex = 11;
             this.m44.UseVisualStyleBackColor = true;
             this.m44.Name = "m44";

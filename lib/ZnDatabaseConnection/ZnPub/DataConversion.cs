@@ -41,7 +41,9 @@ namespace ZnDatabaseConnection.ZnPub
             var d = GetValueDateTime(value);
             switch (type)
             {
-                case 1: return d.ToString("yyyy-MM-dd HH:mm:ss");
+                case 1:
+                case 19: // the forms that pass a length: 19 characters are date and time
+                    return d.ToString("yyyy-MM-dd HH:mm:ss");
                 case 2: return d.ToString("yyyy-MM");
                 case 3: return d.ToString("HH:mm:ss");
                 default: return d.ToString("yyyy-MM-dd");
