@@ -262,7 +262,8 @@ create table YP_KCBQ_DCZB (
     QTJ     numeric(18,4),
     商品名称 varchar(200)
 );
-create view Jxc_ekcgl_Tj_Select_LinAll as select *, RQ as 统计日期, RQ as ckrq, CKMC as 出库名称 from DCZB;
+-- The list searches its warehouse as StrCkmc (出库名称).
+create view Jxc_ekcgl_Tj_Select_LinAll as select *, RQ as 统计日期, RQ as ckrq, CKMC as StrCkmc from DCZB;
 
 -- The product master under the price adjustment's names. Each price is one column of ypxxb:
 -- 进价 DWJJ/JHJG/WLJJ = GHJ, 零售价 LSJG/WLLSJG = LSJ, 批发价 SJCBJ/SJPFJ = PFJ, FJJ/JXPFJ = HYJ,

@@ -323,6 +323,8 @@ namespace ErpTests
                         f.Close();
                     },
                     Take(goods[2]), Ui.Ok);
+                Search(list, goods[0], "出库名称");
+                Assert.Single(Bs(list, "_bsCkZb").Cast<DataRowView>());
             }
             var p = Db.Table("select GHJ, LSJ, PFJ from ypxxb where ypdm=@p0", goods[2]).Rows[0];
             Assert.Equal(new object[] { 6m, 15m, 11m }, p.ItemArray);
