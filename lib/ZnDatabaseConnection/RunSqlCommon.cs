@@ -203,8 +203,8 @@ namespace ZnDatabaseConnection
         /// The T-SQL that no database function can stand in for, rewritten for PostgreSQL:
         /// "select top N ..." becomes "... limit N"; "with(nolock)" and the "dbo." prefix are
         /// dropped; [bracketed] names lose their brackets; convert(type, x) becomes cast(x as type)
-        /// (bit as boolean); a temporary table's name (from #x, join #x) loses its #; a select list's
-        /// "name=expr" becomes "expr as name".
+        /// (bit as boolean); cast(x as nvarchar(n)) casts to varchar; a temporary table's name (from #x,
+        /// join #x) loses its #; a select list's "name=expr" becomes "expr as name".
         /// </summary>
         public static string Adapt(string sql)
         {
@@ -212,6 +212,7 @@ namespace ZnDatabaseConnection
             sql = Regex.Replace(sql, @"\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\[([^\]'\r\n]+)\]", "$1");
+            sql = Regex.Replace(sql, @"\bas\s+nvarchar\b", "as varchar", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*(n?varchar|varchar|char|int|decimal|numeric|datetime|date|bit)\s*(\(\s*\d+(\s*,\s*\d+)?\s*\))?\s*,\s*([^(),]+(\([^()]*\))?)\s*(,\s*\d+\s*)?\)",
                 m => "cast(" + m.Groups[4].Value + " as " + PgType(m.Groups[1].Value) + m.Groups[2].Value + ")", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\b(from|join)\s+#(\w+)", "$1 $2", RegexOptions.IgnoreCase);

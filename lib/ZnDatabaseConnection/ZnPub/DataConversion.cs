@@ -56,4 +56,10 @@ namespace ZnDatabaseConnection.ZnPub
             return GetDateTimeToString(value, GetValueInt(type is Enum ? Convert.ToInt32(type) : type));
         }
     }
+
+    /// <summary>Date formats of GetDateTimeToString: YMD is the date alone.</summary>
+    public enum DateType
+    {
+        YMD
+    }
 }
