@@ -105,11 +105,13 @@ namespace ErpTests
             typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, at.X, at.Y) });
         }
 
-        private static void Search(Form list, string text)
+        private static void Search(Form list, string text, string field = null)
         {
             list.Find<MyDateTime10>("mydatetime011").Value = "";
             Click(list, "ButQuery");
-            list.Find<MyQuery>("myQuery1").TextQuery.Text = text;
+            var query = list.Find<MyQuery>("myQuery1");
+            if (field != null) query.Find<ComboBox>("ComboFiels").SelectedItem = field;
+            query.TextQuery.Text = text;
         }
 
         [Fact]
@@ -321,6 +323,8 @@ namespace ErpTests
                         f.Close();
                     },
                     Take(goods[2]), Ui.Ok);
+                Search(list, goods[0], "出库名称");
+                Assert.Single(Bs(list, "_bsCkZb").Cast<DataRowView>());
             }
             var p = Db.Table("select GHJ, LSJ, PFJ from ypxxb where ypdm=@p0", goods[2]).Rows[0];
             Assert.Equal(new object[] { 6m, 15m, 11m }, p.ItemArray);
@@ -379,11 +383,19 @@ namespace ErpTests
                 Click(f, "ButSum");
                 ClickNode(f, goods[2].Substring(0, 2));
                 Assert.Equal(goods[2], Bs(f, "_bsQuery").Cast<DataRowView>().Single()["YPMC"]);
-                Ui.Answer(() => Click(f, "ButTz"), Ui.Ok, l =>
+                // The ledger queries the product as it loads and says so in a message.
+                decimal balance = 0;
+                Action<Form> answer = l =>
                 {
-                    Assert.Equal(10m, Bs(l, "_bsQuery").Cast<DataRowView>().Last()["FIELD_14"]);
-                    l.Close();
-                });
+                    if (!(l is StockLedgerForm)) Ui.Ok(l);
+                    else
+                    {
+                        balance = Ui.Field<DataTable>(l, "_dtQuery").Rows.Cast<DataRow>().Select(r => (decimal)r["FIELD_14"]).LastOrDefault();
+                        l.Close();
+                    }
+                };
+                Ui.Answer(() => Click(f, "ButTz"), answer, answer);
+                Assert.Equal(10m, balance);
             }
         }
 
@@ -409,6 +421,48 @@ namespace ErpTests
                     Assert.Equal(4m, Ui.Field<DataTable>(e, "_dtRkmx").Rows[0]["KCSL"]);
                     e.Close();
                 });
+            }
+        }
+
+        [Fact]
+        public void WriteOffReasonsAreKeptAsThePresetTextOfItsLines()
+        {
+            string text = Code();
+            using (var list = Menu("N72"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        Click(f, "ButYySet");
+                        f.Close();
+                    },
+                    t =>
+                    {
+                        t.Find<TextBox>("textBox1").Text = text + "\r\n" + text;
+                        Click(t, "ButOk");
+                    },
+                    Ui.Ok);
+            }
+            Assert.Equal("A" + text + "#13#10" + text, Db.Scalar("select Code1 from pop_Code1 where type='tbrkmx'"));
+        }
+
+        [Fact]
+        public void VoidedStocktakeTakesBackItsGainsAndLosses()
+        {
+            var goods = Goods();
+            string other = Code(), dh = Code();
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, Xszsl, 数量合计) values (@p0, @p1, 5, 3, 2)", goods[0], other);
+            Db.Sql.ExecuteNonQuery("update 联系_KqKcmx set Cgzsl=2, 数量合计=12 where 仓库名=@p0 and 商品名称=@p1", goods[0], goods[2]);
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpd (djbh, kcpdrq, ckmc, jbr) values (@p0, localtimestamp, @p1, 'admin')", dh, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpdmx (djbh, ypmc, 商品名称, kcsl, cksl, slcz, 数量) values (@p0, @p1, @p1, 10, 12, 2, 2), (@p0, @p2, @p2, 5, 2, -3, -3)", dh, goods[2], other);
+            using (var list = Menu("M113"))
+            {
+                Search(list, dh, "单号");
+                Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok);
+                Assert.Equal(new[] { 10m, 5m }, new[] { Stock(goods[0], goods[2]), Stock(goods[0], other) });
+                list.Find<CheckBox>("checkBox1").Checked = true;
+                Ui.Answer(() => Click(list, "取消作废ToolStripMenuItem"), Ui.Ok);
+                Assert.Equal(new[] { 12m, 2m }, new[] { Stock(goods[0], goods[2]), Stock(goods[0], other) });
             }
         }
     }
