@@ -319,6 +319,20 @@ namespace ErpTests
         }
 
         [Fact]
+        public void StatisticsThisMonthCountsTodaysDocuments()
+        {
+            string g = Code();
+            Run("insert into ktbb_zb (RQ, GYSID, JE) values (localtimestamp, @p0, 25), ('2001-02-03', @p0, 100)", g);
+            Warehouse(g);
+            using (var frm = Open("T18"))
+            {
+                frm.Find<ComboBox>("Tck").SelectedItem = g;
+                frm.Press("button8");
+                Assert.Equal("25.00", Ui.Field<System.Collections.Hashtable>(frm, "_hsTj")["KtJe"]);
+            }
+        }
+
+        [Fact]
         public void StatisticsSetTheDaysActualFreightAgainstThePlan()
         {
             string g = Code();

@@ -86,7 +86,7 @@ namespace App.Reports
         private void button8_Click(object sender, EventArgs e)
         {
             // Forces the current-month range and then runs the normal summary query.
-            Trq.StrRq = "本月";
+            Trq.Value = "本月";
             button5_Click(sender, e);
         }
 
