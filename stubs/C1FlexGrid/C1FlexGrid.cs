@@ -27,6 +27,7 @@ namespace C1.Win.C1FlexGrid
         private int _busy;      // > 0 while the grid moves the view's current cell itself
         private int _suspend;   // > 0 while columns are generated in one go
         private int _applying;  // > 0 while column settings are pushed to the view
+        private int _pushing;   // > 0 while the view commits an edited value
         private int _refreshing; // > 0 while rows are reloaded; the current row is then set from the source
         private bool _allowEditing = true;
         private AllowSortingEnum _allowSorting = AllowSortingEnum.Free;
@@ -665,6 +666,8 @@ namespace C1.Win.C1FlexGrid
                     if (_view.Columns[i].Visible) vc = i;
             }
             if (vr < 0 || vc < 0) vr = vc = -1;
+            // Moving the view's cell while it commits an edit would commit it again, without end.
+            if (_pushing > 0) return;
             var cur = _view.CurrentCell;
             if (cur == null ? vr < 0 : cur.RowIndex == vr && cur.ColumnIndex == vc) return;
             _busy++;
@@ -839,12 +842,14 @@ namespace C1.Win.C1FlexGrid
             int row = e.RowIndex + Rows.Fixed, col = e.ColumnIndex + Cols.Fixed;
             if (row >= Rows.Count || col >= Cols.Count) return;
             object old = GetData(row, col);
+            _pushing++;
             try { SetData(row, col, e.Value); }
             catch (Exception ex) when (ex is ArgumentException || ex is FormatException || ex is InvalidCastException
                                        || ex is OverflowException || ex is DataException)
             {
                 return; // the field refuses the value: the cell keeps the old one
             }
+            finally { _pushing--; }
             if (IsBool(Cols[col].DataType) && !Equals(old, GetData(row, col))) OnCellChecked(new RowColEventArgs(row, col));
         }
 
