@@ -376,6 +376,8 @@ create table xC (
     Rydm             varchar(50),
     LBID             varchar(50),
     NUM              numeric(18,4) default 0,
+    BMDM             varchar(50),               -- the worker's department
+    GYSMC            varchar(200),              -- the worker's supplier
     -- purchasing (ProcurementReportForm)
     Djny             timestamp,
     dwmc             varchar(100),

@@ -300,6 +300,24 @@ namespace ErpTests
         }
 
         [Fact]
+        public void CasualWorkFiltersByDepartmentAndSupplier()
+        {
+            string code = Code();
+            Line("xC", "xC" + code + "1", 1m, 60m, "LBID, BMDM, GYSMC", code, code + "01", "甲" + code);
+            Line("xC", "xC" + code + "2", 1m, 40m, "LBID, BMDM, GYSMC", code, "X" + code, "乙" + code);
+            using (var frm = Open("M13"))
+            {
+                Ui.Field<TextBox>(frm, "textBox1").Tag = code;
+                Query(frm, Feb, box: "Trq");
+                Assert.Equal(60m, Dec(Row(frm, "_bsRypfl", "LBID", code)["JE"]));
+                Ui.Field<TextBox>(frm, "textBox1").Tag = null;
+                Ui.Field<MyTextButton>(frm, "Tghs").myTextBox1.Text = "乙" + code;
+                Query(frm, Feb, box: "Trq");
+                Assert.Equal(40m, Dec(Row(frm, "_bsRypfl", "LBID", code)["JE"]));
+            }
+        }
+
+        [Fact]
         public void StatisticsTotalsCountAndSumTheDocumentsOfThePeriod()
         {
             string g = Code();

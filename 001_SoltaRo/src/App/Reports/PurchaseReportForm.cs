@@ -143,7 +143,7 @@ namespace App.Reports
                 // Prefix match on the department code, so the chosen department and its
                 // sub-departments are included. For example, a Tag of "01" compares the first 2
                 // characters of BMDM with '01%'.
-                swhere += string.Format(" and {0} like '{1}%'", MySql.SqlSubString("KC_RY.BMDM", 1, strBm.Length), strBm.Replace("'", "''"));
+                swhere += string.Format(" and {0} like '{1}%'", MySql.SqlSubString("A.BMDM", 1, strBm.Length), strBm.Replace("'", "''"));
 
             }
             if (!string.IsNullOrEmpty(textBox2.Text.Trim()))
@@ -154,7 +154,7 @@ namespace App.Reports
             strTmp = Tghs.myTextBox1.Text.Trim();
             if (!string.IsNullOrEmpty(strTmp) && strTmp != "全部")
             {
-                swhere += string.Format(" and B.GYSMC='{0}' ", strTmp.Replace("'", "''"));
+                swhere += string.Format(" and A.GYSMC='{0}' ", strTmp.Replace("'", "''"));
             }
             return swhere;
         }
