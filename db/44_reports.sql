@@ -387,7 +387,15 @@ create table xC (
     ggxh             varchar(100),
     xp               varchar(100),
     cgsl             numeric(18,4) default 0,
-    hzdj             numeric(18,4) default 0
+    hzdj             numeric(18,4) default 0,
+    -- receiving (InventoryReportForm): the day, warehouse and supplier it filters on, the document it shows
+    收货日期         timestamp,
+    _xsrktck_rotck   varchar(100),
+    _sfghs_          varchar(100),
+    _xsrktck_robq_   varchar(50),
+    _xsrktck_robh_   varchar(50),
+    _xsrktck_romc_   varchar(200),
+    _xsrktck_rozt_   varchar(50)
 );
 create table xC1 (like xC including all);
 create table xx (like xC including all);
@@ -424,6 +432,12 @@ create table sr_warehousinggoods (
 
 -- The totals of StatisticsForm (FtjClass.FillBalanceTotals): ktbb_zb and the tables like it are in
 -- 43_gsp.sql (FrmMonth totals through the same method).
+
+-- InventoryReportForm's fourth tab sums these by unit (FtjClass.GetZw) and filters them as its other tabs.
+alter table HZ_USER add 收货日期 timestamp, add _xsrktck_rotck varchar(100), add _sfghs_ varchar(100),
+    add K1 numeric(18,2) default 0, add K2 numeric(18,2) default 0, add KC numeric(18,2) default 0;
+alter table HZ_CS add 收货日期 timestamp, add _xsrktck_rotck varchar(100), add _sfghs_ varchar(100),
+    add K1 numeric(18,2) default 0, add K2 numeric(18,2) default 0, add KC numeric(18,2) default 0;
 
 -- Freight plan and actual per supplier and day (StatisticsForm); RQ is the day as text.
 create table JXC_YSTJ (

@@ -317,6 +317,44 @@ namespace ErpTests
             }
         }
 
+        private static void Handler(Form frm, string name)
+        {
+            frm.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Makes the row current and runs the grid's EnterCell, as a click on it does.</summary>
+        private static void Enter(Form frm, string bs, DataRowView row, string handler)
+        {
+            var b = Ui.Field<BindingSource>(frm, bs);
+            b.Position = b.IndexOf(row);
+            Handler(frm, handler);
+        }
+
+        /// <summary>Receipt statistics: the documents, the supplier's detail and the unit's transfers of the period.</summary>
+        [Fact]
+        public void ReceiptStatisticsListTheirTabsAndDrillDown()
+        {
+            string code = Code();
+            var day = new DateTime(2001, 2, 3);
+            decimal k1 = DateTime.Now.Ticks % 100000000 + 100000000;
+            Line("xC", "xC" + code, k1, 70m, "收货日期, _xsrktck_robq_", day, code);
+            Run("insert into HZ_USER (收货日期, DWMC, K1, K2, KC) values (@p0, @p1, 10, 20, 30)", day, code);
+            Run("insert into _xsrktck_ (收货日期, _xsrktck_rotck, JE) values (@p0, @p1, 5)", day, code);
+            using (var frm = Open("M79"))
+            {
+                frm.Find<MyDateTime10>("Trq").Value = Feb;
+                foreach (var b in new[] { "button5", "button4", "button10" }) Handler(frm, b + "_Click");
+                Assert.Equal(70m, Dec(Row(frm, "_bsRktZ", "_xsrktck_robq_", code)["JE"]));
+                // the supplier's detail, and the unit's receipts (K1 of the receipt arms) with its transfers below it
+                Enter(frm, "_bsRypZ", Row(frm, "_bsRypZ", "GYSID", k1.ToString("0.00")), "myC1FlexGrid1_EnterCell");
+                Assert.Equal("xC" + code, Rows(frm, "_bsRypM").Single()["WorkStation_Code"]);
+                var unit = Row(frm, "_bsZwZ", "dwmc", code);
+                Enter(frm, "_bsZwZ", unit, "myC1FlexGrid5_EnterCell");
+                Assert.Equal(new[] { 20m, 20m }, new[] { Dec(unit["Je"]), Dec(unit["GD"]) });
+                Assert.Equal(5m, Dec(Rows(frm, "_bsZwM").Single()["JE"]));
+            }
+        }
+
         [Fact]
         public void StatisticsTotalsCountAndSumTheDocumentsOfThePeriod()
         {

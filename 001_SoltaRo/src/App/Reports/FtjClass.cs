@@ -187,7 +187,7 @@ namespace App.Reports
 			IEnumerable<string> tableNames = GetTableName(strRc);
 			foreach (string tableName in tableNames)
 			{
-				string fields = GetFielSum("hj", "", true, false) + string.Format(",'{0}' TableNames", tableName.Substring(1, 1));
+				string fields = GetFielSum("hj", "", true, false) + "," + GetFielSum("K1,K2,KC", "", false, false) + string.Format(",'{0}' TableNames", tableName.Substring(1, 1));
 				string fromClause = " FROM HZ_USER";
 				string condition;
 				if (tableName.Substring(0, 1) == "c")

@@ -336,8 +336,8 @@ namespace App.Reports
                 if (gc != null)
                 {
                     string strH = GetWrqck() + GetWghs();
-                    label5.Text += string.Format("{0}   {1}   [供应商:    {2}  仓库:  【{3}】】", gc["_sfghs_"], gc["_sfhpc_"], Tghs.myTextBox1.Text.Trim(), Tck.Text.Trim());
-                    FtjClass.GetDetailsByDepartment(gc["_sfghs_"].ToString(), strH, "_xsrktck_", ref _dtRypM);
+                    label5.Text += string.Format("{0}   {1}   [供应商:    {2}  仓库:  【{3}】】", gc["GYSID"], gc["REMARKS"], Tghs.myTextBox1.Text.Trim(), Tck.Text.Trim());
+                    FtjClass.GetDetailsByDepartment(gc["GYSID"].ToString(), strH, "_xsrktck_", ref _dtRypM);
                 }
                 else
                 {
@@ -494,10 +494,10 @@ namespace App.Reports
                 label7.Text = "串号【";
                 if (gc != null)
                 {
-                    string strH = ZnGeneral.GetQzrq(Trq, "收货日期") + string.Format(@" and  ( _xsrktck_rotck ='{0}' or  _xsrktck_rollchgckn='{0}' )", gc["_xsrktck_rotck"].ToString().Replace("'", "''"));
+                    string strH = ZnGeneral.GetQzrq(Trq, "收货日期") + string.Format(@" and  ( _xsrktck_rotck ='{0}' or  _xsrktck_rollchgckn='{0}' )", gc["dwmc"].ToString().Replace("'", "''"));
                     string strSql = string.Format("select * from {0} where {1} and {2} ", "_xsrktck_", "1=1", strH);
                     strSql += string.Format(" union select * from {0} where {1} and {2}", "_xsrktckhs_", "_xsrktck_rohssgfl_='退库'", strH);
-                    label7.Text += string.Format("{0}", gc["_xsrktck_rotck"]);
+                    label7.Text += string.Format("{0}", gc["dwmc"]);
                     _dtZwM = _runsqlcommon.GetDataTableSql(strSql, "");
                 }
                 else
