@@ -22,17 +22,6 @@ namespace ErpTests
             return "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
-        /// <summary>Opens the form of a main-menu button as its click does.</summary>
-        private static Form Menu(string button)
-        {
-            using (var menu = new MainMenuForm())
-            {
-                var b = menu.Controls.Find(button, true).Single();
-                var p = b.GetType().GetProperty("FrmName");
-                return MenuOpen.Open(b, (string)p.GetValue(b), (string)b.GetType().GetProperty("FrmArgs").GetValue(b));
-            }
-        }
-
         private static void Click(object form, string name)
         {
             object c = Ui.Field<object>(form, name);
@@ -77,7 +66,7 @@ namespace ErpTests
             string partner = Code(), a = Code(), b = Code();
             Receipt(a, "2001-01-01", 100, partner);
             Receipt(b, "2001-02-01", 80, partner);
-            var f = Menu("B72");
+            var f = Ui.Menu("B72");
             Assert.Equal("付款单(新增)", f.Text);
             Partner(f, partner);
             Assert.Equal(180m, f.Find<MyTextNumBox>("TxtJe").Value);
@@ -95,7 +84,7 @@ namespace ErpTests
         {
             string customer = Code(), dh = Code();
             Issue(dh, 45, customer);
-            var f = Menu("M82");
+            var f = Ui.Menu("M82");
             Assert.Equal("收款单(新增)", f.Text);
             Partner(f, customer);
             Ui.Answer(() => Click(f, "ButSave"), Ui.Ok);
@@ -108,7 +97,7 @@ namespace ErpTests
         {
             string partner = Code();
             Receipt(Code(), "2001-01-01", 20, partner);
-            var f = Menu("B72");
+            var f = Ui.Menu("B72");
             Partner(f, partner);
             Ui.Answer(() => Click(f, "ButPrint"), p => p.Close());
             Ui.Answer(() => Click(f, "ButSave"), Ui.Ok);
@@ -120,7 +109,7 @@ namespace ErpTests
         {
             string partner = Code();
             Issue(Code(), 12, partner);
-            var list = Menu("B71");
+            var list = Ui.Menu("B71");
             Assert.Equal("废品库废品单据查阅", list.Text);
             var bs = Bs(list, "_bsFkMx");
             Ui.Answer(() => Click(list, "ButAdd"), f =>
@@ -152,7 +141,7 @@ namespace ErpTests
         public void IncomeIsEnteredEditedAndVoidedFromTheLedgerList()
         {
             string unit = Code();
-            var list = Menu("M116");
+            var list = Ui.Menu("M116");
             Assert.Equal("日收纸", list.Text);
             var bs = Bs(list, "_bsZb");
             Ui.Answer(() => Click(list, "ButAdd"), f =>
@@ -193,7 +182,7 @@ namespace ErpTests
         {
             string zy = Code(), day = DateTime.Today.ToString("yyyy-MM-dd");
             Db.Sql.ExecuteNonQuery("insert into RS_ZY (Zt, Rq, Sl, Zz, zyn) values (0, @p1, 10, 4, @p0), (0, @p1, 5, 5, @p0), (1, @p1, 7, 0, @p0), (0, '2001-01-01', 9, 0, @p0)", zy, day);
-            var f = Menu("M151");
+            var f = Ui.Menu("M151");
             Assert.Equal("任务分析总计", f.Text);
             f.Find<MyDateTime10>("mydatetime011").Value = "本月";
             Click(f, "ButQuery");
@@ -211,7 +200,7 @@ namespace ErpTests
         public void AssetIsRegisteredInItsCategoryEditedAndDeleted()
         {
             string name = Code();
-            var list = Menu("N117");
+            var list = Ui.Menu("N117");
             Assert.Equal("01", list.Find<MyTreeViewEx>("myTreeViewEx1").MyTree.SelectedNode.Name);
             Ui.Answer(() => Click(list, "ButNew"), f =>
             {
@@ -224,7 +213,7 @@ namespace ErpTests
             var row = Db.Table("select ZvLv, ZvCodeType, ZvZcyz from gdzc_zv where ZvMc=@p0", name).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "01", "办公设备", 1200m }, row.ItemArray);
             list.Close();
-            list = Menu("N117");
+            list = Ui.Menu("N117");
             var bs = Bs(list, "_bsMain");
             bs.Position = bs.Find("gdzc_mc", name);
             Assert.NotEqual(-1, bs.Position);
@@ -246,7 +235,7 @@ namespace ErpTests
         {
             string code = Code();
             Db.Sql.ExecuteNonQuery("insert into gdzc_zv (ZvBm, ZvMc, ZvLv) values (@p0, 'x', '01')", code);
-            var list = Menu("N117");
+            var list = Ui.Menu("N117");
             Ui.Answer(() => Click(list, "ButNew"), f =>
             {
                 f.Find<TextBox>("TxtBm").Text = code;
@@ -278,7 +267,7 @@ namespace ErpTests
             int rq = month.Year * 100 + month.Month;
             Db.Sql.ExecuteNonQuery("delete from DDJ_JXC.T_ELNOVIO_YGGZZB where YGGZ_RQ=@p0; delete from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0", rq);
             Db.Sql.ExecuteNonQuery("insert into t_JxcMeltavex_YgZb (编码, 名称) values (@p0, @p0)", staff);
-            var list = Menu("K118");
+            var list = Ui.Menu("K118");
             Ui.Answer(() => Click(list, "ButAdd"), f =>
             {
                 f.Find<DateTimePicker>("TxtRq").Value = month;
@@ -296,7 +285,7 @@ namespace ErpTests
             Assert.Equal(Db.Scalar("select sum(YGGZ_XJSR) from DDJ_JXC.T_ELNOVIO_YGGZ where YGGZ_RQ=@p0", rq),
                 Db.Scalar("select YGGZ_XSRYGZ from DDJ_JXC.T_ELNOVIO_YGGZZB where YGGZ_RQ=@p0", rq));
             list.Close();
-            list = Menu("K118");
+            list = Ui.Menu("K118");
             var bs = Bs(list, "_bsZb");
             bs.Position = bs.Find("ygid", rq);
             Ui.Answer(() => Click(list, "ButEdit"), f =>
@@ -327,7 +316,7 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("insert into SF_RKDZB (RWID, PZID, BM, MCDM, SL, JJ, JE) values (@p0, @p0, @p1, @p1, 3, 10, 30)", rwid, pz);
             Db.Sql.ExecuteNonQuery("insert into TCS_MC (MCDM, RECID, MCMC) values (@p0, @p1, '纸')", pz, partner);
             Db.Sql.ExecuteNonQuery("insert into SF_BBHJD (RECID, RQ) values (@p0, localtimestamp)", partner);
-            var f = Menu("M72");
+            var f = Ui.Menu("M72");
             Assert.Equal("入库复式统计", f.Text);
             f.Find<MyDateTime10>("mydatetime011").Value = "本月";
             Click(f, "ButQuery");

@@ -176,11 +176,6 @@ namespace ErpTests
             return frm;
         }
 
-        private static void Key(Control c, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
-        }
-
         /// <summary>Types a value into a line's cell as the user does: the cell is entered, changed and left.</summary>
         private static void Edit(Form f, int row, string col, object value)
         {
@@ -205,7 +200,7 @@ namespace ErpTests
             Click(f, "ButAdd");
             g.Row = g.Rows.Count - 1;
             g.Col = g.Cols["商品名称"].Index;
-            Key(g, Keys.F10);
+            Ui.Key(g, Keys.F10);
         }
 
         private static Action<Form> Take(string item)
@@ -213,7 +208,7 @@ namespace ErpTests
             return p =>
             {
                 p.Find<TextBox>("TxtQuery").Text = item;
-                Key(p, Keys.Enter);
+                Ui.Key(p, Keys.Enter);
             };
         }
 

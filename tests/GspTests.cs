@@ -20,16 +20,6 @@ namespace ErpTests
             Db.LoginAdmin();
         }
 
-        /// <summary>Opens the form of a main-menu button as its click does.</summary>
-        private static Form Open(string button)
-        {
-            using (var menu = new MainMenuForm())
-            {
-                var b = menu.Find<ButtonTool>(button);
-                return MenuOpen.Open(b, b.FrmName, b.FrmArgs);
-            }
-        }
-
         private static void Click(Form f, string button)
         {
             object b = Ui.Field<object>(f, button);
@@ -68,7 +58,7 @@ namespace ErpTests
         {
             string a = "甲" + Id, b = "乙" + Id, c = "丙" + Id;
             Func<string, long> count = v => (long)Db.Scalar($"select count(*) from {table} where {col}=@p0", v);
-            Form f = Open(button);
+            Form f = Ui.Menu(button);
             try
             {
                 Ui.Answer(() => { Click(f, "ButAdd"); Type(f, box, a); Click(f, "ButAdd"); }, Ui.Ok);
@@ -101,7 +91,7 @@ namespace ErpTests
         [Fact]
         public void TrainingRecordKeepsItsTimesAndPassRate()
         {
-            Form f = Open("A138");
+            Form f = Ui.Menu("A138");
             try
             {
                 var start = new DateTime(2026, 3, 5, 14, 30, 0);
@@ -136,7 +126,7 @@ namespace ErpTests
         {
             Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where RQ < '2002-01-01'; " +
                 "insert into ktbb_zb (RQ, YSFBZ, JE) values ('2001-03-01', 0, 100), ('2001-03-31 18:00', 0, 20.5), ('2001-03-10', 1, 50), ('2001-04-01', 0, 7)");
-            Form f = Open("m42");
+            Form f = Ui.Menu("m42");
             try
             {
                 Compute(f, new DateTime(2001, 3, 15), Ui.Ok, Ui.Ok);
@@ -166,7 +156,7 @@ namespace ErpTests
         public void MonthAlreadyDoneIsRefusedOrComputedAgainInPlace()
         {
             Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-05'; delete from ktbb_zb where RQ < '2002-01-01'");
-            Form f = Open("m42");
+            Form f = Ui.Menu("m42");
             try
             {
                 var may = new DateTime(2001, 5, 1);
@@ -189,7 +179,7 @@ namespace ErpTests
         public void OperationLogListsTheProgramsLogByDateAndIsClearedOnlyAfterConfirmation()
         {
             ZnGeneralSql.UpSyLog("log " + Id);
-            Form f = Open("m44");
+            Form f = Ui.Menu("m44");
             try
             {
                 var grid = Ui.Field<MyC1FlexGrid>(f, "McfgCkzb");
@@ -221,12 +211,12 @@ namespace ErpTests
             object old = Db.Scalar("select BZ from SOLTARO_MRLR");
             try
             {
-                Form f = Open("m45");
+                Form f = Ui.Menu("m45");
                 Type(f, "textBox1", "公告 " + Id);
                 Ui.Answer(() => Click(f, "ButAdd"), Ui.Ok);
                 f.Close();
                 Assert.Equal("公告 " + Id, Db.Scalar("select BZ from SOLTARO_MRLR"));
-                f = Open("m45");
+                f = Ui.Menu("m45");
                 Assert.Equal("公告 " + Id, Ui.Field<TextBox>(f, "textBox1").Text);
                 f.Close();
             }

@@ -33,15 +33,6 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("delete from POS_HYXXB where bm like @p0", "%" + Id);
         }
 
-        /// <summary>Opens the form of a main-menu button as its click does.</summary>
-        private Form Open(string button)
-        {
-            Control b = _menu.Controls.Find(button, true).Single();
-            string name = (string)b.GetType().GetProperty("FrmName").GetValue(b);
-            string args = (string)b.GetType().GetProperty("FrmArgs").GetValue(b);
-            return MenuOpen.Open(b, name, args);
-        }
-
         private static void Member(string bm, decimal ye = 0, int jf = 0, string lx = "", string dh = "")
         {
             Db.Sql.ExecuteNonQuery("insert into POS_HYXXB (bm,xm,kahao,kouling,ye,jf,lx,dh) values (@p0,@p1,@p2,'1',@p3,@p4,@p5,@p6)",
@@ -56,7 +47,7 @@ namespace ErpTests
         /// <summary>The member list from the menu, with the member current.</summary>
         private FrmHyglBrow List(string bm)
         {
-            var brow = Assert.IsType<FrmHyglBrow>(Open("F52"));
+            var brow = Assert.IsType<FrmHyglBrow>(Ui.Menu(_menu, "F52"));
             var bs = Ui.Field<BindingSource>(brow, "_bsMain");
             bs.Position = bs.Find("bm", bm);
             Assert.Equal(bm, ((DataRowView)bs.Current)["bm"]);
@@ -98,7 +89,7 @@ namespace ErpTests
         public void MembersAreAddedFilteredEditedAndDeletedFromTheMenu()
         {
             string bm = "A" + Id;
-            var brow = Assert.IsType<FrmHyglBrow>(Open("F52"));
+            var brow = Assert.IsType<FrmHyglBrow>(Ui.Menu(_menu, "F52"));
             Ui.Answer(() => Click(brow, "ButAdd"), f => { f.Type("Txtbm", bm); f.Type("Txtxm", "张三"); f.Type("Txtkahao", "C" + Id); f.Press("ButOk"); });
             Assert.Equal("张三", Col(bm, "xm"));
             Assert.Equal(string.Format("欠款总计：{0:#0.00};", Db.Scalar("select sum(ye) from POS_HYXXB")),
@@ -268,13 +259,13 @@ namespace ErpTests
             string mc = "级" + Id;
             try
             {
-                Form levels = Open("A15");
+                Form levels = Ui.Menu(_menu, "A15");
                 Add(levels, f => { Set(f, "TxtBm", "L" + Id); Set(f, "TxtMc", mc); Set(f, "TxtSx", "100"); Set(f, "TxtZk", "95"); });
                 Assert.Equal(1L, Db.Scalar("select count(*) from hyjb where 级别名称=@p0", mc));
-                Form items = Open("A126");
+                Form items = Ui.Menu(_menu, "A126");
                 Add(items, f => { Set(f, "TxtBm", "P" + Id); Set(f, "TxtMc", mc); Set(f, "TxtZl", "项"); Set(f, "TxtSx", "2"); });
                 Assert.Equal(1L, Db.Scalar("select count(*) from T_HyYfXxb where hymc=@p0", mc));
-                Form teams = Open("A6");
+                Form teams = Ui.Menu(_menu, "A6");
                 Add(teams, f => { Set(f, "TxtBm", "T" + Id); Set(f, "TxtMc", mc); });
                 Assert.Equal("T" + Id, Db.Scalar("select HYC from hyjbbz where 名称=@p0", mc));
             }
@@ -291,7 +282,7 @@ namespace ErpTests
         {
             string bm = "G" + Id;
             Member(bm);
-            Form card = Open("G57");
+            Form card = Ui.Menu(_menu, "G57");
             PickMember(card, bm);
             Set(card, "myTextBox1", "N" + Id);
             Set(card, "myTextBox2", "wrong");
@@ -311,7 +302,7 @@ namespace ErpTests
             string bm = "H" + Id, phone = "139" + Id;
             Member(bm, 0, 500, "OB卡", phone);
             Member("I" + Id, 0, 500, "散客", "138" + Id);
-            Form query = Open("K97");
+            Form query = Ui.Menu(_menu, "K97");
             Ui.Field<NumericUpDown>(query, "numericUpDown1").Value = 400;
             Click(query, "ButAdd");
             DataTable dt = Ui.Field<DataTable>(query, "_dtJcHyxxb");
@@ -330,7 +321,7 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("insert into label (spno) values (@p0)", "SK" + Id);
             try
             {
-                Form label = Open("A75");
+                Form label = Ui.Menu(_menu, "A75");
                 Assert.Equal(ZnCommon.ZnClass.ZnGeneral.StrAdder1("SK" + Id), Ui.Field<Control>(label, "myTextBox1").Text);
                 Set(label, "myTextBox1", "SK" + Id);
                 Ui.Answer(() => Push(label, "button1"), Ui.Ok);
@@ -349,7 +340,7 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm,YPMC,GG,LSJ) values (@p0,'复方甘草片','100片',12)", code);
             try
             {
-                var form = Assert.IsType<ProductAssignmentForm>(Open("M11"));
+                var form = Assert.IsType<ProductAssignmentForm>(Ui.Menu(_menu, "M11"));
                 var bs = Ui.Field<BindingSource>(form, "_bsYpxxb");
                 bs.Position = bs.Find("ypbm", code);
                 Ui.Answer(() => Push(form, "ButOk"), f => { f.Type("TxtJfbl", "0.5"); f.Press("ButOk"); });

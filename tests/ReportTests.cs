@@ -28,18 +28,6 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery(sql, values);
         }
 
-        /// <summary>The form a main-menu button opens, as its click opens it.</summary>
-        private static Form Open(string button)
-        {
-            using (var menu = new MainMenuForm())
-            {
-                var b = menu.Controls.Find(button, true).Single();
-                var t = b as ButtonTool;
-                var l = b as ButtonLabel;
-                return MenuOpen.Open(b, t != null ? t.FrmName : l.FrmName, t != null ? t.FrmArgs : l.FrmArgs);
-            }
-        }
-
         /// <summary>Sets the period and presses the query button (a toolbar button or a button).</summary>
         private static void Query(Form frm, string period, string button = "ButQuery", string box = "mydatetime011")
         {
@@ -82,7 +70,7 @@ namespace ErpTests
         public void CommissionSumsSalesAndTopUpCommissionsOfThePeriod()
         {
             string code = Staff();
-            using (var frm = Open("T16"))
+            using (var frm = Ui.Menu("T16"))
             {
                 Query(frm, Feb);
                 var r = Row(frm, "_bsZb", "ZnFz", code);
@@ -97,7 +85,7 @@ namespace ErpTests
         public void CommissionDrillDownsAddUpToTheSummaryLine()
         {
             string code = Staff();
-            using (var frm = Open("T16"))
+            using (var frm = Ui.Menu("T16"))
             {
                 Query(frm, Feb);
                 var bs = Ui.Field<BindingSource>(frm, "_bsZb");
@@ -131,7 +119,7 @@ namespace ErpTests
         public void ProductSalesTotalsAddTheSalesIssuesOfThePeriodOnly()
         {
             string name = SoldProduct();
-            using (var frm = Open("T79"))
+            using (var frm = Ui.Menu("T79"))
             {
                 frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = name;
                 Query(frm, Feb);
@@ -145,7 +133,7 @@ namespace ErpTests
         public void ReportPrintsThroughThePreviewAndSavesItsColumnSetUp()
         {
             string name = SoldProduct();
-            using (var frm = Open("T79"))
+            using (var frm = Ui.Menu("T79"))
             {
                 frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = name;
                 Query(frm, Feb);
@@ -170,7 +158,7 @@ namespace ErpTests
             Run(line, "2001-02-03", code);
             Run(line, "2001-03-03", code);
             Run(line, "2001-02-03", code + "X");
-            using (var frm = Open("T119"))
+            using (var frm = Ui.Menu("T119"))
             {
                 frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
                 Query(frm, Feb);
@@ -193,7 +181,7 @@ namespace ErpTests
                 Run(mv, csid, kind == "供应商" ? "入库单" : "发货单", 0m, 30m);
                 Run(mv, csid, kind == "供应商" ? "付款单" : "收款单", 0m, 10m);
             }
-            using (var frm = Open("T81"))
+            using (var frm = Ui.Menu("T81"))
             {
                 frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
                 Query(frm, Feb);
@@ -211,7 +199,7 @@ namespace ErpTests
             Run("insert into jxc_hymxb (qxjid, hymc, hywybz, dj, je) values (@p0, @p1, '800', 3, 30)", code, code + "I");
             Run("insert into jxc_khzb (khdm, qxje, qymxje) values (@p0, 100, 40)", code);
             Run("insert into jxc_khwlzzb (khdm, wzdm, qxsl) values (@p0, @p1, 10)", code, code + "I");
-            using (var frm = Open("M16"))
+            using (var frm = Ui.Menu("M16"))
             {
                 frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
                 Query(frm, Feb);
@@ -244,7 +232,7 @@ namespace ErpTests
             Run(yp, code + "2", code, code + "P", 3m, 1m);
             Run(rk, code + "3", "2001-03-04", cjbh, "合格");
             Run(yp, code + "3", code, code + "P", 50m, 0m);
-            using (var frm = Open("T61"))
+            using (var frm = Ui.Menu("T61"))
             {
                 Query(frm, Feb, "ButSum");
                 var r = Row(frm, "_bsQuery", "YPPC", code + "P");
@@ -273,7 +261,7 @@ namespace ErpTests
             Line("xC", "xC" + code + "1", 1m, 100m, "INETID, SL", code, 2m);
             Line("xC", "xC" + code + "2", 1m, 50m, "INETID, SL", code, 3m);
             Line("xx", "xx" + code + "3", 1m, 30m, "INETID, SL", code, 1m);
-            using (var frm = Open("N83"))
+            using (var frm = Ui.Menu("N83"))
             {
                 Query(frm, Feb, box: "Trq");
                 var r = Row(frm, "_bsCypfl", "INETID", code);
@@ -291,7 +279,7 @@ namespace ErpTests
             Run("insert into KC_BM (LBID, LBMC) values (@p0, '搬运')", code);
             Line("xC", "xC" + code + "1", 1m, 60m, "LBID, NUM", code, 2m);
             Line("xC", "xC" + code + "2", 2m, 40m, "LBID, NUM", code, 1m);
-            using (var frm = Open("M13"))
+            using (var frm = Ui.Menu("M13"))
             {
                 Query(frm, Feb, box: "Trq");
                 var r = Row(frm, "_bsRypfl", "LBID", code);
@@ -305,7 +293,7 @@ namespace ErpTests
             string code = Code();
             Line("xC", "xC" + code + "1", 1m, 60m, "LBID, BMDM, GYSMC", code, code + "01", "甲" + code);
             Line("xC", "xC" + code + "2", 1m, 40m, "LBID, BMDM, GYSMC", code, "X" + code, "乙" + code);
-            using (var frm = Open("M13"))
+            using (var frm = Ui.Menu("M13"))
             {
                 Ui.Field<TextBox>(frm, "textBox1").Tag = code;
                 Query(frm, Feb, box: "Trq");
@@ -340,7 +328,7 @@ namespace ErpTests
             Line("xC", "xC" + code, k1, 70m, "收货日期, _xsrktck_robq_", day, code);
             Run("insert into HZ_USER (收货日期, DWMC, K1, K2, KC) values (@p0, @p1, 10, 20, 30)", day, code);
             Run("insert into _xsrktck_ (收货日期, _xsrktck_rotck, JE) values (@p0, @p1, 5)", day, code);
-            using (var frm = Open("M79"))
+            using (var frm = Ui.Menu("M79"))
             {
                 frm.Find<MyDateTime10>("Trq").Value = Feb;
                 foreach (var b in new[] { "button5", "button4", "button10" }) Handler(frm, b + "_Click");
@@ -363,7 +351,7 @@ namespace ErpTests
             foreach (var t in new[] { "ktbb_zb", "xktbb_zb" }) Run(string.Format(doc, t), "2001-02-03", g, t == "ktbb_zb" ? 100m : 40m);
             Run(string.Format(doc, "ktbb_zb"), "2001-03-03", g, 500m);
             Warehouse(g);
-            using (var frm = Open("T18"))
+            using (var frm = Ui.Menu("T18"))
             {
                 frm.Find<ComboBox>("Tck").SelectedItem = g;
                 Query(frm, Feb, "button5", "Trq");
@@ -380,7 +368,7 @@ namespace ErpTests
             string g = Code();
             Run("insert into ktbb_zb (RQ, GYSID, JE) values (localtimestamp, @p0, 25), ('2001-02-03', @p0, 100)", g);
             Warehouse(g);
-            using (var frm = Open("T18"))
+            using (var frm = Ui.Menu("T18"))
             {
                 frm.Find<ComboBox>("Tck").SelectedItem = g;
                 frm.Press("button8");
@@ -394,7 +382,7 @@ namespace ErpTests
             string g = Code();
             Run("insert into JXC_YSTJ (RQ, GYSID, GYSMC, YHHE, SPHE, YSF, ZYSF, JSF, KYSF) values ('2001-02-03', @p0, @p0, 100, 80, 10, 20, 5, 7)", g);
             Warehouse(g);
-            using (var frm = Open("T18"))
+            using (var frm = Ui.Menu("T18"))
             {
                 frm.Find<ComboBox>("Tck").SelectedItem = g;
                 frm.Find<TabControl>("myTabControlE1").SelectedIndex = 1;
@@ -415,7 +403,7 @@ namespace ErpTests
             Line("xx", "xx" + name + "1", 1m, 500m, "khmc, dwmc", name, name);
             Line("xx", "xx" + name + "2", 1m, -120m, "khmc, dwmc", name, name);
             Warehouse(name);
-            using (var frm = Open("T97"))
+            using (var frm = Ui.Menu("T97"))
             {
                 frm.Find<ComboBox>("Tck").SelectedItem = name;
                 Query(frm, "2001-02-01～2001-02-28", box: "Trq");
@@ -431,7 +419,7 @@ namespace ErpTests
         {
             foreach (var b in new[] { "M79", "M13", "M18", "A88" })
             {
-                using (var frm = Open(b))
+                using (var frm = Ui.Menu(b))
                 {
                     Assert.True(frm.Visible, b);
                 }

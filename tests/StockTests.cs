@@ -48,21 +48,6 @@ namespace ErpTests
             return Convert.ToDecimal(Db.Scalar("select coalesce(sum(数量合计), 0) from 联系_KqKcmx where 仓库名=@p0 and 商品名称=@p1", wh, item));
         }
 
-        /// <summary>Opens a list as its main-menu button does (its form name and arguments), in the main window.</summary>
-        private static Form Menu(string button)
-        {
-            using (var menu = new ErpMain.MainMenuForm())
-            {
-                var b = menu.Find<ButtonTool>(button);
-                return MenuOpen.Open(menu, b.FrmName, b.FrmArgs);
-            }
-        }
-
-        private static void Key(Control c, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
-        }
-
         /// <summary>Types a value into a line's cell as the user does: the cell is entered, changed and left.</summary>
         private static void Edit(Form f, int row, string col, object value)
         {
@@ -82,7 +67,7 @@ namespace ErpTests
             Click(f, "ButAdd");
             g.Row = g.Rows.Count - 1;
             g.Col = g.Cols["商品名称"].Index;
-            Key(g, Keys.F10);
+            Ui.Key(g, Keys.F10);
         }
 
         private static Action<Form> Take(string item)
@@ -90,7 +75,7 @@ namespace ErpTests
             return p =>
             {
                 p.Find<TextBox>("TxtQuery").Text = item;
-                Key(p, Keys.Enter);
+                Ui.Key(p, Keys.Enter);
             };
         }
 
@@ -118,7 +103,7 @@ namespace ErpTests
         public void RequisitionAddedFromItsMenuListIsSavedAndTakenFromStock()
         {
             var goods = Goods();
-            using (var list = Menu("N71"))
+            using (var list = Ui.Menu("N71"))
             {
                 Ui.Answer(() => Click(list, "ButAdd"),
                     f =>
@@ -157,7 +142,7 @@ namespace ErpTests
         {
             var goods = Goods();
             string dh = Slip("b", goods);
-            using (var list = Menu("N72"))
+            using (var list = Ui.Menu("N72"))
             {
                 Search(list, dh);
                 Ui.Answer(() => Click(list, "ButEdit"),
@@ -179,7 +164,7 @@ namespace ErpTests
         {
             var goods = Goods();
             string dh = Slip("r", goods);
-            using (var list = Menu("N71"))
+            using (var list = Ui.Menu("N71"))
             {
                 Search(list, dh);
                 Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok, Ui.Ok);
@@ -194,7 +179,7 @@ namespace ErpTests
         public void TransferAddedFromItsMenuListMovesTheStockBetweenTheWarehouses()
         {
             var goods = Goods();
-            using (var list = Menu("M70"))
+            using (var list = Ui.Menu("M70"))
             {
                 Ui.Answer(() => Click(list, "ButAdd"),
                     f =>
@@ -234,7 +219,7 @@ namespace ErpTests
         {
             var goods = Goods();
             string dh = Transfer(goods);
-            using (var list = Menu("M70"))
+            using (var list = Ui.Menu("M70"))
             {
                 Search(list, dh);
                 Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok);
@@ -250,7 +235,7 @@ namespace ErpTests
         {
             var goods = Goods();
             string dh = Transfer(goods);
-            using (var list = Menu("M70"))
+            using (var list = Ui.Menu("M70"))
             {
                 Search(list, dh);
                 Ui.Answer(() => Click(list, "ButEdit"),
@@ -273,7 +258,7 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, cpzj) values (@p0, @p0, 2)", other);
             Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, 数量合计) values (@p0, @p1, 5, 5)", goods[0], other);
             Db.Sql.ExecuteNonQuery("insert into t_base_bmb (bmbh, BMMC, BMSX) values (@p0, @p0, '药库')", dept);
-            using (var list = Menu("M113"))
+            using (var list = Ui.Menu("M113"))
             {
                 Ui.Answer(() => Click(list, "ButAdd"),
                     f =>
@@ -307,7 +292,7 @@ namespace ErpTests
         public void PriceAdjustmentWritesTheNewPricesToTheProduct()
         {
             var goods = Goods();
-            using (var list = Menu("M112"))
+            using (var list = Ui.Menu("M112"))
             {
                 Ui.Answer(() => Click(list, "ButAdd"),
                     f =>
@@ -336,7 +321,7 @@ namespace ErpTests
         public void CostQueryShowsEachWarehousesStockAtCost()
         {
             var goods = Goods();
-            using (var f = Menu("M35"))
+            using (var f = Ui.Menu("M35"))
             {
                 f.Find<ComboBox>("ComboCk").Text = goods[0];
                 Click(f, "ButSum");
@@ -356,7 +341,7 @@ namespace ErpTests
                 Db.Sql.ExecuteNonQuery("insert into cxckzb1 (DH, RQ, RKMC, JKDW, FKQZ, WFK) values (@p0, localtimestamp, @p1, 'c', current_date + @p2, 30)", d.dh, goods[0], d.days);
                 Db.Sql.ExecuteNonQuery("insert into cxckmx1 (DH, YPMC, SL, DJ) values (@p0, @p1, 3, 10)", d.dh, goods[2]);
             }
-            using (var f = Menu("M101"))
+            using (var f = Ui.Menu("M101"))
             {
                 f.Find<ComboBox>("ComboCk").Text = goods[0];
                 f.Find<RadioButton>("radioButton2").Checked = true;
@@ -374,7 +359,7 @@ namespace ErpTests
             var goods = Goods();
             int id = (int)Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]);
             Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7)", id, goods[0]);
-            using (var f = Menu("M103"))
+            using (var f = Ui.Menu("M103"))
             {
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
@@ -405,7 +390,7 @@ namespace ErpTests
             var goods = Goods();
             string dh = Transfer(goods);
             string id = Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]).ToString();
-            using (var f = Menu("M66"))
+            using (var f = Ui.Menu("M66"))
             {
                 f.Find<MyQuery>("myQuerz1").TextQuery.Text = id;
                 f.Find<ComboBox>("ComCkmc").Text = goods[0];
@@ -428,7 +413,7 @@ namespace ErpTests
         public void WriteOffReasonsAreKeptAsThePresetTextOfItsLines()
         {
             string text = Code();
-            using (var list = Menu("N72"))
+            using (var list = Ui.Menu("N72"))
             {
                 Ui.Answer(() => Click(list, "ButAdd"),
                     f =>
@@ -455,7 +440,7 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("update 联系_KqKcmx set Cgzsl=2, 数量合计=12 where 仓库名=@p0 and 商品名称=@p1", goods[0], goods[2]);
             Db.Sql.ExecuteNonQuery("insert into yp_kcpd (djbh, kcpdrq, ckmc, jbr) values (@p0, localtimestamp, @p1, 'admin')", dh, goods[0]);
             Db.Sql.ExecuteNonQuery("insert into yp_kcpdmx (djbh, ypmc, 商品名称, kcsl, cksl, slcz, 数量) values (@p0, @p1, @p1, 10, 12, 2, 2), (@p0, @p2, @p2, 5, 2, -3, -3)", dh, goods[2], other);
-            using (var list = Menu("M113"))
+            using (var list = Ui.Menu("M113"))
             {
                 Search(list, dh, "单号");
                 Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok);

@@ -60,6 +60,24 @@ namespace ErpTests
             return (T)f.GetValue(obj);
         }
 
+        /// <summary>Opens the form of a main-menu button (ButtonTool or ButtonLabel) as its click does.</summary>
+        public static Form Menu(Control menu, string button)
+        {
+            Control b = menu.Controls.Find(button, true).Single();
+            return ZnCommon.MyControl.MenuOpen.Open(b, (string)b.GetType().GetProperty("FrmName").GetValue(b), (string)b.GetType().GetProperty("FrmArgs").GetValue(b));
+        }
+
+        public static Form Menu(string button)
+        {
+            using (var menu = new ErpMain.MainMenuForm()) return Menu(menu, button);
+        }
+
+        /// <summary>A key pressed in a control, as its KeyDown sees it.</summary>
+        public static void Key(Control c, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
         /// <summary>Closes a message box with its first button.</summary>
         public static void Ok(Form box)
         {
