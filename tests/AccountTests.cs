@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using ErpMain;
 using Xunit;
 using ZnCommon.MyControl;
 
