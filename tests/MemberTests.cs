@@ -141,6 +141,27 @@ namespace ErpTests
             }
         }
 
+        /// <summary>Tops up the list's current member for a spend (the top-up is the spend at ratio 1).</summary>
+        private static void TopUp(FrmHyglBrow brow, string spend)
+        {
+            Ui.Answer(() => Click(brow, "会员卡充值ToolStripMenuItem"), f => { Set(f, "TxtSsje", spend); Push(f, "ButOk"); Push(f, "ButExit"); }, Ui.Ok, Ui.Ok);
+        }
+
+        [Fact]
+        public void TopUpsAreStoredInTheMembersTotalThatTheListReadsAgain()
+        {
+            string bm = "J" + Id;
+            Member(bm, 5);
+            var brow = List(bm);
+            TopUp(brow, "100");
+            TopUp(brow, "25");
+            Assert.Equal(125m, Col(bm, "yczje"));
+            Invoke(brow, "ButRefClick");
+            Assert.Equal(125m, Ui.Field<DataTable>(brow, "_dtMain").Select("bm='" + bm + "'")[0]["moren"]);
+            Assert.Equal(string.Format("充值金额：{0:#0.00}", Db.Scalar("select sum(ye) from POS_HYXXB where yczje>0")),
+                Ui.Field<ToolStripStatusLabel>(brow, "TxtTs").Text.Split(';')[1]);
+        }
+
         [Fact]
         public void StaffChoiceSplitsTheServiceFeeByTheStaffsShares()
         {

@@ -113,6 +113,8 @@ namespace SoltaRo.Ihygl
                             "UPDATE POS_HYXXB SET YE=YE+{0} WHERE BM='{1}'",
                             TxtCzje.Value,
                             myHyQuery1.TxtBm.Text.Replace("'", "''")));
+            // and the member's running total of top-ups (the list's moren and jds)
+            _runsqlcommon.ExecuteNonQuery("UPDATE POS_HYXXB SET YCZJE=YCZJE+@p0 WHERE BM=@p1", TxtCzje.Value, myHyQuery1.TxtBm.Text);
 
 
             //修改内存值
