@@ -33,8 +33,8 @@ CREATE VIEW hyxxb AS
     SELECT h.*, h.bm AS bianhao FROM POS_HYXXB h;
 
 -- FrmHyglBrow: its quick filter (vwLsgs ... VWphDd), totals (zhuljsl, moren; qk by jds) and delete
--- by VWlsgs; the dialogs it opens read bm/ye/yczje/jf (top-ups) and 岗号/姓名/冻结积分
--- (ChargeItemForm) from its row.
+-- by VWlsgs; the dialogs it opens read bm/ye/yczje (top-ups) and 岗号/姓名/冻结积分
+-- (ChargeItemForm) from its row; a top-up's points are raised there as 冻结积分 (HyClass.HyjfAdd).
 CREATE VIEW TWLS_HYGL AS
     SELECT h.*,
            h.bm    AS vwLsgs,  h.kahao AS VWcode, h.dh AS VWdhhm, ''::varchar AS VWdzyj,

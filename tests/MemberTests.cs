@@ -163,6 +163,18 @@ namespace ErpTests
         }
 
         [Fact]
+        public void PointsOfATopUpAreOfferedForCashOutWithoutReopeningTheList()
+        {
+            string bm = "K" + Id;
+            Member(bm);
+            var brow = List(bm);
+            TopUp(brow, "120");
+            string points = null;
+            Ui.Answer(() => Click(brow, "ButJfdx"), f => { points = Ui.Field<Control>(f, "TJF").Text; f.Close(); });
+            Assert.Equal("12", points);
+        }
+
+        [Fact]
         public void StaffChoiceSplitsTheServiceFeeByTheStaffsShares()
         {
             var lines = new DataTable();

@@ -28,7 +28,8 @@ namespace ZnTcProc.MyClass
         }
         /// <summary>
         /// Adds points to a member (POS_HYXXB.jf), logs them in the points journal jc_hy_jfb with
-        /// the reason and document, and raises the jf of the caller's row when it is that member's.
+        /// the reason and document, and raises the points of the caller's row (the member list's
+        /// 冻结积分, where the points cash-out reads them) when it is that member's.
         /// </summary>
         public static void HyjfAdd(string strBm, int iJf, string strBz, string strDh, DataRow drHy)
         {
@@ -36,9 +37,9 @@ namespace ZnTcProc.MyClass
             sql.ExecuteNonQuery("update POS_HYXXB set jf=jf+@p0 where bm=@p1", iJf, strBm);
             sql.ExecuteNonQuery("insert into jc_hy_jfb (bm,rq,jf,bz,dh,czy) values (@p0,@p1,@p2,@p3,@p4,@p5)",
                 strBm, System.DateTime.Now, iJf, strBz ?? "", strDh ?? "", ZnPublicClass.StrCzy ?? "");
-            if (drHy != null && drHy.Table.Columns.Contains("jf") && drHy.Table.Columns.Contains("bm") && drHy["bm"].ToString().Trim() == strBm)
+            if (drHy != null && drHy.Table.Columns.Contains("冻结积分") && drHy.Table.Columns.Contains("bm") && drHy["bm"].ToString().Trim() == strBm)
             {
-                drHy["jf"] = DataConversion.GetValueInt(drHy["jf"]) + iJf;
+                drHy["冻结积分"] = DataConversion.GetValueInt(drHy["冻结积分"]) + iJf;
             }
         }
 
