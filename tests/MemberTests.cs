@@ -349,24 +349,6 @@ namespace ErpTests
         }
 
         [Fact]
-        public void LabelAddGivesTheNextCodeAndRefusesOneInUse()
-        {
-            Db.Sql.ExecuteNonQuery("insert into label (spno) values (@p0)", "SK" + Id);
-            try
-            {
-                Form label = Ui.Menu(_menu, "A75");
-                Assert.Equal(ZnCommon.ZnClass.ZnGeneral.StrAdder1("SK" + Id), Ui.Field<Control>(label, "myTextBox1").Text);
-                Set(label, "myTextBox1", "SK" + Id);
-                Ui.Answer(() => Push(label, "button1"), Ui.Ok);
-                Assert.Null(((FrmAddSk)label).RunStrA);
-            }
-            finally
-            {
-                Db.Sql.ExecuteNonQuery("delete from label where spno=@p0", "SK" + Id);
-            }
-        }
-
-        [Fact]
         public void CompoundBillingDefinesAProductOnce()
         {
             string code = "Q" + Id;

@@ -1675,9 +1675,7 @@ namespace ErpMain
             // 
             this.A75.Location = new System.Drawing.Point(450, 30);
             this.A75.AutoSize = true;
-            this.A75.Text = "标签";
-            this.A75.FrmName = "SoltaRo.Ihygl.FrmAddSk";
-            this.A75.FrmArgs = "A";
+            this.A75.Text = "A75";
             this.A75.Name = "A75";
             // 
             // A130
