@@ -370,7 +370,9 @@ namespace ErpTests
                 frm.Type("TxtYdh", dh);
                 frm.Press("ButRead");
                 var grid = frm.Find<DataGridView>("GridMx");
-                ((DataTable)grid.DataSource).Rows[0]["THSL"] = sl;
+                grid.CurrentCell = grid.Rows[0].Cells["THSL"];
+                Assert.True(grid.BeginEdit(false));
+                grid.EditingControl.Text = sl.ToString();
                 Ui.Answer(() => frm.Press("ButSave"), Ui.Ok);
             }
         }

@@ -64,13 +64,14 @@ namespace PribeVel.Frm
             _dtMx = _runsqlcommon.GetDataTableSql(
                 "select YPMC, 商品名称, 商品颜色, SL, DJ, cast(0 as numeric(18,4)) as THSL from cxckmx1 where DH=@p0 order by TH_ID", "cxckmx1", _drCk["DH"]);
             GridMx.DataSource = _dtMx;
-            foreach (DataGridViewColumn col in GridMx.Columns) col.ReadOnly = col.Name != "THSL";
+            foreach (DataGridViewColumn col in GridMx.Columns) col.ReadOnly = !col.Name.Equals("THSL", StringComparison.OrdinalIgnoreCase);
         }
 
         private void Save()
         {
             if (_dtMx == null) return;
             GridMx.EndEdit();
+            BindingContext[_dtMx].EndCurrentEdit();
             decimal je = 0;
             foreach (DataRow dr in _dtMx.Rows)
             {
