@@ -104,6 +104,24 @@ namespace ErpTests
         }
 
         [Fact]
+        public void VoucherTakesTheLoggedInOperatorAsHandlerAndTrader()
+        {
+            ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("用户", "用户姓名", "");
+            using (var login = new ZnTcProc.MyForm.FrmLogin())
+            {
+                Ui.Answer(() => login.ShowDialog(), l => { l.Type("TxtUser", "admin"); l.Type("TxtMm", "admin"); l.Press("ButOk"); });
+            }
+            string partner = Code();
+            Receipt(Code(), "2001-01-01", 20, partner);
+            var f = Ui.Menu("B72");
+            f.Find<MyTextButton>("TxtDwmc").myTextBox1.Text = partner;
+            Call(f, "TxtDwmcValidated");
+            Assert.Equal("系统管理员", f.Find<ComboBox>("TxtJbr").Text);
+            Ui.Answer(() => Click(f, "ButSave"), Ui.Ok);
+            Assert.Equal("系统管理员", Db.Scalar("select 交易者 from tSkc where 往来单位=@p0", partner));
+        }
+
+        [Fact]
         public void ScrapReceiptsAreAddedEditedFilteredAndVoidedFromTheirList()
         {
             string partner = Code();

@@ -58,10 +58,12 @@ namespace ZnTcProc.MyForm
             ini.IniWriteN("User", "Bm", ZnPublicClass.StrCzyBm);
             ini.IniWriteN("User", "Name", ZnPublicClass.StrCzy);
             ini.IniWriteN("User", "Xm", ZnPublicClass.StrCzy);
-            // The stock editors read the operator's name under these keys (FrmKcBsyEdit, FrmKcDbEdit, FrmKcTjEdit).
+            // The stock editors read the operator's name under these keys (FrmKcBsyEdit, FrmKcDbEdit, FrmKcTjEdit),
+            // the payment and receipt vouchers (FrmFkdEdit) under 用户/用户姓名.
             ini.IniWriteN("SysIni", "UsrXm", ZnPublicClass.StrCzy);
             ini.IniWriteN("System", "GH_XM", ZnPublicClass.StrCzy);
             ini.IniWriteN("group", "USERXM", ZnPublicClass.StrCzy);
+            ini.IniWriteN("用户", "用户姓名", ZnPublicClass.StrCzy);
             // The point of sale dates its sales by the server's day and counts a shift by the cashier's name.
             ini.IniWriteN("Time", "ServerRq", ZnGeneral.GetServerTime(8));
             ini.IniWriteN("zh", "userzh", ZnPublicClass.StrCzy);
