@@ -326,11 +326,12 @@ namespace ErpTests
         public void InboundStatementSumsEachVoucherDrillsIntoItsLinesAndPaysThePartner()
         {
             string partner = Code(), pz = Code();
-            int rwid = new Random().Next(1000000, int.MaxValue);
+            int rwid = new Random().Next(1000000, int.MaxValue - 2);
             Receipt(Code(), "2001-01-01", 50, partner);
-            Db.Sql.ExecuteNonQuery("insert into SF_XSBZ (RWID, PZHM, RECID, DWBM, DWMC, SF_SL, SF_JE) values (@p0, @p1, @p2, @p1, @p2, 2, 30), (@p0, @p1, @p2, @p1, @p2, 1, 20)", rwid, pz, partner);
-            Db.Sql.ExecuteNonQuery("insert into SF_XSBZM values (@p0); insert into SF_RKDZBM values (@p0); insert into XT_XTCS values (@p0)", rwid);
-            Db.Sql.ExecuteNonQuery("insert into SF_RKDZB (RWID, PZID, BM, MCDM, SL, JJ, JE) values (@p0, @p0, @p1, @p1, 3, 10, 30)", rwid, pz);
+            // two rows of the voucher and one of another voucher of the partner, each with its line
+            Db.Sql.ExecuteNonQuery("insert into SF_XSBZ (RWID, PZHM, RECID, DWBM, DWMC, SF_SL, SF_JE) values (@p0, @p1, @p2, @p2, @p2, 2, 30), (@p0 + 1, @p1, @p2, @p2, @p2, 1, 20), (@p0 + 2, @p3, @p2, @p2, @p2, 5, 70)", rwid, pz, partner, Code());
+            Db.Sql.ExecuteNonQuery("insert into SF_XSBZM select g from generate_series(@p0, @p0 + 2) g; insert into SF_RKDZBM select g from generate_series(@p0, @p0 + 2) g; insert into XT_XTCS select g from generate_series(@p0, @p0 + 2) g", rwid);
+            Db.Sql.ExecuteNonQuery("insert into SF_RKDZB (RWID, PZID, BM, MCDM, SL, JJ, JE) select RWID, RWID, DWBM, @p1, SF_SL, 10, SF_JE from SF_XSBZ where RWID between @p0 and @p0 + 2", rwid, pz);
             Db.Sql.ExecuteNonQuery("insert into TCS_MC (MCDM, RECID, MCMC) values (@p0, @p1, '纸')", pz, partner);
             Db.Sql.ExecuteNonQuery("insert into SF_BBHJD (RECID, RQ) values (@p0, localtimestamp)", partner);
             var f = Ui.Menu("M72");
@@ -342,7 +343,7 @@ namespace ErpTests
             var sum = (DataRowView)bs.Current;
             Assert.Equal(new object[] { 3m, 50m, 2L }, new[] { sum["SF_SL"], sum["SF_JE"], sum["SD_PS"] });
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.Find<MyC1FlexGrid>("McfgRkzb"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-            Assert.Equal(30m, Bs(f, "_bsQueryM").Cast<DataRowView>().Select(r => r["SF_JE"]).Distinct().Single());
+            Assert.Equal(new object[] { 20m, 30m }, Bs(f, "_bsQueryM").Cast<DataRowView>().Select(r => r["SF_JE"]).OrderBy(x => x));
             Ui.Answer(() => Click(f, "ButSfk"), v =>
             {
                 Assert.Equal(partner, v.Find<MyTextButton>("TxtDwmc").myTextBox1.Text);

@@ -228,9 +228,9 @@ namespace SoltaRo.Dzwgl
             if (drv != null)
             {
                 // This local variable shadows the field. It extends the last query's filter with
-                // the chosen RECID and doubles quotes so they are embedded as literals.
+                // the chosen RECID (quotes doubled, embedded as a literal) and the chosen voucher.
                 var strWhere = this.strWhere +
-                               string.Format(" AND SF_BBHJD.RECID='{0}'", drv["RECID"].ToString().Replace("'", "''"));
+                               string.Format(" AND SF_BBHJD.RECID='{0}' AND {1}.PZHM=@p0", drv["RECID"].ToString().Replace("'", "''"), _strQzbk);
 
                 // If the box was unchecked during the last query, the field already holds this
                 // condition, so here it appears twice; that does not change the result.
@@ -250,7 +250,7 @@ namespace SoltaRo.Dzwgl
                                "{2}.TXM,{2}.MJDM,{2}.MGDM,{2}.GG,{2}.LB,{2}.XS,{2}.HH,{2}.DEF0,{0}.BY2," +
                                "XT_XTCS.PZID,TCS_MC.MCBH,TCS_MC.RECID,TCS_MC.MCMC,TCS_MC.GG,TCS_MC.LB,TCS_MC.TXM,TCS_MC.XS,M.MJBM,M.MMBM,M.MJMC,M.MMMC" +
                                " from {2} INNER JOIN " +
-                               "{0} ON {0}.DWBM = {2}.BM INNER JOIN XT_XTCS ON {2}.PZID = XT_XTCS.PZID INNER JOIN " +
+                               "{0} ON {0}.RWID = {2}.RWID INNER JOIN XT_XTCS ON {2}.PZID = XT_XTCS.PZID INNER JOIN " +
                                "TCS_MC ON {2}.MCDM = TCS_MC.MCDM AND TCS_MC.RECID = TCS_MC.RECID inner join {2}M on {2}.RWID=" +
                                "{2}M.RWID LEFT OUTER JOIN" +
                                "(SELECT RWID, MJDM AS MJBM, MJMC, MGDM AS MMBM, MGMC AS MMMC FROM " +
@@ -258,7 +258,7 @@ namespace SoltaRo.Dzwgl
                     _strQzbk,
                     strWhere,
                     _strQzbt);
-                _dtQueryM = _runsqlcommon.GetDataTableSql(strSql, "");
+                _dtQueryM = _runsqlcommon.GetDataTableSql(strSql, "", drv["PZHM"]);
                 _bsQueryM.DataSource = _dtQueryM;
                 MyC1GridClass.GetC1FlexGrid(myC1FlexGrid1, _bsQueryM, _strQueryM, new string[] { }, "系统列表字体");
             }
