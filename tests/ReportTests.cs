@@ -125,6 +125,8 @@ namespace ErpTests
                 var r = Row(frm, "_bsZb", "F_WZMC", name);
                 Assert.Equal(5m, Dec(r["累计销售数量"]));
                 Assert.Equal(50m, Dec(r["累计销售金额"]));
+                var g = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                Assert.Equal(50m, Dec(g[g.Rows.Count - 1, "累计销售金额"]));
             }
         }
 

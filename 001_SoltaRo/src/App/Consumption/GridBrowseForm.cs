@@ -112,7 +112,7 @@ namespace App.Consumption
         /// <summary>Grid刷新完成后触发</summary>
         private void McfgRkzbAfterDataRefresh(object sender, ListChangedEventArgs e)
         {
-            MyC1GridClass.AddRowHj(McfgRkzb, new[] { "F_CGSL", "F_HJJE" }, true);
+            MyC1GridClass.AddRowHj(McfgRkzb, new[] { "累计销售数量", "累计销售金额" }, true);
         }
         /// <summary>打印</summary>
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e)
