@@ -165,6 +165,9 @@ namespace ErpTests
                 Query(frm, Feb);
                 Assert.Single(Rows(frm, "_bsZb"));
                 Assert.Equal(10m, Dec(Rows(frm, "_bsZb")[0]["WJJE"]));
+                // the totals row keeps each sum under its own column when the saved layout moves them
+                var g = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                Assert.Equal(2m, Dec(g[g.Rows.Count - 1, "NUM"]));
             }
         }
 

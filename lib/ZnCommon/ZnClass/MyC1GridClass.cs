@@ -69,9 +69,12 @@ namespace ZnCommon.ZnClass
                 }
             }
             // A bound column shows the field its Name gives, so the columns take their new order by
-            // taking the names (and their captions) in that order.
+            // taking the names (and their captions) in that order. The rows under the bound ones (the
+            // totals row that AfterDataRefresh adds) hold their cells by column: they go with the names.
             var order = saved.Select(dr => names.First(n => string.Equals(n, dr["FIELNAME"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))).ToList();
             order.AddRange(names.Where(n => !order.Contains(n)));
+            int first = grid.Rows.Fixed + ((grid.DataSource as BindingSource)?.Count ?? 0);
+            var cells = Enumerable.Range(first, grid.Rows.Count - first).Select(r => names.Select(n => grid[r, n]).ToArray()).ToList();
             for (int i = 0; i < order.Count; i++)
             {
                 var col = grid.Cols[grid.Cols.Fixed + i];
@@ -79,6 +82,8 @@ namespace ZnCommon.ZnClass
                 col.Name = order[i];
                 col.Caption = captions[order[i]];
             }
+            for (int r = 0; r < cells.Count; r++)
+                for (int i = 0; i < names.Count; i++) grid[first + r, names[i]] = cells[r][i];
             foreach (DataRow dr in saved)
             {
                 var col = grid.Cols[dr["FIELNAME"].ToString().Trim()];
