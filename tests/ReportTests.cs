@@ -196,6 +196,23 @@ namespace ErpTests
         }
 
         [Fact]
+        public void PartnerBalanceAsOfADateCountsEverythingUpToIt()
+        {
+            string code = Code();
+            Run("insert into jxc_csxx (客户代码, 客户名称) values (@p0, @p0)", code);
+            int csid = (int)Db.Scalar("select csid from jxc_csxx where 客户代码=@p0", code);
+            string mv = "insert into jxc_kcll (csid, spid, czlx, czrq, ymny, je) values (@p0, @p0, @p1, cast(@p2 as timestamp), @p3, 0)";
+            Run(mv, csid, "期初(应收)", "2001-01-05", 100m);
+            Run(mv, csid, "期初(应收)", "2001-03-05", 7m);
+            using (var frm = Ui.Menu("T81"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
+                Query(frm, "2001-02-28");
+                Assert.Equal(100m, Dec(Row(frm, "_bsZb", "客户代码", code)["期初余额"]));
+            }
+        }
+
+        [Fact]
         public void SettledAccountDeleteReversesTheBalancesAndRemovesIt()
         {
             string code = Code();

@@ -21,6 +21,8 @@ namespace ZnCommon.ZnClass
         {
             // spaced, since callers append "and ..." straight after it (PostgreSQL refuses "1=1and")
             if (!GetRange(myDateTime10.Value, out var first, out var last)) return "1=1 ";
+            // End: everything up to the end of the period (an as-of date)
+            if (type == DateTimeType.End) return string.Format("{0}<'{1:yyyy-MM-dd}'", strFiel, last.AddDays(1));
             return string.Format("{0}>='{1:yyyy-MM-dd}' and {0}<'{2:yyyy-MM-dd}'", strFiel, first, last.AddDays(1));
         }
 
