@@ -284,6 +284,9 @@ namespace ErpTests
             Line("xx", "xx" + code + "3", 1m, 30m, "INETID, SL", code, 1m);
             using (var frm = Ui.Menu("N83"))
             {
+                // the period box stays inside its control, whatever the width of the caption
+                var box = frm.Find<MyDateTime10>("Trq").Find<ComboBox>("TxtRq");
+                Assert.InRange(box.Right, 0, box.Parent.ClientSize.Width);
                 Query(frm, Feb, box: "Trq");
                 var r = Row(frm, "_bsCypfl", "INETID", code);
                 // the returns (xx) count against the receipts (xC)

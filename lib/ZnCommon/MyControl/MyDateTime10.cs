@@ -22,8 +22,8 @@ namespace ZnCommon.MyControl
             _label = new Label { Name = "LabRq", Text = "日期", AutoSize = true, Location = new Point(0, 6), BackColor = Color.Transparent };
             _box = new ComboBox { Name = "TxtRq", DropDownStyle = ComboBoxStyle.DropDown, Location = new Point(40, 2), Size = new Size(170, 20) };
             _box.Items.AddRange(Periods);
+            Controls.Add(_box); // in front: a caption wider than its share runs under the box
             Controls.Add(_label);
-            Controls.Add(_box);
             Size = new Size(214, 26);
         }
 
@@ -55,7 +55,8 @@ namespace ZnCommon.MyControl
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            int left = _label.Text == "" ? 0 : _label.PreferredWidth + 4;
+            // the caption takes at most half the width, so the box stays inside the control
+            int left = _label.Text == "" ? 0 : System.Math.Min(_label.PreferredWidth + 4, ClientSize.Width / 2);
             _label.Location = new Point(0, (ClientSize.Height - _label.PreferredHeight) / 2);
             _box.SetBounds(left, (ClientSize.Height - _box.Height) / 2, System.Math.Max(40, ClientSize.Width - left), _box.Height);
         }
