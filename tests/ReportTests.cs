@@ -213,6 +213,44 @@ namespace ErpTests
         }
 
         [Fact]
+        public void SettlementColumnsKeepTheirWidthsWhenQueriedAgain()
+        {
+            Run("insert into jxc_xze (qxjid, khmc, qxrq) values (@p0, @p0, localtimestamp)", Code());
+            using (var frm = Ui.Menu("M15"))
+            {
+                Ui.Field<ToolStripItem>(frm, "ButQuery").PerformClick();
+                var g = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                Assert.All(Enumerable.Range(g.Cols.Fixed, g.Cols.Count - g.Cols.Fixed).Where(c => g.Cols[c].Visible), c => Assert.InRange(g.Cols[c].Width, 100, 10000));
+            }
+        }
+
+        [Fact]
+        public void SettlementsQueriedAgainWhileScrolledRightPaint()
+        {
+            Run("insert into jxc_xze (qxjid, khmc, qxrq) values (@p0, @p0, localtimestamp)", Code());
+            var errors = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler error = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += error;
+            try
+            {
+                using (var frm = Ui.Menu("M15"))
+                {
+                    // the grid's scroll bar dragged to its right end, once the window is drawn
+                    var bar = frm.Find<MyC1FlexGrid>("McfgRkzb").Controls[0].Controls.OfType<HScrollBar>().Single();
+                    Application.DoEvents();
+                    bar.Value = bar.Maximum - bar.LargeChange + 1;
+                    typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+                    Ui.Field<ToolStripItem>(frm, "ButQuery").PerformClick();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= error;
+            }
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public void SettledAccountDeleteReversesTheBalancesAndRemovesIt()
         {
             string code = Code();

@@ -759,7 +759,7 @@ namespace C1.Win.C1FlexGrid
             finally { _busy--; }
             ApplyColumn(c);
             ApplyExtend();
-            SyncRowCount();
+            if (_suspend == 0) SyncRowCount();
         }
 
         private void RebuildView()
@@ -773,7 +773,11 @@ namespace C1.Win.C1FlexGrid
             finally { _busy--; }
             ApplyColumn(Cols.Fixed > 0 ? Cols[0] : null);
             if (Cols.Fixed == 0) _view.RowHeadersVisible = false;
-            for (int i = Cols.Fixed; i < Cols.Count; i++) InsertViewColumn(Cols[i]);
+            // The rows come back once every column is in: rows added to a view of a few columns that
+            // is still scrolled right make it paint past its columns (ArgumentOutOfRangeException).
+            _suspend++;
+            try { for (int i = Cols.Fixed; i < Cols.Count; i++) InsertViewColumn(Cols[i]); }
+            finally { _suspend--; }
             SyncRowCount();
         }
 
@@ -812,7 +816,13 @@ namespace C1.Win.C1FlexGrid
                 foreach (DataGridViewColumn v in _view.Columns)
                 {
                     var mode = _extendLastCol && v == last ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                    if (v.AutoSizeMode != mode) v.AutoSizeMode = mode;
+                    if (v.AutoSizeMode == mode) continue;
+                    // Filling, the column keeps at least its own width (it fills only the room left);
+                    // no longer filling, it takes its own width back, not what filling gave it.
+                    int own = v.Tag is Column c && c.WidthSetting > 0 ? c.WidthSetting : 100;
+                    v.MinimumWidth = mode == DataGridViewAutoSizeColumnMode.Fill ? own : 5;
+                    v.AutoSizeMode = mode;
+                    if (mode == DataGridViewAutoSizeColumnMode.NotSet) v.Width = own;
                 }
             }
             finally { _applying--; }
