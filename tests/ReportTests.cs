@@ -125,6 +125,8 @@ namespace ErpTests
                 var r = Row(frm, "_bsZb", "F_WZMC", name);
                 Assert.Equal(5m, Dec(r["累计销售数量"]));
                 Assert.Equal(50m, Dec(r["累计销售金额"]));
+                var g = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                Assert.Equal(50m, Dec(g[g.Rows.Count - 1, "累计销售金额"]));
             }
         }
 
@@ -163,6 +165,9 @@ namespace ErpTests
                 Query(frm, Feb);
                 Assert.Single(Rows(frm, "_bsZb"));
                 Assert.Equal(10m, Dec(Rows(frm, "_bsZb")[0]["WJJE"]));
+                // the totals row keeps each sum under its own column when the saved layout moves them
+                var g = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                Assert.Equal(2m, Dec(g[g.Rows.Count - 1, "NUM"]));
             }
         }
 
@@ -188,6 +193,61 @@ namespace ErpTests
                 Assert.Equal(new[] { 100m, 30m, 10m, 120m }, new[] { "期初余额", "金额1", "金额2", "期末余额" }.Select(c => Dec(s[c])));
                 Assert.Equal(80m, Dec(Row(frm, "_bsZb", "客户代码", code + "客户")["期末余额"]));
             }
+        }
+
+        [Fact]
+        public void PartnerBalanceAsOfADateCountsEverythingUpToIt()
+        {
+            string code = Code();
+            Run("insert into jxc_csxx (客户代码, 客户名称) values (@p0, @p0)", code);
+            int csid = (int)Db.Scalar("select csid from jxc_csxx where 客户代码=@p0", code);
+            string mv = "insert into jxc_kcll (csid, spid, czlx, czrq, ymny, je) values (@p0, @p0, @p1, cast(@p2 as timestamp), @p3, 0)";
+            Run(mv, csid, "期初(应收)", "2001-01-05", 100m);
+            Run(mv, csid, "期初(应收)", "2001-03-05", 7m);
+            using (var frm = Ui.Menu("T81"))
+            {
+                frm.Find<MyGridQuery>("myGridQuery1").myTextBox1.Text = code;
+                Query(frm, "2001-02-28");
+                Assert.Equal(100m, Dec(Row(frm, "_bsZb", "客户代码", code)["期初余额"]));
+            }
+        }
+
+        [Fact]
+        public void SettlementColumnsKeepTheirWidthsWhenQueriedAgain()
+        {
+            Run("insert into jxc_xze (qxjid, khmc, qxrq) values (@p0, @p0, localtimestamp)", Code());
+            using (var frm = Ui.Menu("M15"))
+            {
+                Ui.Field<ToolStripItem>(frm, "ButQuery").PerformClick();
+                var g = frm.Find<MyC1FlexGrid>("McfgRkzb");
+                Assert.All(Enumerable.Range(g.Cols.Fixed, g.Cols.Count - g.Cols.Fixed).Where(c => g.Cols[c].Visible), c => Assert.InRange(g.Cols[c].Width, 100, 10000));
+            }
+        }
+
+        [Fact]
+        public void SettlementsQueriedAgainWhileScrolledRightPaint()
+        {
+            Run("insert into jxc_xze (qxjid, khmc, qxrq) values (@p0, @p0, localtimestamp)", Code());
+            var errors = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler error = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += error;
+            try
+            {
+                using (var frm = Ui.Menu("M15"))
+                {
+                    // the grid's scroll bar dragged to its right end, once the window is drawn
+                    var bar = frm.Find<MyC1FlexGrid>("McfgRkzb").Controls[0].Controls.OfType<HScrollBar>().Single();
+                    Application.DoEvents();
+                    bar.Value = bar.Maximum - bar.LargeChange + 1;
+                    typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+                    Ui.Field<ToolStripItem>(frm, "ButQuery").PerformClick();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= error;
+            }
+            Assert.Empty(errors);
         }
 
         [Fact]
@@ -262,6 +322,9 @@ namespace ErpTests
             Line("xx", "xx" + code + "3", 1m, 30m, "INETID, SL", code, 1m);
             using (var frm = Ui.Menu("N83"))
             {
+                // the period box stays inside its control, whatever the width of the caption
+                var box = frm.Find<MyDateTime10>("Trq").Find<ComboBox>("TxtRq");
+                Assert.InRange(box.Right, 0, box.Parent.ClientSize.Width);
                 Query(frm, Feb, box: "Trq");
                 var r = Row(frm, "_bsCypfl", "INETID", code);
                 // the returns (xx) count against the receipts (xC)
