@@ -229,6 +229,18 @@ namespace ErpTests
         }
 
         [Fact]
+        public void LineAddedAfterTheMemberIsPickedGetsTheDiscount()
+        {
+            string a = Product(20, 5, 10), hy = Member(90, 0, 0);
+            using (var frm = Sale())
+            {
+                Ui.Answer(() => Click(frm, "T会员"), f => { f.Find<TextBox>("textBox1").Text = hy; f.Press("ButOk"); });
+                Scan(frm, a);
+                Assert.Equal(18m, Lines(frm).Rows[0]["JE"]);
+            }
+        }
+
+        [Fact]
         public void HeldOrderIsKeptAndRecalledOnAnotherScreen()
         {
             string a = Product(6, 2, 10);

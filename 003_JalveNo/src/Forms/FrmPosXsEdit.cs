@@ -462,8 +462,8 @@ namespace JalveNo.Forms
             }
             else
             {
-                int zk;
-                int.TryParse(label12.Text.Trim(), out zk);
+                decimal zk;
+                decimal.TryParse(label12.Text.Trim(), out zk);
                 if (zk <= 0)
                 {
                     dr["ZK"] = 100;
