@@ -196,13 +196,17 @@ CREATE TABLE T_POS_JB_MASTER (
 ------------------------------------------------------------------------------------------
 -- Takings query (FrmPosQuery): the summary (#posyye, one row a sale), the deal detail (#poscjmx,
 -- one row a line) and by product (#csyyejb with v_cp); a sale's lines by its number (tz_Pmx,
--- FrmPosXsQuery "P"). The till's sales are counter sales: 营业额(堂食).
+-- FrmPosXsQuery "P"). The till's sales are counter sales: 营业额(堂食). The totals row sums, of
+-- the columns it names, payyse (before the markdown), discountJe (the markdown: a sale's rounding
+-- off, a line's discount) and sjine (taken).
 ------------------------------------------------------------------------------------------
 CREATE VIEW posyye AS
-    SELECT h.*, h.xsudxsdbh AS bh, h.xsudxsdbh AS HID, h.xsrq AS sj, '营业额(堂食)'::varchar AS yye
+    SELECT h.*, h.xsudxsdbh AS bh, h.xsudxsdbh AS HID, h.xsrq AS sj, '营业额(堂食)'::varchar AS yye,
+           h.yyslr AS payyse, h.zyD1 AS discountJe, h.zyfl - h.zyD1 AS sjine
     FROM jxc_pos_zb_all h;
 CREATE VIEW poscjmx AS
-    SELECT m.*, m.mxid AS bh, m.zbud13 AS HID, h.xsrq AS sj, '营业额(堂食)'::varchar AS yye
+    SELECT m.*, m.mxid AS bh, m.zbud13 AS HID, h.xsrq AS sj, '营业额(堂食)'::varchar AS yye,
+           m.SJE AS payyse, m.XSJE AS discountJe, m.JE AS sjine
     FROM jxc_pos_mx_all m JOIN jxc_pos_zb_all h ON h.kt = m.kt AND h.xsudxsdbh = m.zbud13;
 CREATE TABLE pos_dw (
     bh  integer PRIMARY KEY,

@@ -445,6 +445,30 @@ namespace ErpTests
         }
 
         [Fact]
+        public void TakingsQueryTotalsRowSumsTheSalesAndTheLines()
+        {
+            string a = Product(8, 3, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Pay(frm, 16);
+            }
+            using (var frm = new FrmPosQuery())
+            {
+                frm.Show();
+                var grid = frm.Find<MyC1FlexGrid>("McfgCkzb");
+                frm.Find<RadioButton>("radioButton2").Checked = true;
+                foreach (string content in new[] { "radioButton3", "radioButton4" })
+                {
+                    frm.Find<RadioButton>(content).Checked = true;
+                    Ui.Answer(() => typeof(FrmPosQuery).GetMethod("ButQueryClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }), Ui.Ok);
+                    DataTable dt = Ui.Field<DataTable>(frm, "_dtQuery");
+                    Assert.Equal((decimal)dt.Compute("sum(sjine)", ""), grid[grid.Rows.Count - 1, "sjine"]);
+                }
+            }
+        }
+
+        [Fact]
         public void UploadSendsTheSalesToTheServerAndDownloadFetchesItsProducts()
         {
             string a = Product(9, 4, 10);
