@@ -325,6 +325,34 @@ namespace ErpTests
         }
 
         [Fact]
+        public void CheckoutDrawsTheDueThePaidAndTheChange()
+        {
+            string a = Product(52, 20, 10);
+            var drawn = new System.Collections.Generic.List<string>();
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Ui.Answer(() => Click(frm, "T结帐"), f =>
+                {
+                    f.Find<MyTextNumBox>("Txj").Text = "55";
+                    foreach (string name in new[] { "label15", "label16", "label18" })
+                    {
+                        var label = f.Find<Label>(name);
+                        using (var bmp = new System.Drawing.Bitmap(label.Width, label.Height))
+                        {
+                            label.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, label.Width, label.Height));
+                            // the text's colour on screen: the figure is drawn
+                            if (Enumerable.Range(0, bmp.Width * bmp.Height).Any(i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).ToArgb() == label.ForeColor.ToArgb()))
+                                drawn.Add(label.Text);
+                        }
+                    }
+                    f.Close();
+                });
+            }
+            Assert.Equal(new[] { "52.00", "55.00", "3.00" }, drawn);
+        }
+
+        [Fact]
         public void ReceiptIsPrintedWhenTheSettingSaysSoAndF10TurnsItOff()
         {
             string a = Product(5, 2, 10);

@@ -609,7 +609,9 @@ namespace JalveNo.Forms
             label18.ForeColor = Color.Red;
             label18.Location = new Point(11, 203);
             label18.Name = "label18";
-            label18.Size = new Size(136, 36);
+            // 40 high: Mono draws a label's line only where it fits whole, and a 24pt bold line
+            // is 38 px, whatever the font's name.
+            label18.Size = new Size(136, 40);
             label18.TabIndex = 23;
             label18.Text = "";
             label18.TextAlign = ContentAlignment.MiddleRight;
@@ -633,7 +635,7 @@ namespace JalveNo.Forms
             label16.ForeColor = Color.FromArgb(0, 0, 192);
             label16.Location = new Point(11, 129);
             label16.Name = "label16";
-            label16.Size = new Size(136, 36);
+            label16.Size = new Size(136, 40);
             label16.TabIndex = 22;
             label16.Text = "";
             label16.TextAlign = ContentAlignment.MiddleRight;
@@ -670,7 +672,7 @@ namespace JalveNo.Forms
             label15.ForeColor = Color.Green;
             label15.Location = new Point(11, 55);
             label15.Name = "label15";
-            label15.Size = new Size(136, 36);
+            label15.Size = new Size(136, 40);
             label15.TabIndex = 18;
             label15.Text = "";
             label15.TextAlign = ContentAlignment.MiddleRight;
