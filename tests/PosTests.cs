@@ -353,6 +353,32 @@ namespace ErpTests
         }
 
         [Fact]
+        public void ProgressWindowClosesAfterTheCheckoutWhileThePaymentDialogIsActive()
+        {
+            string a = Product(5, 2, 10);
+            Form[] left = null;
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Ui.Answer(() => Click(frm, "T结帐"), f =>
+                {
+                    // the input focus stays on the dialog, as a window manager keeps it (Xvfb runs none)
+                    var display = (IntPtr)Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms").GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                    XSetInputFocus(display, f.Handle, 2, IntPtr.Zero);
+                    f.Find<MyTextNumBox>("Txj").Text = "5";
+                    f.Press("ButSave");
+                    left = Application.OpenForms.Cast<Form>().Where(p => p.Name == "FrmProgressBar").ToArray();
+                    f.Close();
+                });
+            }
+            foreach (Form p in left) p.Dispose();
+            Assert.Empty(left);
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+        [Fact]
         public void ReceiptIsPrintedWhenTheSettingSaysSoAndF10TurnsItOff()
         {
             string a = Product(5, 2, 10);

@@ -45,7 +45,9 @@ namespace SkqExtensions.SkqControl.ZnProgressBar
             _label.Text = v + "%";
             Fpb.Refresh();
             Application.DoEvents();
-            if (v >= 100) Fpb.Close();
+            // Mono refuses Close while a modal dialog that doesn't own the window is the active
+            // one (the checkout's, under a window manager): disposing takes the window down.
+            if (v >= 100) Fpb.Dispose();
         }
     }
 }
