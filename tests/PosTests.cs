@@ -560,6 +560,28 @@ namespace ErpTests
         }
 
         [Fact]
+        public void UploadListRowIsUntickedByAClickOnItsTickBox()
+        {
+            using (var frm = new FrmUpDown())
+            {
+                frm.Show();
+                var view = frm.Find<MyC1FlexGrid>("myC1FlexGrid1").Controls.OfType<DataGridView>().Single();
+                var bo = view.Columns.OfType<DataGridViewCheckBoxColumn>().Single();
+                view.FirstDisplayedScrollingColumnIndex = bo.Index;
+                // the mouse pressed and released on the second row's tick box, as Windows Forms delivers it
+                System.Drawing.Rectangle cell = view.GetCellDisplayRectangle(bo.Index, 1, false), box = view[bo.Index, 1].ContentBounds;
+                var at = (IntPtr)((cell.Y + box.Y + box.Height / 2) << 16 | (cell.X + box.X + box.Width / 2));
+                var wndProc = typeof(DataGridView).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (int msg in new[] { 0x201, 0x202 })
+                {
+                    wndProc.Invoke(view, new object[] { Message.Create(view.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), at) });
+                }
+                view.EndEdit();
+                Assert.False((bool)Ui.Field<DataTable>(frm, "_dtUp").Rows[1]["bo"]);
+            }
+        }
+
+        [Fact]
         public void MenuKeysOpenMemberManagementSettingsAndTheQueries()
         {
             using (var frm = new JalveNo.FrmPosMain())

@@ -75,7 +75,7 @@ namespace C1.Win.C1FlexGrid
             _view.KeyPress += (s, e) => OnKeyPress(e);
             _view.Click += (s, e) => OnClick(e);
             _view.DoubleClick += (s, e) => OnDoubleClick(e);
-            _view.MouseClick += (s, e) => OnMouseClick(e);
+            _view.MouseClick += ViewMouseClick;
             _view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             _view.MouseDown += (s, e) => OnMouseDown(e);
             _view.MouseUp += (s, e) => OnMouseUp(e);
@@ -851,6 +851,19 @@ namespace C1.Win.C1FlexGrid
             }
             finally { _pushing--; }
             if (IsBool(Cols[col].DataType) && !Equals(old, GetData(row, col))) OnCellChecked(new RowColEventArgs(row, col));
+        }
+
+        private void ViewMouseClick(object sender, MouseEventArgs e)
+        {
+            // A click on an editable check box is the box's: the view ticks or clears it right after
+            // this event, so the grid raises no MouseClick that would flip it back.
+            var hit = _view.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.Cell && _view[hit.ColumnIndex, hit.RowIndex] is DataGridViewCheckBoxCell box && !box.ReadOnly)
+            {
+                Rectangle r = _view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false);
+                if (box.ContentBounds.Contains(e.X - r.X, e.Y - r.Y)) return;
+            }
+            OnMouseClick(e);
         }
 
         private void ViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
