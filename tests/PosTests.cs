@@ -229,6 +229,18 @@ namespace ErpTests
         }
 
         [Fact]
+        public void LineAddedAfterTheMemberIsPickedGetsTheDiscount()
+        {
+            string a = Product(20, 5, 10), hy = Member(90, 0, 0);
+            using (var frm = Sale())
+            {
+                Ui.Answer(() => Click(frm, "T会员"), f => { f.Find<TextBox>("textBox1").Text = hy; f.Press("ButOk"); });
+                Scan(frm, a);
+                Assert.Equal(18m, Lines(frm).Rows[0]["JE"]);
+            }
+        }
+
+        [Fact]
         public void HeldOrderIsKeptAndRecalledOnAnotherScreen()
         {
             string a = Product(6, 2, 10);
@@ -311,6 +323,60 @@ namespace ErpTests
             Assert.Equal(0.3m, zb["zyD1"]);
             Assert.Equal(10m, zb["SSJE"]);
         }
+
+        [Fact]
+        public void CheckoutDrawsTheDueThePaidAndTheChange()
+        {
+            string a = Product(52, 20, 10);
+            var drawn = new System.Collections.Generic.List<string>();
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Ui.Answer(() => Click(frm, "T结帐"), f =>
+                {
+                    f.Find<MyTextNumBox>("Txj").Text = "55";
+                    foreach (string name in new[] { "label15", "label16", "label18" })
+                    {
+                        var label = f.Find<Label>(name);
+                        using (var bmp = new System.Drawing.Bitmap(label.Width, label.Height))
+                        {
+                            label.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, label.Width, label.Height));
+                            // the text's colour on screen: the figure is drawn
+                            if (Enumerable.Range(0, bmp.Width * bmp.Height).Any(i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).ToArgb() == label.ForeColor.ToArgb()))
+                                drawn.Add(label.Text);
+                        }
+                    }
+                    f.Close();
+                });
+            }
+            Assert.Equal(new[] { "52.00", "55.00", "3.00" }, drawn);
+        }
+
+        [Fact]
+        public void ProgressWindowClosesAfterTheCheckoutWhileThePaymentDialogIsActive()
+        {
+            string a = Product(5, 2, 10);
+            Form[] left = null;
+            using (var frm = Sale())
+            {
+                Scan(frm, a);
+                Ui.Answer(() => Click(frm, "T结帐"), f =>
+                {
+                    // the input focus stays on the dialog, as a window manager keeps it (Xvfb runs none)
+                    var display = (IntPtr)Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms").GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                    XSetInputFocus(display, f.Handle, 2, IntPtr.Zero);
+                    f.Find<MyTextNumBox>("Txj").Text = "5";
+                    f.Press("ButSave");
+                    left = Application.OpenForms.Cast<Form>().Where(p => p.Name == "FrmProgressBar").ToArray();
+                    f.Close();
+                });
+            }
+            foreach (Form p in left) p.Dispose();
+            Assert.Empty(left);
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
 
         [Fact]
         public void ReceiptIsPrintedWhenTheSettingSaysSoAndF10TurnsItOff()
@@ -433,6 +499,30 @@ namespace ErpTests
         }
 
         [Fact]
+        public void TakingsQueryTotalsRowSumsTheSalesAndTheLines()
+        {
+            string a = Product(8, 3, 10);
+            using (var frm = Sale())
+            {
+                Scan(frm, a, 2);
+                Pay(frm, 16);
+            }
+            using (var frm = new FrmPosQuery())
+            {
+                frm.Show();
+                var grid = frm.Find<MyC1FlexGrid>("McfgCkzb");
+                frm.Find<RadioButton>("radioButton2").Checked = true;
+                foreach (string content in new[] { "radioButton3", "radioButton4" })
+                {
+                    frm.Find<RadioButton>(content).Checked = true;
+                    Ui.Answer(() => typeof(FrmPosQuery).GetMethod("ButQueryClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }), Ui.Ok);
+                    DataTable dt = Ui.Field<DataTable>(frm, "_dtQuery");
+                    Assert.Equal((decimal)dt.Compute("sum(sjine)", ""), grid[grid.Rows.Count - 1, "sjine"]);
+                }
+            }
+        }
+
+        [Fact]
         public void UploadSendsTheSalesToTheServerAndDownloadFetchesItsProducts()
         {
             string a = Product(9, 4, 10);
@@ -466,6 +556,28 @@ namespace ErpTests
                 Invoke(frm, "button4_Click");
                 Assert.Equal(1L, Db.Scalar("select count(*) from ypxxb where ypdm=@p0", b));
                 Assert.Contains("商品信息", frm.Find<TextBox>("textBox2").Text);
+            }
+        }
+
+        [Fact]
+        public void UploadListRowIsUntickedByAClickOnItsTickBox()
+        {
+            using (var frm = new FrmUpDown())
+            {
+                frm.Show();
+                var view = frm.Find<MyC1FlexGrid>("myC1FlexGrid1").Controls.OfType<DataGridView>().Single();
+                var bo = view.Columns.OfType<DataGridViewCheckBoxColumn>().Single();
+                view.FirstDisplayedScrollingColumnIndex = bo.Index;
+                // the mouse pressed and released on the second row's tick box, as Windows Forms delivers it
+                System.Drawing.Rectangle cell = view.GetCellDisplayRectangle(bo.Index, 1, false), box = view[bo.Index, 1].ContentBounds;
+                var at = (IntPtr)((cell.Y + box.Y + box.Height / 2) << 16 | (cell.X + box.X + box.Width / 2));
+                var wndProc = typeof(DataGridView).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (int msg in new[] { 0x201, 0x202 })
+                {
+                    wndProc.Invoke(view, new object[] { Message.Create(view.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), at) });
+                }
+                view.EndEdit();
+                Assert.False((bool)Ui.Field<DataTable>(frm, "_dtUp").Rows[1]["bo"]);
             }
         }
 
