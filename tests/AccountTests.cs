@@ -79,6 +79,22 @@ namespace ErpTests
         }
 
         [Fact]
+        public void PaymentPartnerIsPickedFromTheStaffWhenTheStaffAccountsAreChosen()
+        {
+            string name = Code();
+            Db.Sql.ExecuteNonQuery("insert into t_JxcMeltavex_YgZb (编码, 名称) values (@p0, @p0)", name);
+            var f = Ui.Menu("B72");
+            f.Find<ComboBox>("myComboBox1").SelectedItem = "员工往来账";
+            var box = f.Find<MyTextButton>("TxtDwmc");
+            Ui.Answer(() => box.Find<Button>("ButSel").PerformClick(), p =>
+            {
+                p.Find<TextBox>("TxtQuery").Text = name;
+                Ui.Key(p, Keys.Enter);
+            });
+            Assert.Equal(name, box.myTextBox1.Text);
+        }
+
+        [Fact]
         public void ReceiptFromTheMenuSettlesWhatTheCustomerOwes()
         {
             string customer = Code(), dh = Code();

@@ -252,6 +252,27 @@ namespace ErpTests
             Assert.Equal(7m, Stock(goods));
         }
         [Fact]
+        public void CustomerIsPickedFromTheCustomerUnitsIntoTheIssue()
+        {
+            string customer = Code();
+            Db.Sql.ExecuteNonQuery("insert into gysdwb (DWMC) values (@p0)", customer);
+            string picked = null;
+            using (var list = IssueList(""))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"), Ui.Ok,
+                    f =>
+                    {
+                        var box = f.Find<MyTextButton>("myTextButton1");
+                        box.Find<Button>("ButSel").PerformClick();
+                        picked = box.myTextBox1.Text;
+                        f.Close();
+                    },
+                    Take(customer));
+            }
+            Assert.Equal(customer, picked);
+        }
+
+        [Fact]
         public void IssuePaidAtItsSaveRecordsThePayment()
         {
             var goods = Goods();

@@ -11,7 +11,8 @@ namespace ZnCommon.MyControl
     /// A text box with a pick button. _myMenuIdCs names what is picked from: an id of 999000 or
     /// more is a dictionary (SY_DICT), whose entries the button lists in a small window; a double
     /// click or Enter there writes the entry's name into the box and its code into Tag. Smaller ids
-    /// are main-menu ids of browse forms, which this control does not open.
+    /// are main-menu ids of browse forms; the partners' ids list the partner table of their kind
+    /// (PartnerLists) in the same window, and other ids pick nothing.
     /// MyGrid gives the list's column captions in order ("caption", "caption|width",
     /// "caption|HIDE#0" or "&lt;div width=80&gt;caption&lt;/div&gt;"; a number or "" keeps the column's own caption);
     /// MyQueryFiels names the captions the list's search text looks in (all columns when none match).
@@ -20,6 +21,21 @@ namespace ZnCommon.MyControl
     {
         /// <summary>Ids from here up are dictionaries.</summary>
         private const int DictFirstId = 999000;
+
+        /// <summary>
+        /// The partner lists, code and name, of the ids that the partner boxes set: 14, 83 and 86
+        /// are CounterpartySelectForm's suppliers, processors and members (JxcClass.SetMyTextButton
+        /// gives 14 to the suppliers' accounts too), 81 the customer units whose address the
+        /// sales issue reads (gysdwb), 13 the staff (员工信息).
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<int, string> PartnerLists = new System.Collections.Generic.Dictionary<int, string>
+        {
+            { 13, "select 编码, Ygmz from YgDm where coalesce(IsDel, 0) = 0 and coalesce(Ygmz, '') <> '' order by 编码" },
+            { 14, "select 编号, 名称 from JXC_BCGL_GHSDA order by 编号" },
+            { 81, "select ID, DWMC from gysdwb order by DWMC" },
+            { 83, "select 编号, 名称 from JXC_BCGL_JXSDA order by 编号" },
+            { 86, "select 编号, 名称 from JXC_BCGL_HYZL order by 编号" },
+        };
         private readonly Button _butSel;
 
         public MyTextButton()
@@ -58,13 +74,19 @@ namespace ZnCommon.MyControl
             myTextBox1.SetBounds(0, 0, Math.Max(0, ClientSize.Width - h), h);
         }
 
-        /// <summary>Lists the dictionary's entries and takes the one the user picks.</summary>
+        /// <summary>Lists the dictionary's entries or the partners and takes the one the user picks.</summary>
         private void Pick()
         {
-            if (_myMenuIdCs < DictFirstId) return;
-            DataTable dt = new RunSqlCommon().GetDataTableSql(
-                "select BM as 编码, MC as 名称 from SY_DICT where DICTID=@p0 and ISDEL=0 order by XH, BM",
-                "SY_DICT", _myMenuIdCs.ToString());
+            string partners;
+            DataTable dt;
+            if (_myMenuIdCs >= DictFirstId)
+            {
+                dt = new RunSqlCommon().GetDataTableSql(
+                    "select BM as 编码, MC as 名称 from SY_DICT where DICTID=@p0 and ISDEL=0 order by XH, BM",
+                    "SY_DICT", _myMenuIdCs.ToString());
+            }
+            else if (PartnerLists.TryGetValue(_myMenuIdCs, out partners)) dt = new RunSqlCommon().GetDataTableSql(partners, "");
+            else return;
             using (var frm = new FrmPick(dt, MyGrid, MyQueryFiels, myTextBox1.Text.Trim()))
             {
                 frm.Font = Font;

@@ -853,15 +853,22 @@ namespace SoltaRo.ZnClass
         public static void SetMyTextButton(string strGkh, MyTextButton mtb)
         {
             strGkh = strGkh.ToUpper();
+            // The lookup grid is reset to the product name and picture columns (the partner kinds
+            // to their list's code and name), and the text box is cleared.
+            mtb.MyGrid = new string[] { "商品名称", "PICTZ"};
+            string[] partner = { "编号", "名称" };
             switch (strGkh)
             {
                 case "YP": mtb._myMenuIdCs = 14; break;
                 case "ZL": mtb._myMenuIdCs = 83; break; 
                 case "KQ": mtb._myMenuIdCs = 86; break;
+                // The partner kinds of the sales issue and the vouchers: MyTextButton lists each
+                // kind's table.
+                case "供应商往来账": mtb._myMenuIdCs = 14; mtb.MyGrid = partner; break;
+                case "客户单位":
+                case "客户往来账": mtb._myMenuIdCs = 81; mtb.MyGrid = partner; break;
+                case "员工往来账": mtb._myMenuIdCs = 13; mtb.MyGrid = partner; break;
             }
-            // The lookup grid is always reset to the product name and picture columns, and the
-            // text box is cleared.
-            mtb.MyGrid = new string[] { "商品名称", "PICTZ"};
             mtb.myTextBox1.Text = "";
             mtb.myTextBox1.Focus();
         }
