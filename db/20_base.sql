@@ -170,6 +170,8 @@ CREATE TABLE T_sccjmxlb (
     Sxm   varchar(100) NOT NULL,
     XsxH  integer      NOT NULL DEFAULT 0
 );
+-- No form writes the regions: one to start with, so that a manufacturer can be added.
+INSERT INTO T_sccjmxlb (Sxm, XsxH) VALUES ('全国', 1);
 
 -- The code reaches the manufacturer table only through Runsqldbtable.GetSccjLbbm and
 -- StrAppName._TableName, whose values it does not give; T_sccjmx is chosen here.
@@ -242,6 +244,8 @@ CREATE TABLE 跟踪筛选 (
     MLBH  varchar(50)  PRIMARY KEY,
     MLMC  varchar(100) NOT NULL DEFAULT ''
 );
+-- No form writes the categories: the initials A..Z, which the mnemonic codes (zjm) begin with.
+INSERT INTO 跟踪筛选 (MLBH, MLMC) SELECT chr(c), chr(c) FROM generate_series(65, 90) c;
 
 -- DrugPrintForm: update ajthyp2 set PRINT_ZT={n} where id={YPID}
 CREATE VIEW ajthyp2 AS
@@ -427,6 +431,9 @@ CREATE TABLE JXS_DY (
     DWMC  varchar(200) NOT NULL DEFAULT '',
     FJBM  varchar(50)
 );
+-- No form writes the units: the root category that the editor's category picker offers
+-- (MC IN('客商类别')); the same for JSJG_DY.
+INSERT INTO JXS_DY (DWBM, DWMC) VALUES ('01', '客商类别');
 
 CREATE VIEW JXS AS
     SELECT DWBM AS LBBM, DWMC AS MC, FJBM FROM JXS_DY;
@@ -445,6 +452,7 @@ CREATE TABLE JSJG_DY (
     DWMC  varchar(200) NOT NULL DEFAULT '',
     FJBM  varchar(50)
 );
+INSERT INTO JSJG_DY (DWBM, DWMC) VALUES ('01', '客商类别');
 
 CREATE VIEW JSJG AS
     SELECT DWBM AS LBBM, DWMC AS MC, FJBM FROM JSJG_DY;

@@ -201,6 +201,8 @@ create table t_base_bmb (
     SFZY  smallint default 1,
     BMSX  varchar(50)
 );
+-- No form writes the departments: one store to take stock for.
+insert into t_base_bmb (bmbh, BMMC, BMSX) values ('01', '药库', '药库');
 create function UF_yp_ypkcb(bmbh varchar, ckmc varchar)
 returns table (ypbm varchar, py varchar, wb varchar, yzid varchar, cqzq varchar, cqzqdw varchar, ypmc varchar,
                ypgg varchar, sccj varchar, bzsl numeric, yfdw varchar, hwbh varchar, zbsl numeric, hqhscbj numeric,
