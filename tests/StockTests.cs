@@ -450,5 +450,30 @@ namespace ErpTests
                 Assert.Equal(new[] { 12m, 2m }, new[] { Stock(goods[0], goods[2]), Stock(goods[0], other) });
             }
         }
+
+        [Fact]
+        public void ProductPickedWithF10InTheNameCellsEditorFillsTheLine()
+        {
+            var goods = Goods();
+            DataRowView line = null;
+            using (var list = Ui.Menu("N71"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+                        Click(f, "ButAdd");
+                        // a click on the current cell opens its editor, and F10 is pressed there
+                        g.StartEditing(g.Rows.Count - 1, g.Cols["商品名称"].Index);
+                        var view = (DataGridView)typeof(C1.Win.C1FlexGrid.C1FlexGrid).GetField("_view", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(g);
+                        Ui.Key(view.EditingControl, Keys.F10);
+                        line = (DataRowView)Bs(f, "_bsRkmx").Current;
+                        f.Close();
+                    },
+                    p => (p.Controls.Find("TxtQuery", true).Length > 0 ? Take(goods[2]) : Ui.Ok)(p), Ui.Ok); // the pick, then the close's question
+            }
+            Assert.Equal(new object[] { goods[2], goods[2], goods[2] }, new[] { line["ypbm"], line["ypmc"], line["商品名称"] });
+        }
     }
 }

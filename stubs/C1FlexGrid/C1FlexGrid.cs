@@ -65,6 +65,11 @@ namespace C1.Win.C1FlexGrid
             _view.CurrentCellDirtyStateChanged += ViewCurrentCellDirtyStateChanged;
             _view.CurrentCellChanged += ViewCurrentCellChanged;
             _view.CellMouseEnter += (s, e) => OnMouseEnterCell(new RowColEventArgs(e.RowIndex + Rows.Fixed, e.ColumnIndex + Cols.Fixed));
+            _view.EditingControlShowing += (s, e) =>
+            {
+                e.Control.KeyDown -= EditorKeyDown;
+                e.Control.KeyDown += EditorKeyDown;
+            };
             _view.CellPainting += ViewCellPainting;
             _view.DataError += (s, e) => { e.ThrowException = false; e.Cancel = true; };
             _view.ColumnHeaderMouseClick += ViewColumnHeaderMouseClick;
@@ -96,6 +101,8 @@ namespace C1.Win.C1FlexGrid
         /// <summary>After the user ticked or cleared a check box cell.</summary>
         public event RowColEventHandler CellChecked;
         public event RowColEventHandler MouseEnterCell;
+        /// <summary>A key pressed in the cell editor, whose keys the grid's KeyDown does not see.</summary>
+        public event KeyEventHandler KeyDownEdit;
         /// <summary>After the current cell changed (Row or Col).</summary>
         public event EventHandler EnterCell;
         /// <summary>After the current row or column changed.</summary>
@@ -109,6 +116,7 @@ namespace C1.Win.C1FlexGrid
         protected virtual void OnCellChanged(RowColEventArgs e) => CellChanged?.Invoke(this, e);
         protected virtual void OnCellChecked(RowColEventArgs e) => CellChecked?.Invoke(this, e);
         protected virtual void OnMouseEnterCell(RowColEventArgs e) => MouseEnterCell?.Invoke(this, e);
+        private void EditorKeyDown(object sender, KeyEventArgs e) => KeyDownEdit?.Invoke(this, e);
         protected virtual void OnEnterCell(EventArgs e) => EnterCell?.Invoke(this, e);
         protected virtual void OnRowColChange(EventArgs e) => RowColChange?.Invoke(this, e);
         protected virtual void OnOwnerDrawCell(OwnerDrawCellEventArgs e) => OwnerDrawCell?.Invoke(this, e);

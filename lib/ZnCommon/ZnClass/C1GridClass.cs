@@ -52,12 +52,16 @@ namespace ZnCommon.ZnClass
             public GridPicker(MyC1FlexGrid grid)
             {
                 _grid = grid;
-                _grid.KeyDown += (s, e) =>
+                // F10 in the key cell, whether the cell is being edited (a click on the current
+                // cell opens its editor) or not.
+                KeyEventHandler f10 = (s, e) =>
                 {
                     if (e.KeyCode != Keys.F10 || !OnKeyCol()) return;
                     e.Handled = true;
                     Pick();
                 };
+                _grid.KeyDown += f10;
+                _grid.KeyDownEdit += f10;
                 _grid.MouseDoubleClick += (s, e) =>
                 {
                     if (OnKeyCol()) Pick();
