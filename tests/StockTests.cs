@@ -251,7 +251,7 @@ namespace ErpTests
         }
 
         [Fact]
-        public void StocktakeLoadsTheBookStockAndPostsItsGainsAndLosses()
+        public void StocktakeLoadsTheBookStockAndPostsItsGainsAndLossesAndItsTotals()
         {
             var goods = Goods();
             string other = Code(), dept = Code();
@@ -286,6 +286,8 @@ namespace ErpTests
             }
             Assert.Equal(12m, Stock(goods[0], goods[2]));
             Assert.Equal(1m, Stock(goods[0], other));
+            // book 10 + 5 (at cost 60 + 10), counted 12 + 1 (at cost 72 + 2); kctp is 13 × (6 + 2)
+            Assert.Equal(new object[] { 15m, 70m, 74m, 13m, 104m }, Db.Table("select slhj, pkhjje, ckhsje, cksl2, kctp from yp_kcpd where ckmc=@p0", goods[0]).Rows[0].ItemArray);
         }
 
         [Fact]

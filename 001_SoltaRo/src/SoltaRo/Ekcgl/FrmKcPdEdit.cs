@@ -467,6 +467,11 @@ namespace SoltaRo.Ekcgl
                     drNew["hwbh"] = drv["hwbh"];
                     drNew["bz"] = "";
                     drNew["hqhscbj"] = drv["hqhscbj"];
+                    // The names the header's totals read (GetDrzb): the book quantity, and the
+                    // unit ratios, 1 where the stock is kept in one unit.
+                    drNew["pksl"] = drv["kcsl"];
+                    drNew["byjgbl"] = 1;
+                    drNew["hqhsbl"] = 1;
                     _dtRkmx.Rows.Add(drNew);
 
                 }
