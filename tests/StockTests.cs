@@ -360,12 +360,12 @@ namespace ErpTests
         {
             var goods = Goods();
             int id = (int)Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]);
-            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7)", id, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7), ('QCKCCB', @p0, @p1, 30)", id, goods[0]);
             using (var f = Ui.Menu("M103"))
             {
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
-                Assert.Equal(new object[] { 7m, 7m }, Db.Table("select KCSL, QCYSAAA from KCKCDTB where YPID=@p0", id).Rows.Cast<DataRow>().Single().ItemArray);
+                Assert.Equal(new object[] { 7m, 7m, 30m }, Db.Table("select KCSL, QCYSAAA, KCCB from KCKCDTB where YPID=@p0", id).Rows.Cast<DataRow>().Single().ItemArray);
                 Ui.Field<ToolStripComboBox>(f, "ComboCk").Text = goods[0];
                 Click(f, "ButSum");
                 ClickNode(f, goods[2].Substring(0, 2));
@@ -383,6 +383,13 @@ namespace ErpTests
                 };
                 Ui.Answer(() => Click(f, "ButTz"), answer, answer);
                 Assert.Equal(10m, balance);
+            }
+            // the auxiliary detail (D) does not list the rebuilt AB rows
+            using (var f = Ui.Menu("M68"))
+            {
+                Ui.Field<ToolStripComboBox>(f, "ComboCk").Text = goods[0];
+                Click(f, "ButSum");
+                Assert.Empty(Ui.Field<DataTable>(f, "_dtQuery").Rows);
             }
         }
 

@@ -240,13 +240,15 @@ namespace ZnCommon.ZnClass
         /// <summary>
         /// The opening-stock detail of the kind (C: AB documents, D: auxiliary quantities) for a
         /// warehouse, all warehouses when it is empty: the rows of the stock-cost table KCKCDTB
-        /// with each product's name and category (the first two letters of its code).
+        /// with each product's name and category (the first two letters of its code). The kind is
+        /// the row's cb: 1 the cost rows that 更新库存成本 sums from the opening documents (C), 0
+        /// the others (D).
         /// </summary>
         public static DataTable KcFzmx(string strZm, string strCkmc)
         {
             return new RunSqlCommon().GetDataTableSql(
-                "select k.*, y.YPMC, left(y.ypdm, 2) as SCBH from KCKCDTB k left join ypxxb y on y.id=k.YPID where @p0='' or k.CKID=@p0 order by k.YPID",
-                "KCKCDTB", strCkmc ?? "");
+                "select k.*, y.YPMC, left(y.ypdm, 2) as SCBH from KCKCDTB k left join ypxxb y on y.id=k.YPID where (@p0='' or k.CKID=@p0) and k.cb=@p1 order by k.YPID",
+                "KCKCDTB", strCkmc ?? "", strZm == "C" ? 1 : 0);
         }
 
         /// <summary>

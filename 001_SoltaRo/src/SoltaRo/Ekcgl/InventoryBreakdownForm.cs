@@ -433,9 +433,9 @@ namespace SoltaRo.Ekcgl
                 }
                 else
                     drnew[strRcx + "AAA"] = DataConversion.GetValueDecimal(drnew[strRcx + "AAA"]) + dSum;
-                // KCCB is recomputed after every addition so it always reflects the latest column
-                // totals for this row.
-                drnew["KCCB"] = JxcClass.SumKc(drnew);
+                // KCCB (库存成本) is the row's stock cost, the QCKCCB sum, taken after every
+                // addition so it always reflects the latest total for this row.
+                drnew["KCCB"] = drnew["QCKCCBAAA"];
                 i++;
                 mpb.PtValue((int)((i / dProgressBarMaximum) * 10) + iMpbValue);
             }
