@@ -380,7 +380,8 @@ create view JXC_YPPHB as select id::varchar as YPBM, '全部'::varchar as PH fro
 
 -- Every stock movement as a ledger line, by the ledger's code (DJBM = code and document number):
 --   D02 opening stock (期初数量)     M01 transfer in (RCKMC)      M02 transfer out (CCKMC)
---   D01 requisition and write-off    X02 stocktake difference (+ gain, - loss)    X04 sales issue
+--   D01 requisition and write-off    E02 stocktake difference (+ gain, - loss)    X04 sales issue
+-- The first letter is the kind that the ledger's 明细 opens (M transfer, E stocktake, X issue).
 -- YPSL the quantity, YPJG the price, YPDJ the amount; JZBZ the date the list filters, SCBZ voided.
 -- Each warehouse column name the ledger's selects use (CKBM, CKBM1, YYCKBM) is the line's warehouse.
 create view stock_ledger_all as
@@ -400,7 +401,7 @@ from (
     union all
     select 'D01', z.dh, z.ckmc, m.ypmc, m.sl, m.ckdj, m.je, z.rq, z.zdr, z.Isdel from trkmx_all m join trkzb_all z on z.kt = m.kt and z.dh = m.dh
     union all
-    select 'X02', z.djbh, z.ckmc, m.ypmc, m.slcz, m.hqhscbj, round(m.slcz * coalesce(m.hqhscbj, 0), 2), z.kcpdrq, z.zdr, z.chbz
+    select 'E02', z.djbh, z.ckmc, m.ypmc, m.slcz, m.hqhscbj, round(m.slcz * coalesce(m.hqhscbj, 0), 2), z.kcpdrq, z.zdr, z.chbz
     from yp_kcpdmx m join yp_kcpd z on z.djbh = m.djbh where coalesce(m.slcz, 0) <> 0
     union all
     select 'X04', z.DH, z.RKMC, m.YPMC, m.SL, m.DJ, m.JE, z.RQ, z.JBR, z.CkD_bDel from cxckmx_all m join cxckzb_all z on z.kt = m.kt and z.DH = m.DH
@@ -409,7 +410,7 @@ create view VIEW_D02 as select * from stock_ledger_all where code = 'D02';
 create view VIEW_M01 as select * from stock_ledger_all where code = 'M01';
 create view VIEW_M02 as select * from stock_ledger_all where code = 'M02';
 create view VIEW_D01 as select * from stock_ledger_all where code = 'D01';
-create view VIEW_X02 as select * from stock_ledger_all where code = 'X02';
+create view VIEW_E02 as select * from stock_ledger_all where code = 'E02';
 create view VIEW_X04 as select * from stock_ledger_all where code = 'X04';
 -- Codes with no document of their own in this program.
 create view VIEW_D03 as select * from stock_ledger_all where false;
@@ -418,11 +419,19 @@ create view VIEW_X03 as select * from stock_ledger_all where false;
 create view VIEW_01 as select * from stock_ledger_all where false;
 
 -- The source documents the ledger opens (TYPEID the first two letters of DJBM, ID the DJBM): a
--- transfer's lines are M01/M02, whose code the ledger rewrites to 011/012.
+-- transfer's lines are M01/M02, whose code the ledger rewrites to 011/012; a sales issue's X04,
+-- a stocktake's E02. One row a document with its header's columns (the joins on TYPEID never
+-- match, so each merges only the names the headers share).
 create view JXC_PARAMETER as
-    select '01'::varchar as TYPEID, '011' || DH as ID, * from ZNKC_KCDBZ
-    union all
-    select '01', '012' || DH, * from ZNKC_KCDBZ;
+select * from (select '01'::varchar as TYPEID, '011' || DH as ID, * from ZNKC_KCDBZ
+               union all
+               select '01', '012' || DH, * from ZNKC_KCDBZ) t
+full join (select 'X0'::varchar as TYPEID, 'X04' || DH as ID, * from cxckzb_all) x using (TYPEID, ID, DH, RQ, JBR, BZ)
+full join (select 'E0'::varchar as TYPEID, 'E02' || djbh as ID, * from yp_kcpd) p using (TYPEID, ID, JBR, BZ, YSR, ZDR, SHR);
+-- The ledger opens a sales issue as the editor's kind 0, the second letter of X04: every kind's
+-- headers and lines.
+create view cxckzb0 as select * from cxckzb_all;
+create view cxckmx0 as select * from cxckmx_all;
 
 -- The ledger's layout: the line, its movement in (FIELD_11 quantity, FIELD_16 amount) and out
 -- (FIELD_17 quantity, FIELD_13 amount), its price (FIELD_12) and the running balance (FIELD_14

@@ -484,5 +484,35 @@ namespace ErpTests
             }
             Assert.Equal(new object[] { goods[2], goods[2], goods[2] }, new[] { line["ypbm"], line["ypmc"], line["商品名称"] });
         }
+
+        [Fact]
+        public void LedgerDetailOpensTheStocktakeOrTheSalesIssueOfALine()
+        {
+            var goods = Goods();
+            string pd = Code(), xs = Code();
+            string id = Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]).ToString();
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpd (djbh, kcpdrq, ckmc, jbr) values (@p0, localtimestamp, @p1, 'admin')", pd, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpdmx (djbh, ypbm, ypmc, kcsl, cksl, slcz, hqhscbj) values (@p0, @p1, @p1, 10, 12, 2, 6)", pd, goods[2]);
+            Db.Sql.ExecuteNonQuery("insert into cxckzb_all (kt, DH, RQ, RKMC, JKDW, JBR) values ('1', @p0, localtimestamp, @p1, 'c', 'admin')", xs, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into cxckmx_all (kt, DH, YPMC, 商品名称, SL, DJ, JE) values ('1', @p0, @p1, @p1, 3, 12.5, 37.5)", xs, goods[2]);
+            using (var f = Ui.Menu("M66"))
+            {
+                f.Find<MyQuery>("myQuerz1").TextQuery.Text = id;
+                f.Find<ComboBox>("ComCkmc").Text = goods[0];
+                Ui.Answer(() => Click(f, "ButQuery"), Ui.Ok);
+                var bs = Bs(f, "_bsQuery");
+                foreach (string djbm in new[] { "E02" + pd, "X04" + xs })
+                {
+                    bs.Position = bs.Cast<DataRowView>().ToList().FindIndex(r => (string)r["DJBM"] == djbm);
+                    string shown = null;
+                    Ui.Answer(() => Click(f, "ButMx"), e =>
+                    {
+                        shown = e.GetType().Name + " " + Ui.Field<ToolStripTextBox>(e, "TxtDh").Text;
+                        e.Close();
+                    });
+                    Assert.Equal((djbm[0] == 'E' ? "FrmKcPdEdit " : "FrmXsCkEdit ") + djbm.Substring(3), shown);
+                }
+            }
+        }
     }
 }

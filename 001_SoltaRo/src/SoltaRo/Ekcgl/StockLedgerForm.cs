@@ -282,13 +282,13 @@ select '全部' YPBM,'全部'  PH UNION ALL select YPBM,PH from JXC_YPPHB where 
                 string strSql = "";
                 // Each code names a view, VIEW_<code>, and the selects are joined with UNION ALL.
                 // Every select must produce the same column list, which GetFielQ supplies.
-                string[] arr = { "M01", "M02", "D01", "D02", "D03", "X01", "X02", "X03", "X04", "01" };
+                string[] arr = { "M01", "M02", "D01", "D02", "D03", "X01", "E02", "X03", "X04", "01" };
                 for (int i = 0; i < arr.Length; i++)
                 {
                     string strQzrq1 = strQzrq;
                     string strTj = arr[i];
                     string strFiel;
-                    if (strTj == "X02" || strTj == "X03" || strTj == "X04")
+                    if (strTj == "E02" || strTj == "X03" || strTj == "X04")
                     {
                         strFiel = GetFielQ(@"CKBM FIELD_CKBM,PH FIELD_PH,CLZT FIELD_FHTJ,CLRQ FIELD_YWRQ,CLY FIELD_BJY,ZZR FIELD_ZZR,");
                     }
@@ -451,10 +451,11 @@ WHERE YPBM='{strYpbmSafe}' and {strWhere}";
                                 drQuery["FIELD_YPMC"] = drQueryBak["FIELD_YPMC"];
                                 drQuery["DJLX"] = SoltaRo.ZnClass.JxcClass.GetDocPrefixName(strDjbs);
                                 decimal dSl = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drQueryBak["FIELD_YPSL"]);
-                                // X02 is split by the sign of its quantity: positive goes through
-                                // this branch, and negative goes through the X02 branch below.
-                                // With a quantity of exactly 0, X02 matches no branch.
-                                if (strDjbs == "M01" || strDjbs == "D02" || strDjbs == "X01" || (strDjbs == "X02" && dSl > 0) || strDjbs == "" || strDjbs == "X03")
+                                // E02 (the stocktake, which 明细 opens by its E) is split by the
+                                // sign of its quantity: positive goes through this branch, and
+                                // negative goes through the E02 branch below. With a quantity of
+                                // exactly 0, E02 matches no branch.
+                                if (strDjbs == "M01" || strDjbs == "D02" || strDjbs == "X01" || (strDjbs == "E02" && dSl > 0) || strDjbs == "" || strDjbs == "X03")
                                 {
                                     drQuery["FIELD_11"] = dSl;
                                     drQuery["FIELD_12"] = drQueryBak["FIELD_YPJG"];
@@ -466,9 +467,9 @@ WHERE YPBM='{strYpbmSafe}' and {strWhere}";
                                     drQuery["FIELD_12"] = drQueryBak["FIELD_YPJG"];
                                     drQuery["FIELD_13"] = drQueryBak["FIELD_YPDJ"];
                                 }
-                                else if (strDjbs == "X02" && dSl < 0)
+                                else if (strDjbs == "E02" && dSl < 0)
                                 {
-                                    // A negative X02 quantity has its sign flipped, so it is
+                                    // A negative E02 quantity has its sign flipped, so it is
                                     // stored as a positive value. Its unit price is negated to
                                     // match.
                                     drQuery["FIELD_17"] = -1 * dSl;
