@@ -251,7 +251,7 @@ namespace ErpTests
         }
 
         [Fact]
-        public void StocktakeLoadsTheBookStockAndPostsItsGainsAndLosses()
+        public void StocktakeLoadsTheBookStockAndPostsItsGainsAndLossesAndItsTotals()
         {
             var goods = Goods();
             string other = Code(), dept = Code();
@@ -286,6 +286,8 @@ namespace ErpTests
             }
             Assert.Equal(12m, Stock(goods[0], goods[2]));
             Assert.Equal(1m, Stock(goods[0], other));
+            // book 10 + 5 (at cost 60 + 10), counted 12 + 1 (at cost 72 + 2); kctp is 13 × (6 + 2)
+            Assert.Equal(new object[] { 15m, 70m, 74m, 13m, 104m }, Db.Table("select slhj, pkhjje, ckhsje, cksl2, kctp from yp_kcpd where ckmc=@p0", goods[0]).Rows[0].ItemArray);
         }
 
         [Fact]
@@ -358,12 +360,12 @@ namespace ErpTests
         {
             var goods = Goods();
             int id = (int)Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]);
-            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7)", id, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7), ('QCKCCB', @p0, @p1, 30)", id, goods[0]);
             using (var f = Ui.Menu("M103"))
             {
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);
-                Assert.Equal(new object[] { 7m, 7m }, Db.Table("select KCSL, QCYSAAA from KCKCDTB where YPID=@p0", id).Rows.Cast<DataRow>().Single().ItemArray);
+                Assert.Equal(new object[] { 7m, 7m, 30m }, Db.Table("select KCSL, QCYSAAA, KCCB from KCKCDTB where YPID=@p0", id).Rows.Cast<DataRow>().Single().ItemArray);
                 Ui.Field<ToolStripComboBox>(f, "ComboCk").Text = goods[0];
                 Click(f, "ButSum");
                 ClickNode(f, goods[2].Substring(0, 2));
@@ -381,6 +383,13 @@ namespace ErpTests
                 };
                 Ui.Answer(() => Click(f, "ButTz"), answer, answer);
                 Assert.Equal(10m, balance);
+            }
+            // the auxiliary detail (D) does not list the rebuilt AB rows
+            using (var f = Ui.Menu("M68"))
+            {
+                Ui.Field<ToolStripComboBox>(f, "ComboCk").Text = goods[0];
+                Click(f, "ButSum");
+                Assert.Empty(Ui.Field<DataTable>(f, "_dtQuery").Rows);
             }
         }
 
@@ -448,6 +457,61 @@ namespace ErpTests
                 list.Find<CheckBox>("checkBox1").Checked = true;
                 Ui.Answer(() => Click(list, "取消作废ToolStripMenuItem"), Ui.Ok);
                 Assert.Equal(new[] { 12m, 2m }, new[] { Stock(goods[0], goods[2]), Stock(goods[0], other) });
+            }
+        }
+
+        [Fact]
+        public void ProductPickedWithF10InTheNameCellsEditorFillsTheLine()
+        {
+            var goods = Goods();
+            DataRowView line = null;
+            using (var list = Ui.Menu("N71"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+                        Click(f, "ButAdd");
+                        // a click on the current cell opens its editor, and F10 is pressed there
+                        g.StartEditing(g.Rows.Count - 1, g.Cols["商品名称"].Index);
+                        var view = (DataGridView)typeof(C1.Win.C1FlexGrid.C1FlexGrid).GetField("_view", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(g);
+                        Ui.Key(view.EditingControl, Keys.F10);
+                        line = (DataRowView)Bs(f, "_bsRkmx").Current;
+                        f.Close();
+                    },
+                    p => (p.Controls.Find("TxtQuery", true).Length > 0 ? Take(goods[2]) : Ui.Ok)(p), Ui.Ok); // the pick, then the close's question
+            }
+            Assert.Equal(new object[] { goods[2], goods[2], goods[2] }, new[] { line["ypbm"], line["ypmc"], line["商品名称"] });
+        }
+
+        [Fact]
+        public void LedgerDetailOpensTheStocktakeOrTheSalesIssueOfALine()
+        {
+            var goods = Goods();
+            string pd = Code(), xs = Code();
+            string id = Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]).ToString();
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpd (djbh, kcpdrq, ckmc, jbr) values (@p0, localtimestamp, @p1, 'admin')", pd, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into yp_kcpdmx (djbh, ypbm, ypmc, kcsl, cksl, slcz, hqhscbj) values (@p0, @p1, @p1, 10, 12, 2, 6)", pd, goods[2]);
+            Db.Sql.ExecuteNonQuery("insert into cxckzb_all (kt, DH, RQ, RKMC, JKDW, JBR) values ('1', @p0, localtimestamp, @p1, 'c', 'admin')", xs, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into cxckmx_all (kt, DH, YPMC, 商品名称, SL, DJ, JE) values ('1', @p0, @p1, @p1, 3, 12.5, 37.5)", xs, goods[2]);
+            using (var f = Ui.Menu("M66"))
+            {
+                f.Find<MyQuery>("myQuerz1").TextQuery.Text = id;
+                f.Find<ComboBox>("ComCkmc").Text = goods[0];
+                Ui.Answer(() => Click(f, "ButQuery"), Ui.Ok);
+                var bs = Bs(f, "_bsQuery");
+                foreach (string djbm in new[] { "E02" + pd, "X04" + xs })
+                {
+                    bs.Position = bs.Cast<DataRowView>().ToList().FindIndex(r => (string)r["DJBM"] == djbm);
+                    string shown = null;
+                    Ui.Answer(() => Click(f, "ButMx"), e =>
+                    {
+                        shown = e.GetType().Name + " " + Ui.Field<ToolStripTextBox>(e, "TxtDh").Text;
+                        e.Close();
+                    });
+                    Assert.Equal((djbm[0] == 'E' ? "FrmKcPdEdit " : "FrmXsCkEdit ") + djbm.Substring(3), shown);
+                }
             }
         }
     }
