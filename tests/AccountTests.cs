@@ -9,11 +9,19 @@ using ZnCommon.MyControl;
 namespace ErpTests
 {
     /// <summary>Vouchers, scrap receipts, the ledger, assets and salary sheets, opened from the main menu's 账务管理 buttons.</summary>
-    public class AccountTests
+    public class AccountTests : IDisposable
     {
+        private readonly Form[] _open = Application.OpenForms.Cast<Form>().ToArray();
+
         public AccountTests()
         {
             Db.LoginAdmin();
+        }
+
+        /// <summary>Disposes the forms the test left open: Mono's finalizer fails on their toolbar text box and ends the run.</summary>
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Except(_open).ToArray()) f.Dispose();
         }
 
         private static string Code()
