@@ -94,11 +94,7 @@ namespace ErpTests
             var f = Ui.Menu("B72");
             f.Find<ComboBox>("myComboBox1").SelectedItem = "员工往来账";
             var box = f.Find<MyTextButton>("TxtDwmc");
-            Ui.Answer(() => box.Find<Button>("ButSel").PerformClick(), p =>
-            {
-                p.Find<TextBox>("TxtQuery").Text = name;
-                Ui.Key(p, Keys.Enter);
-            });
+            Ui.Answer(() => box.Find<Button>("ButSel").PerformClick(), Ui.Take(name));
             Assert.Equal(name, box.myTextBox1.Text);
         }
 

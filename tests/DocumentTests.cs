@@ -202,15 +202,6 @@ namespace ErpTests
             Ui.Key(g, Keys.F10);
         }
 
-        private static Action<Form> Take(string item)
-        {
-            return p =>
-            {
-                p.Find<TextBox>("TxtQuery").Text = item;
-                Ui.Key(p, Keys.Enter);
-            };
-        }
-
         [Fact]
         public void IssueListShowsReviewedUnreviewedOrVoided()
         {
@@ -245,7 +236,7 @@ namespace ErpTests
                         Click(f, "ButSave");
                         f.Close();
                     },
-                    Take(goods[2]), Ui.Ok, Ui.Ok); // the unpaid amount, then the save
+                    Ui.Take(goods[2]), Ui.Ok, Ui.Ok); // the unpaid amount, then the save
             }
             var line = Db.Table("select m.SL, m.DJ, m.JE, z.XJ, z.WFK from cxckmx1 m join cxckzb1 z on z.DH=m.DH where z.JKDW=@p0", customer).Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { 3m, 12.5m, 37.5m, 37.5m, 37.5m }, line.ItemArray.Select(Convert.ToDecimal));
@@ -267,7 +258,7 @@ namespace ErpTests
                         picked = box.myTextBox1.Text;
                         f.Close();
                     },
-                    Take(customer));
+                    Ui.Take(customer));
             }
             Assert.Equal(customer, picked);
         }
@@ -288,7 +279,7 @@ namespace ErpTests
                         Click(f, "ButSave");
                         f.Close();
                     },
-                    Take(goods[2]), Ui.Ok);
+                    Ui.Take(goods[2]), Ui.Ok);
             }
             string dh = (string)Db.Scalar("select DH from cxckzb1 where JKDW=@p0", customer);
             var record = Db.Table("select k.JE, k.yllx, f.dwdm, f.PayInMoney from FkSKB收款 k join f收款 f on f.Djh=k.Djh where k.ywlx=@p0", customer).Rows.Cast<DataRow>().Single();
@@ -311,7 +302,7 @@ namespace ErpTests
                         Assert.Equal(12.5m, Convert.ToDecimal(g[1, "JE"]));
                         Ui.Answer(f.Close, Ui.Ok);
                     },
-                    Take(goods[2]));
+                    Ui.Take(goods[2]));
             }
         }
 

@@ -70,15 +70,6 @@ namespace ErpTests
             Ui.Key(g, Keys.F10);
         }
 
-        private static Action<Form> Take(string item)
-        {
-            return p =>
-            {
-                p.Find<TextBox>("TxtQuery").Text = item;
-                Ui.Key(p, Keys.Enter);
-            };
-        }
-
         /// <summary>Queries the list over every date and narrows it to the rows that hold the text.</summary>
         /// <summary>Clicks the category tree's node of the code, as the user does.</summary>
         private static void ClickNode(Form f, string code)
@@ -117,7 +108,7 @@ namespace ErpTests
                         Click(f, "ButSave");
                         f.Close();
                     },
-                    Take(goods[2]), Ui.Ok);
+                    Ui.Take(goods[2]), Ui.Ok);
                 string dh = (string)Db.Scalar("select dh from trrkzb where ckmc=@p0", goods[0]);
                 Search(list, dh);
                 Assert.StartsWith("tr", dh);
@@ -193,7 +184,7 @@ namespace ErpTests
                         Click(f, "ButSave");
                         f.Close();
                     },
-                    Take(goods[2]), Ui.Ok);
+                    Ui.Take(goods[2]), Ui.Ok);
                 string dh = Db.Scalar("select DH from ZNKC_KCDBZ where CCKMC=@p0", goods[0]).ToString();
                 Search(list, dh);
                 Assert.Equal(new object[] { goods[0], goods[1], 4m }, Bs(list, "_bsCkZb").Cast<DataRowView>().Select(r => new[] { r["OutStore"], r["InStore"], r["qty"] }).Single());
@@ -309,7 +300,7 @@ namespace ErpTests
                         Click(f, "ButSave");
                         f.Close();
                     },
-                    Take(goods[2]), Ui.Ok);
+                    Ui.Take(goods[2]), Ui.Ok);
                 Search(list, goods[0], "出库名称");
                 Assert.Single(Bs(list, "_bsCkZb").Cast<DataRowView>());
             }
@@ -475,12 +466,12 @@ namespace ErpTests
                         Click(f, "ButAdd");
                         // a click on the current cell opens its editor, and F10 is pressed there
                         g.StartEditing(g.Rows.Count - 1, g.Cols["商品名称"].Index);
-                        var view = (DataGridView)typeof(C1.Win.C1FlexGrid.C1FlexGrid).GetField("_view", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(g);
+                        var view = g.Controls.OfType<DataGridView>().Single();
                         Ui.Key(view.EditingControl, Keys.F10);
                         line = (DataRowView)Bs(f, "_bsRkmx").Current;
                         f.Close();
                     },
-                    p => (p.Controls.Find("TxtQuery", true).Length > 0 ? Take(goods[2]) : Ui.Ok)(p), Ui.Ok); // the pick, then the close's question
+                    p => (p.Controls.Find("TxtQuery", true).Length > 0 ? Ui.Take(goods[2]) : Ui.Ok)(p), Ui.Ok); // the pick, then the close's question
             }
             Assert.Equal(new object[] { goods[2], goods[2], goods[2] }, new[] { line["ypbm"], line["ypmc"], line["商品名称"] });
         }

@@ -78,6 +78,16 @@ namespace ErpTests
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
         }
 
+        /// <summary>Picks an entry in a pick list: its search text, then Enter.</summary>
+        public static Action<Form> Take(string item)
+        {
+            return p =>
+            {
+                p.Find<TextBox>("TxtQuery").Text = item;
+                Key(p, Keys.Enter);
+            };
+        }
+
         /// <summary>Closes a message box with its first button.</summary>
         public static void Ok(Form box)
         {
