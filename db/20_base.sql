@@ -22,6 +22,7 @@ CREATE TABLE t_Config (
 
 -- FrmSysSet only UPDATEs, so each key it saves needs an Ord=1 row.
 -- Check boxes are saved as the text "True"/"False".
+-- 出库开单时默认价格: the price type a new sales issue opens with (FrmXsCkEdit); no form writes it.
 INSERT INTO t_Config (BM, Setval, Ord) VALUES
     ('AutoXSDDCRK',          'False', 1),
     ('XSDDCRG',              '',      1),
@@ -34,7 +35,8 @@ INSERT INTO t_Config (BM, Setval, Ord) VALUES
     ('IsPurchaseSaleRef',    'False', 1),
     ('XSDDIsMinPrice',       'False', 1),
     ('IsCheXiaoCangKuRuKu',  'False', 1),
-    ('CheXiaoCangKuRuKuCK',  '',      1);
+    ('CheXiaoCangKuRuKuCK',  '',      1),
+    ('出库开单时默认价格',   '零售价', 1);
 
 -- GetDataTable("IsUpdatePriceByCost","t_ComProAuthorityStatus","Where Status=1").Rows[0]
 -- UPDATE T_ComProAuthorityStatus SET IsUpdatePriceByCost = <SqlBit>

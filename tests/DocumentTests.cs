@@ -194,7 +194,7 @@ namespace ErpTests
             f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
             f.Find<MyTextButton>("myTextButton1").myTextBox1.Text = customer;
             f.Find<ComboBox>("TxtJbr").Text = "admin";
-            f.Find<ComboBox>("myComboBox1").SelectedItem = price;
+            if (price != null) f.Find<ComboBox>("myComboBox1").SelectedItem = price;
             var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
             Click(f, "ButAdd");
             g.Row = g.Rows.Count - 1;
@@ -300,6 +300,24 @@ namespace ErpTests
                         Assert.Equal(10m, Convert.ToDecimal(g[1, "DJ"]));
                         f.Find<ComboBox>("myComboBox1").SelectedItem = "零售价";
                         Assert.Equal(12.5m, Convert.ToDecimal(g[1, "JE"]));
+                        Ui.Answer(f.Close, Ui.Ok);
+                    },
+                    Ui.Take(goods[2]));
+            }
+        }
+
+        [Fact]
+        public void NewIssuePicksByF10AtTheDefaultPriceType()
+        {
+            var goods = Goods();
+            using (var list = IssueList(""))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"), Ui.Ok,
+                    f =>
+                    {
+                        NewIssue(f, goods, Code(), null);
+                        var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
+                        Assert.Equal(new object[] { goods[2], 12.5m }, new[] { g[1, "商品名称"], Convert.ToDecimal(g[1, "DJ"]) });
                         Ui.Answer(f.Close, Ui.Ok);
                     },
                     Ui.Take(goods[2]));
