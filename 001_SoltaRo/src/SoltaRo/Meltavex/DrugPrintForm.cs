@@ -278,7 +278,7 @@ namespace SoltaRo.Meltavex
                         myProgressBar.PtValue((int)((i + 1) / d * 100));
                     }
                     myProgressBar.PtValue(100);
-                    SkqMess.Message("添加【{0}】项成功！", 1);
+                    SkqMess.Message(string.Format("添加【{0}】项成功！", dataRows.Length), 1);
                 }
             }
         }
