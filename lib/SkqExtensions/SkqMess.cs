@@ -5,10 +5,10 @@ namespace SkqExtensions
     /// <summary>The maker's message boxes: a plain notice and an OK/Cancel question.</summary>
     public static class SkqMess
     {
-        /// <summary>Shows a notice; type 1 marks it as an error, 2 as a warning.</summary>
+        /// <summary>Shows a notice; the programs pass type 1 with a notice of success, 2 marks a warning.</summary>
         public static void Message(this string text, int type = 0, IWin32Window owner = null)
         {
-            var icon = type == 1 ? MessageBoxIcon.Error : type == 2 ? MessageBoxIcon.Warning : MessageBoxIcon.Information;
+            var icon = type == 2 ? MessageBoxIcon.Warning : MessageBoxIcon.Information;
             MessageBox.Show(owner, text, Application.ProductName, MessageBoxButtons.OK, icon);
         }
 

@@ -78,7 +78,7 @@ namespace ZnCommon.ZnForm
             }
             catch (Exception ex)
             {
-                ex.Message.Message(1);
+                ex.Message.Message();
             }
         }
     }

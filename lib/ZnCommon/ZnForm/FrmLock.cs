@@ -34,7 +34,7 @@ namespace ZnCommon.ZnForm
                 ZnPublicClass.StrCzyBm, _txtMm.Text);
             if (dt.Rows.Count == 0)
             {
-                "密码错误！".Message(1);
+                "密码错误！".Message();
                 _txtMm.SelectAll();
                 return;
             }

@@ -34,12 +34,12 @@ namespace ZnTcProc.MyClass
                 {
                     if (sql.GetDataTableSql("select CZYBM from SY_CZY where CZYBM=@p0 and MM=@p1", "SY_CZY", strBm, old.Text).Rows.Count == 0)
                     {
-                        "原密码错误！".Message(1);
+                        "原密码错误！".Message();
                         return;
                     }
                     if (neu.Text != again.Text)
                     {
-                        "两次输入的新密码不一致！".Message(1);
+                        "两次输入的新密码不一致！".Message();
                         return;
                     }
                     sql.ExecuteNonQuery("update SY_CZY set MM=@p0 where CZYBM=@p1", neu.Text, strBm);

@@ -45,7 +45,7 @@ namespace ZnTcProc.MyForm
                 _txtUser.Text.Trim(), _txtMm.Text);
             if (dt.Rows.Count == 0)
             {
-                "用户名或密码错误！".Message(1);
+                "用户名或密码错误！".Message();
                 _txtMm.Focus();
                 return;
             }
