@@ -284,18 +284,6 @@ namespace ErpTests
             list.Close();
         }
 
-        /// <summary>Types a value into a salary line's cell as the user does: the cell is entered, changed and left.</summary>
-        private static void Edit(Form f, int row, string col, object value)
-        {
-            var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
-            int c = g.Cols[col].Index;
-            g.Row = row;
-            g.Col = c;
-            g[row, c] = value;
-            g.StartEditing(row, c);
-            g.FinishEditing();
-        }
-
         [Fact]
         public void SalarySheetOfAMonthSumsItsLinesAndIsEditedAndDeleted()
         {
@@ -310,10 +298,10 @@ namespace ErpTests
                 f.Find<DateTimePicker>("TxtRq").Value = month;
                 var lines = Bs(f, "_bsMx");
                 int r = lines.Find("yggzcs_zsxm", staff) + 1;
-                Edit(f, r, "yggz_jbgz", 3000m);
-                Edit(f, r, "yggz_jjgz", 500m);
-                Edit(f, r, "yggz_xjkk", 100m);
-                Edit(f, r, "yggz_xjsb", 200m);
+                Ui.Edit(f, r, "yggz_jbgz", 3000m);
+                Ui.Edit(f, r, "yggz_jjgz", 500m);
+                Ui.Edit(f, r, "yggz_xjkk", 100m);
+                Ui.Edit(f, r, "yggz_xjsb", 200m);
                 Click(f, "ButSave");
                 f.Close();
             }, Ui.Ok);
@@ -330,7 +318,7 @@ namespace ErpTests
                 Assert.False(f.Find<DateTimePicker>("TxtRq").Enabled);
                 Assert.Equal(month, f.Find<DateTimePicker>("TxtRq").Value.Date);
                 int r = Bs(f, "_bsMx").Find("yggzcs_zsxm", staff) + 1;
-                Edit(f, r, "yggz_jjgz", 900m);
+                Ui.Edit(f, r, "yggz_jjgz", 900m);
                 Click(f, "toolStripButton2");
                 Click(f, "ButSave");
                 f.Close();

@@ -175,18 +175,6 @@ namespace ErpTests
             return frm;
         }
 
-        /// <summary>Types a value into a line's cell as the user does: the cell is entered, changed and left.</summary>
-        private static void Edit(Form f, int row, string col, object value)
-        {
-            var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
-            int c = g.Cols[col].Index;
-            g.Row = row;
-            g.Col = c;
-            g[row, c] = value;
-            g.StartEditing(row, c);
-            g.FinishEditing();
-        }
-
         /// <summary>Fills a new issue's header and opens the item picker (F10) on a new line; the picker is answered next.</summary>
         private static void NewIssue(Form f, string[] goods, string customer, string price)
         {
@@ -232,7 +220,7 @@ namespace ErpTests
                     f =>
                     {
                         NewIssue(f, goods, customer, "零售价");
-                        Edit(f, 1, "SL", 3);
+                        Ui.Edit(f, 1, "SL", 3);
                         Click(f, "ButSave");
                         f.Close();
                     },
@@ -274,7 +262,7 @@ namespace ErpTests
                     f =>
                     {
                         NewIssue(f, goods, customer, "零售价");
-                        Edit(f, 1, "SL", 2);
+                        Ui.Edit(f, 1, "SL", 2);
                         f.Find<MyTextNumBox>("TxtBcfk").Text = "25";
                         Click(f, "ButSave");
                         f.Close();
@@ -335,7 +323,7 @@ namespace ErpTests
                 Ui.Answer(() => Click(list, "ButEdit"),
                     f =>
                     {
-                        Edit(f, 1, "SL", 5);
+                        Ui.Edit(f, 1, "SL", 5);
                         Click(f, "ButSave");
                         f.Close();
                     },

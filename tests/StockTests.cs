@@ -48,18 +48,6 @@ namespace ErpTests
             return Convert.ToDecimal(Db.Scalar("select coalesce(sum(数量合计), 0) from 联系_KqKcmx where 仓库名=@p0 and 商品名称=@p1", wh, item));
         }
 
-        /// <summary>Types a value into a line's cell as the user does: the cell is entered, changed and left.</summary>
-        private static void Edit(Form f, int row, string col, object value)
-        {
-            var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
-            int c = g.Cols[col].Index;
-            g.Row = row;
-            g.Col = c;
-            g[row, c] = value;
-            g.StartEditing(row, c);
-            g.FinishEditing();
-        }
-
         /// <summary>Adds a line and picks the item on it with the product picker (F10 on 商品名称); the picker is answered next.</summary>
         private static void AddLine(Form f)
         {
@@ -103,8 +91,8 @@ namespace ErpTests
                         f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
                         f.Find<ComboBox>("TxtJbr").Text = "admin";
                         AddLine(f);
-                        Edit(f, 1, "sl", 4);
-                        Edit(f, 1, "ckdj", 2.5m);
+                        Ui.Edit(f, 1, "sl", 4);
+                        Ui.Edit(f, 1, "ckdj", 2.5m);
                         Click(f, "ButSave");
                         f.Close();
                     },
@@ -140,7 +128,7 @@ namespace ErpTests
                     f =>
                     {
                         Assert.Equal("报损单－修改", f.Text);
-                        Edit(f, 1, "sl", 5);
+                        Ui.Edit(f, 1, "sl", 5);
                         Click(f, "ButSave");
                         f.Close();
                     },
@@ -179,8 +167,8 @@ namespace ErpTests
                         f.Find<ComboBox>("TxtRckmc").SelectedItem = goods[1];
                         f.Find<ComboBox>("TxtJbr").Text = "admin";
                         AddLine(f);
-                        Edit(f, 1, "KCSL", 4);
-                        Edit(f, 1, "KCDJ", 6);
+                        Ui.Edit(f, 1, "KCSL", 4);
+                        Ui.Edit(f, 1, "KCDJ", 6);
                         Click(f, "ButSave");
                         f.Close();
                     },
@@ -232,7 +220,7 @@ namespace ErpTests
                 Ui.Answer(() => Click(list, "ButEdit"),
                     f =>
                     {
-                        Edit(f, 1, "KCSL", 1);
+                        Ui.Edit(f, 1, "KCSL", 1);
                         Click(f, "ButSave");
                         f.Close();
                     },
@@ -261,8 +249,8 @@ namespace ErpTests
                         int a = Enumerable.Range(1, g.Rows.Count - 1).Single(r => (string)g[r, "ypmc"] == goods[2]);
                         int b = Enumerable.Range(1, g.Rows.Count - 1).Single(r => (string)g[r, "ypmc"] == other);
                         Assert.Equal(10m, g[a, "kcsl"]);
-                        Edit(f, a, "cksl", 12);
-                        Edit(f, b, "cksl", 1);
+                        Ui.Edit(f, a, "cksl", 12);
+                        Ui.Edit(f, b, "cksl", 1);
                         Assert.Equal(-4m, g[b, "slcz"]);
                         Click(f, "ButSave");
                         f.Close();
@@ -295,8 +283,8 @@ namespace ErpTests
                         AddLine(f);
                         var g = f.Find<MyC1FlexGrid>("myC1FlexGrid1");
                         Assert.Equal(12.5m, g[1, "LSJG"]);
-                        Edit(f, 1, "LSJG", 15);
-                        Edit(f, 1, "SJPFJ", 11);
+                        Ui.Edit(f, 1, "LSJG", 15);
+                        Ui.Edit(f, 1, "SJPFJ", 11);
                         Click(f, "ButSave");
                         f.Close();
                     },

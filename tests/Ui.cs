@@ -78,6 +78,18 @@ namespace ErpTests
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
         }
 
+        /// <summary>Types a value into a grid line's cell as the user does: the cell is entered, changed and left.</summary>
+        public static void Edit(Form f, int row, string col, object value)
+        {
+            var g = f.Find<ZnCommon.MyControl.MyC1FlexGrid>("myC1FlexGrid1");
+            int c = g.Cols[col].Index;
+            g.Row = row;
+            g.Col = c;
+            g[row, c] = value;
+            g.StartEditing(row, c);
+            g.FinishEditing();
+        }
+
         /// <summary>Picks an entry in a pick list: its search text, then Enter.</summary>
         public static Action<Form> Take(string item)
         {
