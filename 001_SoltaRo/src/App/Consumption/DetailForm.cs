@@ -36,7 +36,7 @@ namespace App.Consumption
                 DataTable dt = MySql.GetDataTable("select getbz from jc_getbz order by getbz2");
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    string sName = dt.Rows[i]["getbz2"].ToString().Trim();
+                    string sName = dt.Rows[i]["getbz"].ToString().Trim();
                     if (!string.IsNullOrEmpty(sName))
                     {
                         //该服务员下拉框中添加服务员名称.
