@@ -412,17 +412,17 @@ namespace App.Reports
 
                     string strSql = strH + string.Format(" and _xsrktck_rosm2_='{0}'", gc["_sfghs_"].ToString().Replace("'", "''"));
 
-                    string strFiels = GetFiels("_xsrktck_", "a").TrimStart(',');
+                    string strFiels = GetFiels("_xsrktck_", "a").TrimEnd(',');
 
-                    string strSql0 = string.Format(@"select {1} from _xsrktck_ ,_xskdmsc_ where _xskdmsc_.rom_sgys='收货' and _xskdmsc_.rom_s1=0 and _xsrktck_.rosm2_ ='供应商' and  _xskdmsc_.rom_txm=_xsrktck_.ro_txm  and {0} and rom_isba=1 and rom_issa=0 and ro_isba=1 and ro_issa=0", strSql, strFiels);
+                    string strSql0 = string.Format(@"select {1} from _xsrktck_ a,_xskdmsc_ where _xskdmsc_.rom_sgys='收货' and _xskdmsc_.rom_s1=0 and a.rosm2_ ='供应商' and  _xskdmsc_.rom_txm=a.ro_txm  and {0} and rom_isba=1 and rom_issa=0 and ro_isba=1 and ro_issa=0", strSql, strFiels);
 
-                    strSql0 += string.Format(" union select {1} from _xsrktck_ where rosm2_='供应商' and {0} and ro_netba=1 ", strSql, strFiels);
+                    strSql0 += string.Format(" union select {1} from _xsrktck_ a where rosm2_='供应商' and {0} and ro_netba=1 ", strSql, strFiels);
 
                     strSql = strH + string.Format(" and _xsrktck_rosm2_='{0}'", gc["_sfghs_"].ToString().Replace("'", "''"));
 
-                    strSql0 += string.Format(" union select {1} from _xsrktckhs_ where rosm2_='供应商' and  {0} and ro_isba=1 and ro_issa=0", strSql, strFiels);
+                    strSql0 += string.Format(" union select {1} from _xsrktckhs_ a where rosm2_='供应商' and  {0} and ro_isba=1 and ro_issa=0", strSql, strFiels);
 
-                    strSql0 += string.Format(" union select {1} from _xsrktckhs_ where rosm2_='供应商' and {0} and ro_netba=1 ", strSql, strFiels);
+                    strSql0 += string.Format(" union select {1} from _xsrktckhs_ a where rosm2_='供应商' and {0} and ro_netba=1 ", strSql, strFiels);
 
                     DataTable dt = _runsqlcommon.GetDataTableSql(strSql0, "");
                     FtjClass.DataTableCopy(dt, ref _dtXsM);
