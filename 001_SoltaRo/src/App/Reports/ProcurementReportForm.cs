@@ -205,7 +205,7 @@ namespace App.Reports
             foreach (DataRow dr in _dtRktZ.Rows)
             {
                 //业务员
-                var drs = _dtZW_XSYWY.Select(string.Format("khmc='{0}'", dr["khmc"]));
+                var drs = _dtZW_XSYWY.Select(string.Format("khmc='{0}'", Convert.ToString(dr["khmc"]).Replace("'", "''")));
                 DataRow ddr;
                 if (drs.Length == 0)
                 {
@@ -251,7 +251,7 @@ namespace App.Reports
             // and yjje.
             foreach (DataRow dr in _dtZW_XSYWY.Rows)
             {
-                var drs = dtYg.Select(string.Format("业务员='{0}'", dr["khmc"]));
+                var drs = dtYg.Select(string.Format("业务员='{0}'", Convert.ToString(dr["khmc"]).Replace("'", "''")));
                 if (drs.Length == 0)
                 {
                     continue;
