@@ -377,7 +377,7 @@ namespace Inventory.DocumentSelection {
                 }
                 // A document must keep at least one non-blank line, and its quantities must pass
                 // the grid check.
-                if (_dtRkmx.Rows.Count == 0) {
+                if (_dtRkmx.Select().Length == 0) {
                     SkqExtensions.SkqMess.Message(Strings.GetString(23492));
                     return false;
                 } else if (!SoltaRo.ZnClass.JxcClass.CheckGridQuantities(myC1FlexGrid1)) {
@@ -389,7 +389,14 @@ namespace Inventory.DocumentSelection {
         }
 
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e) {
-            if (DataSave()) {
+            bool saved;
+            if (_strAe == Strings.GetString(5754)) {
+                ButSaveClick(sender, e);
+                saved = _strAe == Strings.GetString(5760);
+            } else {
+                saved = DataSave();
+            }
+            if (saved) {
                 ZnGeneral.MyPrint(myC1FlexGrid1, _iPrint, JxcMyCommon.GetPrintHs(_strTableZb, _drZb));
             }
         }
@@ -559,12 +566,15 @@ namespace Inventory.DocumentSelection {
             PurchaseInboundForm orderForm = new PurchaseInboundForm();
             if (orderForm.ShowDialog() == DialogResult.OK) {
                 // The existing lines are cleared, and AcceptChanges stops the cleared rows from
-                // being sent later as deletes. For a stored document, its saved lines are deleted
-                // directly instead.
-                _dtRkmx.Rows.Clear();
-                _dtRkmx.AcceptChanges();
+                // being sent later as deletes. For a stored document, its lines are marked deleted
+                // instead, so they are removed from the database only when the document is saved.
                 if (_strAe == Strings.GetString(5760)) {
-                    _runsqlcommon.RunDataDel(Strings.GetString(51166), string.Format(Strings.GetString(5988), _drZb[Strings.GetString(6008)].ToString().Replace("'", "''")));
+                    foreach (DataRow oldRow in _dtRkmx.Select()) {
+                        oldRow.Delete();
+                    }
+                } else {
+                    _dtRkmx.Rows.Clear();
+                    _dtRkmx.AcceptChanges();
                 }
                 foreach (DataRow receiptRow in orderForm.ReceiptTable.Rows) {
                     // Only receipt rows with a positive quantity become lines. The [0] index
