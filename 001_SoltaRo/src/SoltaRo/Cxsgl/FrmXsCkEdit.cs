@@ -294,6 +294,12 @@ namespace SoltaRo.Cxsgl
         //保存
         private void ButSaveClick(object sender, EventArgs e)
         {
+            SaveDocument();
+        }
+
+        //保存单据、库存与收付款
+        private bool SaveDocument()
+        {
             if (DataSave())
             {
                 // Stock and payment records change only for kinds "1" and "3". Kind "4" saves the
@@ -321,7 +327,9 @@ namespace SoltaRo.Cxsgl
                 panel3.Visible = false;
                 myTextButton1.Enabled = false;
                 SkqMess.Message("保存成功", 1);
+                return true;
             }
+            return false;
         }
 
         //数据保存
@@ -472,7 +480,7 @@ namespace SoltaRo.Cxsgl
         //打印
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e)
         {
-            if (DataSave())
+            if (SaveDocument())
             {
                 ZnGeneral.MyPrint(myC1FlexGrid1, _iPrint, ZnTcProc.MyClass.JxcMyCommon.GetPrintHs(_strTableZb, _drZb));
             }
