@@ -136,6 +136,12 @@ namespace SoltaRo.Ekcgl
         }
         private void ButSaveClick(object sender, EventArgs e)
         {
+            SaveDocument();
+        }
+
+        //保存单据与库存
+        private bool SaveDocument()
+        {
             if (DataSave())
             {
                 if (_strAe == "W")
@@ -156,7 +162,9 @@ namespace SoltaRo.Ekcgl
                 _dtRkmxBak = _dtRkmx.Copy();
                 _strOldCkmc = TxtCkmc.Text.Trim();
                 SkqMess.Message("保存成功!");
+                return true;
             }
+            return false;
         }
 
         /// <summary>
@@ -271,9 +279,9 @@ namespace SoltaRo.Ekcgl
 
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e)
         {
-            // Printing saves first, so the printout always matches the stored slip. If the check
-            // fails, nothing prints. Stock levels are not adjusted on this path.
-            if (DataSave())
+            // Printing saves first as the save button does, so the printout always matches the
+            // stored slip and stock. If the check fails, nothing prints.
+            if (SaveDocument())
             {
                 ZnGeneral.MyPrint(myC1FlexGrid1, _iPrint, JxcMyCommon.GetPrintHs(_strZb, _drZb));
             }
@@ -406,9 +414,9 @@ namespace SoltaRo.Ekcgl
 
         private void ButYySet_Click(object sender, EventArgs e)
         {
-            // Pressing this button overwrites its caption set in Load, for both slip kinds. The
-            // new caption is also passed to the settings dialog as its first argument.
-            ButYySet.Text = "科室";
+            // Pressing this button overwrites its caption set in Load, for a requisition slip. The
+            // caption is also passed to the settings dialog as its first argument.
+            if (_strKt == "r") ButYySet.Text = "科室";
             var frmCset = new FrmComSet(ButYySet.Text, "Code1", _strMx, "DjNo=@dh");
             if (frmCset.ShowDialog()==DialogResult.OK)
             {
