@@ -120,6 +120,12 @@ namespace SoltaRo.Ekcgl
         /// </summary>
         void ButSaveClick(object sender, EventArgs e)
         {
+            SaveDocument();
+        }
+
+        //保存单据与库存
+        private bool SaveDocument()
+        {
             if (DataSave())
             {
                 //产生入库单时、反向减去出库单库存
@@ -155,7 +161,9 @@ namespace SoltaRo.Ekcgl
                 _strOldCkmcC = TxtCckmc.Text.Trim();
                 ButDhd.Visible = false;
                 SkqMess.Message("保存成功！", 1, null);
+                return true;
             }
+            return false;
         }
 
         /// <summary>
@@ -230,7 +238,7 @@ namespace SoltaRo.Ekcgl
 
         /// <summary>
         /// Must run before any write. It commits pending grid edits, validates the header fields,
-        /// and then removes blank or non-positive lines from the table itself.
+        /// and then marks blank or non-positive lines deleted, so that stored ones are deleted on save.
         /// </summary>
         bool DataCheck()
         {
@@ -281,10 +289,10 @@ namespace SoltaRo.Ekcgl
             DataRow[] drs = _dtRkmx.Select("YPMC IS NULL OR YPMC = '' OR KCSL <= 0 ");
             foreach (DataRow dr in drs)
             {
-                _dtRkmx.Rows.Remove(dr);
+                dr.Delete();
             }
 
-            if (_dtRkmx.Rows.Count == 0)
+            if (_dtRkmx.Select().Length == 0)
             {
                 SkqMess.Message("药品对象为空或数量为零，请检查！");
                 return false;
@@ -294,12 +302,10 @@ namespace SoltaRo.Ekcgl
 
         void 打印ToolStripMenuItemClick(object sender, EventArgs e)
         {
-            // Printing saves first, so the printout always reflects stored data. A failed check
-            // cancels the print.
-            if (DataSave())
+            // Printing saves first as the save button does, so the printout always reflects stored
+            // data and stock. A failed check cancels the print.
+            if (SaveDocument())
             {
-                // Unlike the save button, this path does not adjust stock or refresh the backup
-                // snapshot.
                 ZnGeneral.MyPrint(myC1FlexGrid1, 62, JxcMyCommon.GetPrintHs("ZNKC_KCDBZ", _drZb));
             }
         }
