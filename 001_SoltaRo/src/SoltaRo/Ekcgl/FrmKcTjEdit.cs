@@ -137,6 +137,7 @@ namespace SoltaRo.Ekcgl
             //保存从表数据
             foreach (DataRow drMx in _dtRkmx.Rows)
             {
+                if (drMx.RowState == DataRowState.Deleted) continue;
                 // Lines already marked Deleted are skipped here because reading their columns
                 // would throw; new lines with an empty DH inherit the header's number so they are
                 // stored under this document.
@@ -227,9 +228,9 @@ namespace SoltaRo.Ekcgl
                 TxtCkmc.Focus();
                 return false;
             }
-            // Rows the user added but never filled with a drug have an empty YPID; they are
+            // Rows the user added but never filled with a drug have an empty or null YPID; they are
             // removed before the count check so a grid of only blank rows counts as empty.
-            DataRow[] objRows = _dtRkmx.Select("YPID = ''");
+            DataRow[] objRows = _dtRkmx.Select("YPID IS NULL OR YPID = ''");
             foreach (DataRow t in objRows)
             {
                 _dtRkmx.Rows.Remove(t);
