@@ -74,8 +74,8 @@ namespace SoltaRo.HeXtgl
             myC1FlexGrid1.Cols.Count = 1;
             //添加一列显示项目
             ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid1, _bsYpxxb, false, "ypbm", "项目编码", 0, "c","");    
-            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid1, _bsYpxxb, false, "ypbm", "项目名称", 55, "c","");
-            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid1, _bsYpxxb, false, "ypmc", "规格", 150, "c","");
+            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid1, _bsYpxxb, false, "ypmc", "项目名称", 55, "c","");
+            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid1, _bsYpxxb, false, "ypgg", "规格", 150, "c","");
             myC1FlexGrid1.ExtendLastCol = true;
             myC1FlexGrid1.DrawMode = C1.Win.C1FlexGrid.DrawModeEnum.OwnerDraw;
             myC1FlexGrid1.AllowEditing = false;
@@ -84,8 +84,8 @@ namespace SoltaRo.HeXtgl
             myC1FlexGrid2.Cols.Count = 1;
             //添加一列显示项目
             ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid2, _bsJfxmb, false, "ypbm", "项目编码", 0, "c", "");
-            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid2, _bsJfxmb, false, "ypbm", "项目名称", 55, "c", "");
-            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid2, _bsJfxmb, false, "ypmc", "规格", 130, "c", "");
+            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid2, _bsJfxmb, false, "ypmc", "项目名称", 55, "c", "");
+            ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid2, _bsJfxmb, false, "ypgg", "规格", 130, "c", "");
             ZnCommon.ZnClass.MyC1GridClass.ColumnAddC1FlexGrid(ref myC1FlexGrid2, _bsJfxmb, false, "jfbl", "计费比例", 55, "r", "");
             myC1FlexGrid2.ExtendLastCol = true;
             myC1FlexGrid2.DrawMode = C1.Win.C1FlexGrid.DrawModeEnum.OwnerDraw;
