@@ -74,6 +74,7 @@ namespace SoltaRo.Ihygl
                 // ZnGeneral.StrAdder1, so this line must come before it. On an empty table Max
                 // gives DBNull, and the text starts out empty.
                 TxtBm.Text = _drZb.Table.Compute("Max(Znbh)", "").ToString();
+                TxtMc.Enabled = true;
                 TextEmpty();
                 // The handler is called directly so a new item starts with the right panel shown
                 // and its default values filled in.
