@@ -233,13 +233,9 @@ namespace SoltaRo.Ihygl
             {
                 //删除记录
                 var key = ddr["vwLsgs"].ToString();
-                long num;
-                // A key that parses as a long is written as a bare number; any other key is quoted
-                // with single quotes doubled. For example, key 1002 gives VWlsgs=1002, and key
-                // O'Neil gives VWlsgs='O''Neil'.
-                var where = long.TryParse(key, out num)
-                    ? string.Format("VWlsgs={0}", num)
-                    : string.Format("VWlsgs='{0}'", key.Replace("'", "''"));
+                // Every key is quoted as text, with single quotes doubled. For example, key 1002
+                // gives VWlsgs='1002', and key O'Neil gives VWlsgs='O''Neil'.
+                var where = string.Format("VWlsgs='{0}'", key.Replace("'", "''"));
                 _runsqlcommon.RunDataDel("TWLS_HYGL", where);
                 // The row is taken out of the local table only after the database delete call, so
                 // the grid drops it without a reload.
