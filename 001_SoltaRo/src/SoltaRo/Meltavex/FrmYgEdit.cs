@@ -290,8 +290,8 @@ namespace SoltaRo.Meltavex
 				return true;
 			}
 			// Single quotes are doubled so names containing an apostrophe still form a valid
-			// filter. A record counts as a duplicate only when both code and name match.
-			string sqlstr = $"编码='{TxtBm.Text.Trim().Replace("'", "''")}' and 名称='{TxtMc.Text.Trim().Replace("'", "''")}'";
+			// filter. A record counts as a duplicate when either code or name matches.
+			string sqlstr = $"(编码='{TxtBm.Text.Trim().Replace("'", "''")}' or 名称='{TxtMc.Text.Trim().Replace("'", "''")}')";
 			if (_strAe == "E")
 			{
 				// When editing, the row's own ZnId is excluded so that saving unchanged values is
