@@ -21,7 +21,8 @@ namespace PribeVel {
 
 		/// <summary>
 		/// The window stays invisible and out of the taskbar until the finally block in
-		/// FrmMain_Load restores both. This hides the load sequence, which starts minimized.
+		/// FrmMain_Load restores both, once the hosted form is made. This hides the load sequence,
+		/// which starts minimized.
 		/// </summary>
 		public FrmJyMain(string strMain) {
 			_strMain = strMain;
@@ -52,15 +53,18 @@ namespace PribeVel {
             }
 			finally {
 				GetRq();
-				// Relies on SetDh having created _frmDh. The hosted form must expose a public
+				// Skipped when SetDh did not create _frmDh: the window then stays hidden and the
+				// error that stopped the load is reported. The hosted form must expose a public
 				// parameterless FrmQx method, found by reflection.
-				MethodInfo methodInfo = _frmDh.GetType().GetMethod("FrmQx");
-				methodInfo.Invoke(_frmDh, null);
-				ShowInTaskbar = true;
-				Opacity = 1;
-				WindowState =FormWindowState.Maximized;
-				Refresh();
-                Application.DoEvents();
+				if (_frmDh != null) {
+					MethodInfo methodInfo = _frmDh.GetType().GetMethod("FrmQx");
+					methodInfo.Invoke(_frmDh, null);
+					ShowInTaskbar = true;
+					Opacity = 1;
+					WindowState =FormWindowState.Maximized;
+					Refresh();
+					Application.DoEvents();
+				}
 			}
 		    // Reached only when the try block completed without an exception. These permission
 		    // settings are applied after the hosted form is shown.
