@@ -14,7 +14,7 @@ namespace PribeVel
         /// </summary>
         public static void SysTemQx(ToolStripButton toolStripButton)
         {
-            // Shows the button only when the configured business code is one of the listed codes.
+            // Shows the button when the configured business code is one of the listed codes, or none is set.
             toolStripButton.Visible = GetWeiXiuYeWu();
         }
 
@@ -29,9 +29,10 @@ namespace PribeVel
         /// </summary>
         private static bool GetWeiXiuYeWu()
         {
-            // The test is a substring check on the comma-joined list, done after upper-casing the
-            // value.
-            return "DS,DX,JT,JW,TX,QB,PA,SA,DD,QA".Contains(DataPublic._znrw.IniReadN("dbconfig.ini", "SysNameYw").ToUpper());
+            // An empty or missing value (the shipped dbconfig.ini has none) shows the button; any
+            // other must match a whole entry of the comma-joined list, after upper-casing.
+            string yw = DataPublic._znrw.IniReadN("dbconfig.ini", "SysNameYw").ToUpper();
+            return yw == "" || ",DS,DX,JT,JW,TX,QB,PA,SA,DD,QA,".Contains("," + yw + ",");
         }
     }
 }
