@@ -148,7 +148,7 @@ namespace PribeVel.A维修模块
                 // then exceed the source table's totals.
                 foreach (string str in arrStr)
                 {
-                    DataRow[] dh = dt1.Select(string.Format("{0}='{1}'", strGroup, str));
+                    DataRow[] dh = dt1.Select(string.Format("{0}='{1}'", strGroup, str.Replace("'", "''")));
                     DataRow drz;
                     // The first time a name appears it gets a new summary row. Later rows for that
                     // name add to the same summary row.
