@@ -155,6 +155,12 @@ namespace SoltaRo.Ekcgl
 
         private void ButSaveClick(object sender, EventArgs e)
         {
+            SaveDocument();
+        }
+
+        //保存单据与库存
+        private bool SaveDocument()
+        {
             if (DataSave())
             {
                 //先修改原来的操作部门库存
@@ -178,7 +184,9 @@ namespace SoltaRo.Ekcgl
                 _strOldCkmc = TxtCkmc.Text.Trim();
                 ButDhd.Visible = false;
                 SkqMess.Message("保存成功！", 1, null);
+                return true;
             }
+            return false;
         }
 
         private bool DataSave()
@@ -300,10 +308,10 @@ namespace SoltaRo.Ekcgl
 
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e)
         {
-            if (DataSave())
+            if (SaveDocument())
             {
-                // Printing saves first. A sheet that fails validation is never printed, and stock
-                // is not adjusted on this path.
+                // Printing saves first as the save button does, stock included. A sheet that fails
+                // validation is never printed.
                 ZnGeneral.MyPrint(myC1FlexGrid1, 59, JxcMyCommon.GetPrintHs("djbh", _drZb));
             }
         }

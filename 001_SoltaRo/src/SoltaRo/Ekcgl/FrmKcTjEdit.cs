@@ -101,6 +101,12 @@ namespace SoltaRo.Ekcgl
 
         private void ButSaveClick(object sender, EventArgs e)
         {
+            SaveDocument();
+        }
+
+        //保存单据
+        private bool SaveDocument()
+        {
             if (DataSave())
             {
                 // Once saved the form is in edit mode, so a second save updates the same document
@@ -108,7 +114,9 @@ namespace SoltaRo.Ekcgl
                 _strAe = "EDIT";
                 Text = Text.Replace("新增", "修改");
                 SkqMess.Message("单据保存成功", 1, null);
+                return true;
             }
+            return false;
         }
         private bool DataSave()
         {
@@ -245,9 +253,9 @@ namespace SoltaRo.Ekcgl
 
         private void 打印ToolStripMenuItemClick(object sender, EventArgs e)
         {
-            // Printing always saves first, so the printout matches the stored document and has a
-            // number; if the checks fail nothing is printed.
-            if (DataSave())
+            // Printing always saves first as the save button does, so the printout matches the
+            // stored document and has a number; if the checks fail nothing is printed.
+            if (SaveDocument())
             {
                 ZnGeneral.MyPrint(myC1FlexGrid1, 68, JxcMyCommon.GetPrintHs("DCZB", _drZb));
             }
