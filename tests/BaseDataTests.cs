@@ -182,9 +182,11 @@ namespace ErpTests
                     {
                         Assert.Equal("Y" + Id + "A09", f.Find<TextBox>("TxtBm").Text);
                         f.Type("TxtBm", code);
+                        f.Type("TxtMc", "员工丁");
+                        Click(f, "ButSave");
                         f.Type("TxtMc", "员工丙");
                         Click(f, "ButSave");
-                    }, box => { Ui.Ok(box); add.BeginInvoke((MethodInvoker)add.Close); });
+                    }, Ui.Ok, box => { Ui.Ok(box); add.BeginInvoke((MethodInvoker)add.Close); });
                 }
                 Assert.Equal(1L, Db.Scalar("select count(*) from yginfo where ygcode=@p0", code));
                 using (var edit = new FrmYgEdit(dt.Rows[0], "E"))

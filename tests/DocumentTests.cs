@@ -231,6 +231,28 @@ namespace ErpTests
             Assert.Equal(7m, Stock(goods));
         }
         [Fact]
+        public void IssuePrintedBeforeItsSaveIsStoredOnceAndTakenFromStockOnce()
+        {
+            var goods = Goods();
+            string customer = Code();
+            using (var list = IssueList(""))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"), Ui.Ok,
+                    f =>
+                    {
+                        NewIssue(f, goods, customer, "零售价");
+                        Ui.Edit(f, 1, "SL", 3);
+                        Click(f, "ButPrint");
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Take(goods[2]), Ui.Ok, Ui.Ok, p => p.Close(), Ui.Ok); // the print saves (unpaid amount, saved) and previews, then the save
+            }
+            Assert.Equal(1L, Db.Scalar("select count(*) from cxckzb1 where JKDW=@p0", customer));
+            Assert.Equal(7m, Stock(goods));
+        }
+
+        [Fact]
         public void CustomerIsPickedFromTheCustomerUnitsIntoTheIssue()
         {
             string customer = Code();

@@ -106,6 +106,14 @@ namespace ErpTests
         }
 
         [Fact]
+        public void MemberWithADigitsOnlyCodeIsDeleted()
+        {
+            Member(Id);
+            Ui.Answer(() => Click(List(Id), "ButDel"), Ui.Ok, Ui.Ok);
+            Assert.Equal(0L, Db.Scalar("select count(*) from TWLS_HYGL where vwlsgs=@p0", Id));
+        }
+
+        [Fact]
         public void TopUpRaisesTheBalanceAwardsPointsNamesTheReferrerAndShowsInTheHistory()
         {
             string bm = "B" + Id, yg = "Y" + Id;
@@ -296,7 +304,9 @@ namespace ErpTests
                 Add(levels, f => { Set(f, "TxtBm", "L" + Id); Set(f, "TxtMc", mc); Set(f, "TxtSx", "100"); Set(f, "TxtZk", "95"); });
                 Assert.Equal(1L, Db.Scalar("select count(*) from hyjb where 级别名称=@p0", mc));
                 Form items = Ui.Menu(_menu, "A126");
-                Add(items, f => { Set(f, "TxtBm", "P" + Id); Set(f, "TxtMc", mc); Set(f, "TxtZl", "项"); Set(f, "TxtSx", "2"); });
+                bool nameOpen = false;
+                Add(items, f => { nameOpen = Ui.Field<Control>(f, "TxtMc").Enabled; Set(f, "TxtBm", "P" + Id); Set(f, "TxtMc", mc); Set(f, "TxtZl", "项"); Set(f, "TxtSx", "2"); });
+                Assert.True(nameOpen);
                 Assert.Equal(1L, Db.Scalar("select count(*) from T_HyYfXxb where hymc=@p0", mc));
                 Form teams = Ui.Menu(_menu, "A6");
                 Add(teams, f => { Set(f, "TxtBm", "T" + Id); Set(f, "TxtMc", mc); });

@@ -106,6 +106,30 @@ namespace ErpTests
             Assert.Equal(6m, Stock(goods[0], goods[2]));
         }
 
+        [Fact]
+        public void RequisitionPrintedBeforeItsSaveIsStoredOnceAndTakenFromStockOnce()
+        {
+            var goods = Goods();
+            using (var list = Ui.Menu("N71"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        AddLine(f);
+                        Ui.Edit(f, 1, "sl", 4);
+                        Ui.Edit(f, 1, "ckdj", 2.5m);
+                        Click(f, "ButPrint");
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Take(goods[2]), Ui.Ok, p => p.Close(), Ui.Ok);
+            }
+            Assert.Equal(1L, Db.Scalar("select count(*) from trrkzb where ckmc=@p0", goods[0]));
+            Assert.Equal(6m, Stock(goods[0], goods[2]));
+        }
+
         /// <summary>A slip of the kind (r or b), 3 of the item from the first warehouse, posted as its save does.</summary>
         private static string Slip(string kind, string[] goods)
         {
@@ -182,6 +206,30 @@ namespace ErpTests
             Assert.Equal(4m, Stock(goods[1], goods[2]));
         }
 
+        [Fact]
+        public void TransferPrintedBeforeItsSaveIsStoredOnceAndMovesTheStockOnce()
+        {
+            var goods = Goods();
+            using (var list = Ui.Menu("M70"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCckmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtRckmc").SelectedItem = goods[1];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        AddLine(f);
+                        Ui.Edit(f, 1, "KCSL", 4);
+                        Click(f, "ButPrint");
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Take(goods[2]), Ui.Ok, p => p.Close(), Ui.Ok);
+            }
+            Assert.Equal(1L, Db.Scalar("select count(*) from ZNKC_KCDBZ where CCKMC=@p0", goods[0]));
+            Assert.Equal(new[] { 6m, 4m }, new[] { Stock(goods[0], goods[2]), Stock(goods[1], goods[2]) });
+        }
+
         /// <summary>A transfer of 4 of the item from the first warehouse to the second, posted as its save does.</summary>
         private static string Transfer(string[] goods)
         {
@@ -227,6 +275,28 @@ namespace ErpTests
                     Ui.Ok);
             }
             Assert.Equal(new[] { 9m, 1m }, new[] { Stock(goods[0], goods[2]), Stock(goods[1], goods[2]) });
+        }
+
+        [Fact]
+        public void EditedTransferLineSetToNoneIsDeletedAndItsStockPutBack()
+        {
+            var goods = Goods();
+            string dh = Transfer(goods);
+            Db.Sql.ExecuteNonQuery("insert into ZNKC_KCDBB (DH, YPMC, 商品名称, KCSL, KCDJ, KCJE, zsl) values (@p0, @p1, @p1, 2, 1, 2, 2)", dh, Code());
+            using (var list = Ui.Menu("M70"))
+            {
+                Search(list, dh);
+                Ui.Answer(() => Click(list, "ButEdit"),
+                    f =>
+                    {
+                        Ui.Edit(f, 1, "KCSL", 0);
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Ok);
+            }
+            Assert.Equal(1L, Db.Scalar("select count(*) from ZNKC_KCDBB where DH=@p0", dh));
+            Assert.Equal(new[] { 10m, 0m }, new[] { Stock(goods[0], goods[2]), Stock(goods[1], goods[2]) });
         }
 
         [Fact]
@@ -297,6 +367,35 @@ namespace ErpTests
             Assert.Equal(15m, Db.Scalar("select m.LSJG from YP_KCBQ_DCZB m join DCZB z on z.DH=m.DH where z.CKMC=@p0", goods[0]));
         }
 
+
+        [Fact]
+        public void PriceAdjustmentPrintedBeforeItsSaveIsStoredOnceWithoutItsBlankOrDeletedLines()
+        {
+            var goods = Goods();
+            string other = Code();
+            Db.Sql.ExecuteNonQuery("insert into ypxxb (ypdm, YPMC, GHJ, cpzj, LSJ, PFJ) values (@p0, @p0, 1, 1, 2, 2)", other);
+            Db.Sql.ExecuteNonQuery("insert into 联系_KqKcmx (仓库名, 商品名称, 期初数量, 数量合计) values (@p0, @p1, 5, 5)", goods[0], other);
+            using (var list = Ui.Menu("M112"))
+            {
+                Ui.Answer(() => Click(list, "ButAdd"),
+                    f =>
+                    {
+                        f.Find<ComboBox>("TxtCkmc").SelectedItem = goods[0];
+                        f.Find<ComboBox>("TxtJbr").Text = "admin";
+                        AddLine(f);
+                        AddLine(f);
+                        Click(f, "ButAdd");
+                        Click(f, "ButPrint");
+                        Bs(f, "_bsRkmx").Position = 1;
+                        Click(f, "ButDelete");
+                        Click(f, "ButSave");
+                        f.Close();
+                    },
+                    Ui.Take(goods[2]), Ui.Take(other), Ui.Ok, p => p.Close(), Ui.Ok, Ui.Ok); // the print saves and previews, the delete is confirmed, then the save
+            }
+            Assert.Equal(1L, Db.Scalar("select count(*) from DCZB where CKMC=@p0", goods[0]));
+            Assert.Equal(1L, Db.Scalar("select count(*) from YP_KCBQ_DCZB m join DCZB z on z.DH=m.DH where z.CKMC=@p0", goods[0]));
+        }
 
         [Fact]
         public void CostQueryShowsEachWarehousesStockAtCost()
