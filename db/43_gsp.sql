@@ -69,7 +69,7 @@ create table gstjszb (
     调汇_FBNR numeric(18,2), 调汇_FBPR numeric(18,2), 调汇_flag numeric(18,2), 调汇_浮动盈亏 numeric(18,2)
 );
 
--- shared with issue 11: same definition as there (db/44_reports.sql). FrmMonth totals its month
+-- The same definition as in db/44_reports.sql. FrmMonth totals its month
 -- through FtjClass.FillBalanceTotals over these, by RQ and the YSFBZ flag.
 -- The totals of StatisticsForm (FtjClass.FillBalanceTotals): documents with amount JE and CSLY.
 create table ktbb_zb (
