@@ -177,7 +177,7 @@ namespace PribeVel
             this.B会员管理.Text = "会员管理";
             this.B会员管理.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.B会员管理.UseVisualStyleBackColor = false;
-            this.B会员管理.Click += new System.EventHandler(this.B销售出库_Click);
+            this.B会员管理.Click += new System.EventHandler(this.B会员管理_Click);
             // 
             // myPanel2
             // 
@@ -233,7 +233,7 @@ namespace PribeVel
             this.B商品销售.Text = "商品销售";
             this.B商品销售.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.B商品销售.UseVisualStyleBackColor = false;
-            this.B商品销售.Click += new System.EventHandler(this.B快速销售_Click);
+            this.B商品销售.Click += new System.EventHandler(this.B商品销售_Click);
             // 
             // B统计报表
             // 

@@ -102,7 +102,7 @@ namespace PribeVel
             frmTemp.Dispose();
         }
 
-        private void B销售出库_Click(object sender, EventArgs e)
+        private void B会员管理_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             // Wired to B会员管理.
@@ -111,7 +111,7 @@ namespace PribeVel
             frmTemp.Dispose();
         }
 
-        private void B快速销售_Click(object sender, EventArgs e)
+        private void B商品销售_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
             // Wired to B商品销售.

@@ -32,11 +32,11 @@ namespace PribeVel {
 		}
 
 		/// <summary>
-		/// WM_SYSCOMMAND command codes. Sc_Nomal is the restore command.
+		/// WM_SYSCOMMAND command codes.
 		/// </summary>
 		private const Int32 Sc_Minimize = 0xF020;
 		private const Int32 Sc_Maximize = 0xF030;
-		private const Int32 Sc_Nomal = 0xF120;
+		private const Int32 Sc_Restore = 0xF120;
 
 	
 		/// <summary>
@@ -281,7 +281,7 @@ namespace PribeVel {
 
 			// A restore request becomes a maximize, so coming back from minimized always yields a
 			// maximized window.
-			if (m.WParam.ToInt32() == Sc_Nomal) {
+			if (m.WParam.ToInt32() == Sc_Restore) {
 				m.WParam = (IntPtr) Sc_Maximize;
 			}
 			base.WndProc(ref m);

@@ -451,7 +451,7 @@ namespace PribeVel.A维修模块
             this.butEdit.Size = new System.Drawing.Size(60, 40);
             this.butEdit.Text = "撤销结算";
             this.butEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.butEdit.Click += new System.EventHandler(this.myButtonRzz4_Click);
+            this.butEdit.Click += new System.EventHandler(this.撤销结算_Click);
             // 
             // butPrt
             // 

@@ -34,7 +34,7 @@ namespace PribeVel.A维修模块
         readonly BindingSource _bsWxFyz = new BindingSource();
         readonly BindingSource _bsWxHcb = new BindingSource();
         readonly BindingSource _bsWxHcz = new BindingSource();
-        readonly BindingSource _bsWxHhfyfb = new BindingSource();
+        readonly BindingSource _bsWxHfyfb = new BindingSource();
         readonly BindingSource _bsWxYfhkb = new BindingSource();
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace PribeVel.A维修模块
             RefMx(ref _dtWxGzclb, _bsWxGzclb, "wx_gzclb", myC1FlexGrid3);
             RefMx(ref _dtWxFyb, _bsWxFyb, "wx_fyb", myC1FlexGrid5);
             RefMx(ref _dtWxHcb, _bsWxHcb, "wx_hcb", myC1FlexGrid4);
-            RefMx(ref _dtWxHfyfb, _bsWxHhfyfb, "wx_hfyfb", myC1FlexGrid6);
+            RefMx(ref _dtWxHfyfb, _bsWxHfyfb, "wx_hfyfb", myC1FlexGrid6);
             RefMx(ref _dtWxYfhkb, _bsWxYfhkb, "wx_yfhkb", myC1FlexGrid7);
             // The summaries must run after RefMx, since they read the freshly loaded detail
             // tables. They read every row in the date range, not the current order's filtered
@@ -173,7 +173,7 @@ namespace PribeVel.A维修模块
             MyC1GridClass.GetC1FlexGrid(myC1FlexGrid, bs, strTableName, null, "U");
         }
 
-        private void myButtonRzz4_Click(object sender, EventArgs e)
+        private void 撤销结算_Click(object sender, EventArgs e)
         {
             if (!SkqMess.MessageOKCancel("真的要撤销此结算单吗？"))
             {
@@ -264,7 +264,7 @@ namespace PribeVel.A维修模块
                     _bsWxGzclb.Filter = strFilter;
                     _bsWxHcb.Filter = strFilter;
                     _bsWxFyb.Filter = strFilter;
-                    _bsWxHhfyfb.Filter = strFilter;
+                    _bsWxHfyfb.Filter = strFilter;
                     _bsWxYfhkb.Filter = strFilter;
                 }
                 else
@@ -280,7 +280,7 @@ namespace PribeVel.A维修模块
                     _bsWxGzclb.Filter = strFilter;
                     _bsWxHcb.Filter = strFilter;
                     _bsWxFyb.Filter = strFilter;
-                    _bsWxHhfyfb.Filter = strFilter;
+                    _bsWxHfyfb.Filter = strFilter;
                     _bsWxYfhkb.Filter = strFilter;
                 }
                 myC1FlexGrid1.Refresh();
@@ -335,7 +335,7 @@ namespace PribeVel.A维修模块
 
         private void toolStripDropDownButton3_Click(object sender, EventArgs e)
         {
-            GridSet(myC1FlexGrid6, _bsWxHhfyfb);
+            GridSet(myC1FlexGrid6, _bsWxHfyfb);
         }
 
         private void toolStripDropDownButton4_Click(object sender, EventArgs e)
@@ -440,7 +440,7 @@ namespace PribeVel.A维修模块
 
         private void 打印单条记录ToolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            WxClass.PrintUniq(_bsWxHhfyfb, 83, _bsWxJbxxb);
+            WxClass.PrintUniq(_bsWxHfyfb, 83, _bsWxJbxxb);
         }
 
         private void 打印所有记录ToolStripMenuItem5_Click(object sender, EventArgs e)

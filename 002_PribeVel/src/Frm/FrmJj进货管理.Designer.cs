@@ -245,8 +245,8 @@ namespace PribeVel.Frm
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "进货管理";
-            this.Load += new System.EventHandler(this.Frm系统设置Load);
-            this.Shown += new System.EventHandler(this.Frm系统设置Shown);
+            this.Load += new System.EventHandler(this.Frm进货管理Load);
+            this.Shown += new System.EventHandler(this.Frm进货管理Shown);
             this.panelEx1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panelEx2.ResumeLayout(false);

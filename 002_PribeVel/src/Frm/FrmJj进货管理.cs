@@ -10,14 +10,14 @@ namespace PribeVel.Frm
             InitializeComponent();
         }
 
-        private void Frm系统设置Load(object sender, EventArgs e)
+        private void Frm进货管理Load(object sender, EventArgs e)
         {
             // Both button panels go through QxForm; buttons in any other container are not passed.
             ZnTcProc.MyClass.ZnPublicJxc.QxForm(panelEx2);
             ZnTcProc.MyClass.ZnPublicJxc.QxForm(panel3);
         }
 
-        private void Frm系统设置Shown(object sender, EventArgs e)
+        private void Frm进货管理Shown(object sender, EventArgs e)
         {
             // Parks focus on textBox1, which lies beneath the fill-docked panelEx1, so no button
             // keeps the focus cue.

@@ -260,8 +260,8 @@ namespace PribeVel.Frm
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "销售管理";
-            this.Load += new System.EventHandler(this.Frm系统设置Load);
-            this.Shown += new System.EventHandler(this.Frm系统设置Shown);
+            this.Load += new System.EventHandler(this.Frm销售管理Load);
+            this.Shown += new System.EventHandler(this.Frm销售管理Shown);
             this.panelEx1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panelEx2.ResumeLayout(false);

@@ -9,14 +9,14 @@ namespace PribeVel.Frm {
             InitializeComponent();
         }
 
-        private void Frm系统设置Load(object sender, EventArgs e) {
+        private void Frm销售管理Load(object sender, EventArgs e) {
             // Only the buttons inside panel3 and panelEx2 get access rights; a button placed
             // anywhere else on the form is left out.
             ZnPublicJxc.QxForm(panel3);
             ZnPublicJxc.QxForm(panelEx2);
         }
 
-        private void Frm系统设置Shown(object sender, EventArgs e) {
+        private void Frm销售管理Shown(object sender, EventArgs e) {
             // textBox1 sits behind the fill-docked panelEx1, so focus goes to a hidden box and not
             // to any button.
             textBox1.Focus();
