@@ -79,10 +79,9 @@ namespace JalveNo.Forms
 			}
 			else
 			{
-				bool c = true;
 				// Doubling quotes stops a typed quote from ending the SQL string literal early.
 				string keyword = text.Replace("'", "''");
-				string sqlText = "SELECT * FROM  v_dmkh a WHERE  shzt='已审核' AND (kh_lxfs like '%" + keyword + "%' OR dwmc like '%" + keyword + "%' OR khlx like '%" + keyword + "%' OR khbh like '%" + keyword + "%' OR pym like '%" + keyword + "%' ) AND lx='" + MySql.SqlBit(c) + "';";
+				string sqlText = "SELECT * FROM  v_dmkh a WHERE  shzt='已审核' AND (kh_lxfs like '%" + keyword + "%' OR dwmc like '%" + keyword + "%' OR khlx like '%" + keyword + "%' OR khbh like '%" + keyword + "%' OR pym like '%" + keyword + "%' ) AND lx='" + MySql.SqlBit(true) + "';";
 				DataTable dataTable = this._runsqlcommon.GetDataTableSql(sqlText, "");
 				if (dataTable != null && dataTable.Rows.Count > 0)
 				{

@@ -279,11 +279,10 @@ namespace JalveNo.Fquery
                 var drv = _bsQuery3.Current as DataRowView;
                 if (drv != null)
                 {
-                    DataTable dtTj2 = MySql.GetDataTable("*", "T_POS_JB_MASTER",
-                                                     string.Format(" and f_djh='{0}' ", Convert.ToString(drv["f_xh"]).Replace("'", "''")));
                     // This replaces the empty clone made at load with the detail rows of the
                     // clicked handover.
-                    _dtQuery2 = dtTj2;
+                    _dtQuery2 = MySql.GetDataTable("*", "T_POS_JB_MASTER",
+                                                     string.Format(" and f_djh='{0}' ", Convert.ToString(drv["f_xh"]).Replace("'", "''")));
                     _bsQuery2.DataSource = _dtQuery2;
                     MyC1GridClass.GetC1FlexGrid(myC1FlexGrid2, _bsQuery2, @"T_POS_JB_MASTER", new string[0]);
                 }
