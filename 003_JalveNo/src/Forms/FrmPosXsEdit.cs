@@ -63,7 +63,7 @@ namespace JalveNo.Forms
         {
             Text = Text + @"单台机器:" + ZnCommon.ZnClass.ZnPublicClass.StrDw;
 
-            ZnTcProc.MyClass.JxcMyCommon.GetDict(TxtCkmc, 999017);
+            ZnTcProc.MyClass.JxcMyCommon.GetDict(TxtCkmc, (int)ZnTcProc.MyClass.GridDict.V_SY_CK);
             TxtCkmc.Text = ZnTcProc.MyClass.JxcMyCommon.FindSySet(ref _dtSySet, "POS_MRCK");
             TxtCkmc.Enabled = ZnDatabaseConnection.ZnPub.DataConversion.GetValueBool(
                 ZnTcProc.MyClass.JxcMyCommon.FindSySet(ref _dtSySet, "POS_MRCK_JY"));

@@ -42,7 +42,7 @@ namespace App.Reports
         {
             // "全部" is added after the dictionary entries and means no warehouse filter; GetWhere
             // also skips an empty selection.
-            JxcMyCommon.GetDict(Tck, 999017);
+            JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
             Tck.Items.Add("全部");
             Tck.Text = "全部";
 

@@ -121,7 +121,7 @@ namespace App.Reports
 
         private void FrmRghsLoad(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(Tck, 999017);
+            JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
             Tck.Items.Add("");
             Tck.Text = "";
             //供应商

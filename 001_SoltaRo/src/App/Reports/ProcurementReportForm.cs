@@ -56,7 +56,7 @@ namespace App.Reports
         private void FrmCywyLoad(object sender, EventArgs e)
         {
             //客户
-            JxcMyCommon.GetDict(Tck, 999017);
+            JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
             // The customer list is filled first, and "全部" is added after it as the default choice.
             Tck.Items.Add("全部");
             Tck.Text = "全部";

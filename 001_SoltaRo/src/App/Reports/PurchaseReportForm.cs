@@ -30,7 +30,7 @@ namespace App.Reports
         private DataTable _dtLb;
         private void FrmRypLoad(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(Tck, 999017);
+            JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
             // "全部" is added after the dictionary items. GetWhere treats it as no warehouse filter.
             Tck.Items.Add("全部");
             Tck.Text = "全部";

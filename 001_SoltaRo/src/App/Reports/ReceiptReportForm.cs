@@ -271,7 +271,7 @@ namespace App.Reports
         private void FrmRkTjbbzLoad(object sender, EventArgs e)
         {
             //账簿名称
-            JxcMyCommon.GetDict(ComCkmc, 999017);
+            JxcMyCommon.GetDict(ComCkmc, (int)GridDict.V_SY_CK);
             // The extra "all" entry is added after the dictionary items. Choosing it means no
             // warehouse filter is applied on query.
             ComCkmc.Items.Add(StringTable.GetString(27772));

@@ -69,7 +69,7 @@ namespace App.Reports
         #region 事件
         private void FrmCxsyy_Load(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(this.Tck, 999017);
+            JxcMyCommon.GetDict(this.Tck, (int)GridDict.V_SY_CK);
             Tck.Items.Add("全部");
             Tck.Text = "全部";
             this._dtRtj = MySql.GetSY_SYSGRIDSEU("FtjbbCxsyy1");

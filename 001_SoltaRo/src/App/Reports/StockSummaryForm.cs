@@ -44,7 +44,7 @@ namespace App.Reports
         /// </summary>
         private void StockSummaryFormLoad(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(ComboCk, 999017);
+            JxcMyCommon.GetDict(ComboCk, (int)GridDict.V_SY_CK);
             // "所有库房" is added after the dictionary items and used as a sentinel: when it is
             // selected, no warehouse condition is added to the query.
             ComboCk.Items.Add("所有库房");

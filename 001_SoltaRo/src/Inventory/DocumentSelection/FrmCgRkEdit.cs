@@ -64,7 +64,7 @@ namespace Inventory.DocumentSelection {
             // into the grid's column names.
             _strColRead = MySql.GetDataTable(Strings.GetString(26098), Strings.GetString(49848), Strings.GetString(50810)).Rows[0][Strings.GetString(26098)].ToString();
             JxcMyCommon.GetDict(TxtRkfs, 999008);
-            JxcMyCommon.GetDict(TxtCkmc, 999017);
+            JxcMyCommon.GetDict(TxtCkmc, (int)GridDict.V_SY_CK);
             JxcMyCommon.GetDict(TxtPjlx, 999015);
             if (_strKt == Strings.GetString(7972)) {
                 _strLb = Strings.GetString(50692);
@@ -613,7 +613,7 @@ namespace Inventory.DocumentSelection {
         }
 
         private void label4_Click(object sender, EventArgs e) {
-            JxcMyCommon.SetDict(TxtCkmc, 999017);
+            JxcMyCommon.SetDict(TxtCkmc, (int)GridDict.V_SY_CK);
         }
 
         private void label11_Click(object sender, EventArgs e) {

@@ -131,7 +131,7 @@ namespace SoltaRo.Cxsgl
         {
             _strColRead = MySql.GetDataTable("ZCDMCOLS", "hdzccs", "").Rows[0]["ZCDMCOLS"].ToString();
             JxcMyCommon.GetDict(TxtRkfs, 999009);
-            JxcMyCommon.GetDict(TxtCkmc, 999017);
+            JxcMyCommon.GetDict(TxtCkmc, (int)GridDict.V_SY_CK);
             JxcMyCommon.GetDict(TxtPjlx, 999015);
             _strDj = JxcClass.GetJjFiel(myComboBox1.Text);
             _bl0Kc = JxcMyCommon.FindTsqx("零星销售库存为0不受限");
@@ -746,7 +746,7 @@ namespace SoltaRo.Cxsgl
 
         private void label4_Click(object sender, EventArgs e)
         {
-            ZnTcProc.MyClass.JxcMyCommon.SetDict(TxtCkmc, 999017);
+            ZnTcProc.MyClass.JxcMyCommon.SetDict(TxtCkmc, (int)GridDict.V_SY_CK);
         }
 
         private void label11_Click(object sender, EventArgs e)

@@ -64,7 +64,7 @@ namespace SoltaRo.Ekcgl
 
         private void FrmKcBsyEditLoad(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(TxtCkmc, 999017);
+            JxcMyCommon.GetDict(TxtCkmc, (int)GridDict.V_SY_CK);
             if (_strKt == "r")
             {
                 Text = "领用单";
@@ -402,7 +402,7 @@ namespace SoltaRo.Ekcgl
 
         private void label4_Click(object sender, EventArgs e)
         {
-            JxcMyCommon.SetDict(TxtCkmc, 999017);
+            JxcMyCommon.SetDict(TxtCkmc, (int)GridDict.V_SY_CK);
         }
 
         private void TxtCkmc_SelectedIndexChanged(object sender, EventArgs e)

@@ -50,7 +50,7 @@ namespace SoltaRo.Ekcgl
         void FrmKcDbEditLoad(object sender, EventArgs e)
         {
             MyComboBox[] cbo = { TxtRckmc, TxtCckmc };
-            JxcMyCommon.GetDict(cbo, 999017);
+            JxcMyCommon.GetDict(cbo, (int)GridDict.V_SY_CK);
 
             if (_strAe == "A")
             {
@@ -438,7 +438,7 @@ namespace SoltaRo.Ekcgl
         void label4_Click(object sender, EventArgs e)
         {
             MyComboBox[] cbo = { TxtRckmc, TxtCckmc };
-            JxcMyCommon.SetDict(cbo, 999017);
+            JxcMyCommon.SetDict(cbo, (int)GridDict.V_SY_CK);
         }
 
         void ButDhd_Click(object sender, EventArgs e)

@@ -86,7 +86,7 @@ namespace SoltaRo.Ekcgl
 
         private void FrmKcPdEditLoad(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(TxtCkmc, 999017);
+            JxcMyCommon.GetDict(TxtCkmc, (int)GridDict.V_SY_CK);
 
             if (_strAe == "+")
             {
@@ -423,7 +423,7 @@ namespace SoltaRo.Ekcgl
 
         private void label4_Click(object sender, EventArgs e)
         {
-            JxcMyCommon.SetDict(TxtCkmc, 999017);
+            JxcMyCommon.SetDict(TxtCkmc, (int)GridDict.V_SY_CK);
         }
 
         private void ButDhd_Click(object sender, EventArgs e)

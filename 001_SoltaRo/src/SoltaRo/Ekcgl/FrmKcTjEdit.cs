@@ -42,7 +42,7 @@ namespace SoltaRo.Ekcgl
 
         private void FrmKcTjEditLoad(object sender, EventArgs e)
         {
-            JxcMyCommon.GetDict(TxtCkmc, 999017);
+            JxcMyCommon.GetDict(TxtCkmc, (int)GridDict.V_SY_CK);
             if (_strAe == "NEW")
             {
                 // In new mode the table is loaded only for its schema.
@@ -356,7 +356,7 @@ namespace SoltaRo.Ekcgl
 
         private void label4_Click(object sender, EventArgs e)
         {
-            JxcMyCommon.SetDict(TxtCkmc, 999017);
+            JxcMyCommon.SetDict(TxtCkmc, (int)GridDict.V_SY_CK);
         }
 
         protected override void Dispose(bool disposing)

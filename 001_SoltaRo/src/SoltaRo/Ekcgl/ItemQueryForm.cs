@@ -75,7 +75,7 @@ namespace SoltaRo.Ekcgl
             myTreeViewEx1.DtTreeDict = _dtLb;
             myTreeViewEx1.MyGetTree();
             ///加载库房信息
-            JxcMyCommon.GetDict(ComboCk, 999017);
+            JxcMyCommon.GetDict(ComboCk, (int)GridDict.V_SY_CK);
             ComboCk.Items.Add("全部");
             ComboCk.Text = "全部";
 

@@ -68,7 +68,7 @@ namespace SoltaRo.Ekcgl
                 { "(AA.JHJ + AA.TOTALFY)", "进货价" },
                 { "(AA.SL * (AA.JHJ + AA.TOTALFY))", "进货额" }
             };
-            JxcMyCommon.GetDict(this.ComboCk, 999017);
+            JxcMyCommon.GetDict(this.ComboCk, (int)GridDict.V_SY_CK);
             // Added after the dictionary items, so this entry comes last; any other text is
             // treated as a real warehouse name in the filter.
             this.ComboCk.Items.Add("所有仓库");

@@ -70,9 +70,9 @@ namespace SoltaRo.Ekcgl
         }
         private void FrmKctzLoad(object sender, EventArgs e)
         {
-            // The warehouse list comes from dictionary 999017, and '全部' is added to mean all
+            // The warehouse list comes from dictionary V_SY_CK, and '全部' is added to mean all
             // warehouses.
-            JxcMyCommon.GetDict(ComCkmc, 999017);
+            JxcMyCommon.GetDict(ComCkmc, (int)GridDict.V_SY_CK);
             ComCkmc.Items.Add("全部");
             ComCkmc.Text = "全部";
             //初始化查询条件
@@ -517,7 +517,7 @@ WHERE YPBM='{strYpbmSafe}' and {strWhere}";
 
         private void label2_Click(object sender, EventArgs e)
         {
-            JxcMyCommon.SetDict(ComCkmc, 999017);
+            JxcMyCommon.SetDict(ComCkmc, (int)GridDict.V_SY_CK);
         }
 
         protected override void Dispose(bool disposing)

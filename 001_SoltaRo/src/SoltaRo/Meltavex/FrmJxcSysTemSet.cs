@@ -53,8 +53,8 @@ namespace SoltaRo.Meltavex
                         fmherb.Dispose();
                         break;
                     case "仓库信息" :
-                        // Warehouses are the dictionary 999017.
-                        JxcMyCommon.SetDict(new MyComboBox(), 999017);
+                        // Warehouses are the dictionary V_SY_CK.
+                        JxcMyCommon.SetDict(new MyComboBox(), (int)GridDict.V_SY_CK);
                         break;
                     case "经手人信息" :
                         FrmYgBrow fmygb = new FrmYgBrow();

@@ -75,7 +75,7 @@ namespace SoltaRo.Meltavex
             JxcMyCommon.GetDict(ref _dtSyList, "3001", myComboBox8);
             JxcMyCommon.GetDict(ref _dtSyList, "3010", myComboBox1);
             JxcMyCommon.GetDict(ref _dtSyList, "3011", myComboBox3);
-            JxcMyCommon.GetDict(TxtCkmc, 999017);
+            JxcMyCommon.GetDict(TxtCkmc, (int)GridDict.V_SY_CK);
             checkBox8.Checked = DataConversion.GetValueBool(FindValue("AutoXSDDCRK"));
             myComboBox6.Text = FindValue("XSDDCRG");
             myComboBox8.Text = FindValue("XSDDYJHWLHTC");

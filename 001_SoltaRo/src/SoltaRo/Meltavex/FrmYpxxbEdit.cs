@@ -133,7 +133,7 @@ namespace SoltaRo.Meltavex
             JxcMyCommon.GetDict(ref _dtSyDict, TxtYs, 999019);
             JxcMyCommon.GetDict(ref _dtSyDict, TxtHwbh, 999004);
             JxcMyCommon.GetDict(ref _dtSyDict, TxtJxmc, 999006);
-            JxcMyCommon.GetDict(ref _dtSyDict, TxtCd, 999005);
+            JxcMyCommon.GetDict(ref _dtSyDict, TxtCd, (int)Systemflag.系统产地);
             JxcMyCommon.GetDict(ref _dtSyDict, TKS, 999041);
             JxcMyCommon.GetDict(ref _dtSyDict, TSM, 999042);
             JxcMyCommon.GetDict(ref _dtSyDict, TPP, 999043);
@@ -529,7 +529,7 @@ namespace SoltaRo.Meltavex
 
         private void label30_Click(object sender, EventArgs e)
         {
-            JxcMyCommon.SetDict(TxtCd, 999005);
+            JxcMyCommon.SetDict(TxtCd, (int)Systemflag.系统产地);
         }
 
         private void myComboBox1_SelectedIndexChanged(object sender, EventArgs e)
