@@ -1928,10 +1928,10 @@ namespace ErpMain
             this.Controls.Add(this.PanMenuLeft);
             this.Name = "MainMenuForm";
             this.Text = "操作导航";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmZnCzdhFormClosing);
-            this.Load += new System.EventHandler(this.FrmZnCzdhLoad);
-            this.Shown += new System.EventHandler(this.FrmZnCzdh_Shown);
-            this.Resize += new System.EventHandler(this.FrmZnCzdh_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainMenuFormFormClosing);
+            this.Load += new System.EventHandler(this.MainMenuFormLoad);
+            this.Shown += new System.EventHandler(this.MainMenuForm_Shown);
+            this.Resize += new System.EventHandler(this.MainMenuForm_Resize);
             this.PanMenuLeft.ResumeLayout(false);
             this.panel7.ResumeLayout(false);
             this.panel4.ResumeLayout(false);

@@ -16,7 +16,7 @@ namespace ErpMain
     {
         private Hashtable _hsMenuTool;
         private Hashtable _hsMenuLeft;
-        private Hashtable _hsBottLable;
+        private Hashtable _hsBottLabel;
         private string _strBm;
         private string _strQx;
         private string _strUserLx;
@@ -222,12 +222,12 @@ namespace ErpMain
         /// Always cancels, so the user can never close this window. It goes away only through the
         /// exit dialog or when the application shuts down.
         /// </summary>
-        private void FrmZnCzdhFormClosing(object sender, FormClosingEventArgs e)
+        private void MainMenuFormFormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = true;
         }
 
-        private void FrmZnCzdhLoad(object sender, System.EventArgs e)
+        private void MainMenuFormLoad(object sender, System.EventArgs e)
         {
             // Permission and user type are copied from the static menu class once, at Load.
             // Changes made to them later are not seen by this form.
@@ -240,21 +240,21 @@ namespace ErpMain
             // The hashtables are built here, not in the constructor, because they rely on the
             // designer controls and the Load-time user fields. Resize handlers that run before
             // Load see null tables.
-            CsMenuToos();
+            InitMenuTables();
             // The array order matters to the callee: the section panels come first, then the
             // bottom panels. Both tables must already be filled, so this call has to come after
-            // CsMenuToos.
-            MyMenuClass.FrmMainLeft(PanMenuLeft, new[] {_hsMenuTool, _hsBottLable});
+            // InitMenuTables.
+            MyMenuClass.FrmMainLeft(PanMenuLeft, new[] {_hsMenuTool, _hsBottLabel});
             // Uses the left-menu button table with string-table key 48, which is also the key for
-            // the base data section (Pjcsj/Tjcsj/Bjcsj) in CsMenuToos.
+            // the base data section (Pjcsj/Tjcsj/Bjcsj) in InitMenuTables.
             MyMenuClass.QtCs(_hsMenuLeft, label2, StringTable.StringTable.Get(48));
         }
 
-        private void CsMenuToos()
+        private void InitMenuTables()
         {
             // All three tables use the same seven string-table keys, so one key picks matching
             // entries across them: the section panel here, the left-menu button in _hsMenuLeft and
-            // the bottom panel in _hsBottLable. When adding or renaming a section, change all
+            // the bottom panel in _hsBottLabel. When adding or renaming a section, change all
             // three together, or lookups by that key find only some of its controls.
             _hsMenuTool = new Hashtable
             {
@@ -276,7 +276,7 @@ namespace ErpMain
                 {StringTable.StringTable.Get(48), Tjcsj},
                 {StringTable.StringTable.Get(132), Txtsz}
             };
-            _hsBottLable = new Hashtable
+            _hsBottLabel = new Hashtable
             {
                 {StringTable.StringTable.Get(62), Bjhgl},
                 {StringTable.StringTable.Get(76), Bxsgl},
@@ -288,15 +288,14 @@ namespace ErpMain
             };
             // Runs after all three tables are built, with the user type and permission string read
             // in the Load handler. It must follow that assignment, or it gets null values.
-            JxcMainClass.SetLeftBott(_hsMenuTool, _hsBottLable, _strUserLx, _strQx);
+            JxcMainClass.SetLeftBott(_hsMenuTool, _hsBottLabel, _strUserLx, _strQx);
         }
 
-        private void FrmZnCzdh_Resize(object sender, System.EventArgs e)
+        private void MainMenuForm_Resize(object sender, System.EventArgs e)
         {
             // 555 is the form height below which the spacer panels shrink from 90 to 10 to make
             // room for the menu.
-            int i = Height;
-            if (i < 555)
+            if (Height < 555)
             {
                 panel4.Visible = false;
                 panel1.Height = 10;
@@ -316,7 +315,7 @@ namespace ErpMain
             // resizing the spacers, both the section panels and the bottom panels are laid out
             // again.
             ControlClass.ControlLocation(panel2, _hsMenuTool);
-            ControlClass.ControlLocation(panel6, _hsBottLable);
+            ControlClass.ControlLocation(panel6, _hsBottLabel);
         }
 
         /// <summary>
@@ -353,7 +352,7 @@ namespace ErpMain
             JxcMyCommon.PassEdit(_strBm);
         }
 
-        private void FrmZnCzdh_Shown(object sender, System.EventArgs e)
+        private void MainMenuForm_Shown(object sender, System.EventArgs e)
         {
             // Puts focus on the first section button once the form is shown. This cannot be done
             // in Load, because focus calls before the window is visible have no effect.

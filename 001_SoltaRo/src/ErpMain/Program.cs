@@ -42,10 +42,8 @@ namespace ErpMain
 
                 ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("SystemSet", "TcConnect", "true");
 
-                ZnDatabaseConnection.RunSqlCommon ff = new ZnDatabaseConnection.RunSqlCommon();
-                bool bt = ff.IsDataConnection();
                 // Without a database connection, exit before the login form is shown.
-                if (bt)
+                if (new ZnDatabaseConnection.RunSqlCommon().IsDataConnection())
                 {
                     ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("SystemSet", "SFTCsjkjXT", "true");
 
@@ -81,8 +79,8 @@ namespace ErpMain
             {
                 // UI-thread exceptions inside Application.Run go to ApplicationThreadException, so
                 // this block mainly sees startup failures.
-                string smg = "您好，表姐发生错误请电邮反映bug!时间：" + DateTime.Now.ToString() + System.Environment.NewLine;
-                string errorMsg = string.Format(smg + "错误类型：{0} 信息：{1} 额外描述：{2}", e.GetType().Name, e.Message, e.StackTrace);
+                string strHead = "您好，表姐发生错误请电邮反映bug!时间：" + DateTime.Now.ToString() + System.Environment.NewLine;
+                string errorMsg = string.Format(strHead + "错误类型：{0} 信息：{1} 额外描述：{2}", e.GetType().Name, e.Message, e.StackTrace);
                 ZnGeneral.MailBug(errorMsg);
 
                 SkqSystem.SysExit();
@@ -91,10 +89,10 @@ namespace ErpMain
 
         private static void ApplicationThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            string smg = "您好，表姐发生错误请电邮反映bug!时间：" + DateTime.Now.ToString() + System.Environment.NewLine;
+            string strHead = "您好，表姐发生错误请电邮反映bug!时间：" + DateTime.Now.ToString() + System.Environment.NewLine;
             var ex = e.Exception;
             string errorMsg = ex != null ?
-                string.Format(smg + "错误类型：{0} 信息：{1} 额外描述：{2}", ex.GetType().Name, ex.Message, ex.StackTrace)
+                string.Format(strHead + "错误类型：{0} 信息：{1} 额外描述：{2}", ex.GetType().Name, ex.Message, ex.StackTrace)
                 : string.Format("Application ThreadException:{0}", e);
 
             ZnGeneral.MailBug(errorMsg);
@@ -102,11 +100,11 @@ namespace ErpMain
 
         private static void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            string smg = "您好，表姐发生错误请电邮反映bug!时间：" + DateTime.Now.ToString() + System.Environment.NewLine;
+            string strHead = "您好，表姐发生错误请电邮反映bug!时间：" + DateTime.Now.ToString() + System.Environment.NewLine;
             // ExceptionObject need not be an Exception, so fall back to formatting the event args.
             var ex = e.ExceptionObject as Exception;
             string errorMsg = ex != null ?
-                string.Format(smg + "异常信息：{0} 额外描述：{1}", ex.Message, ex.StackTrace)
+                string.Format(strHead + "异常信息：{0} 额外描述：{1}", ex.Message, ex.StackTrace)
                 : string.Format("Application UnhandledException:{0}", e);
 
             ZnGeneral.MailBug(errorMsg);

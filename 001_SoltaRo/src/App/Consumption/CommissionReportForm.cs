@@ -54,7 +54,7 @@ namespace App.Consumption
 			this.InitializeComponent();
 		}
 
-		private void FrmYgTctjLoad(object sender, EventArgs e)
+		private void CommissionReportFormLoad(object sender, EventArgs e)
 		{
 			// The summary table's columns come from the saved grid layout for FrmYgTcmxJl.GridXh,
 			// so it must be loaded before any query fills rows.
@@ -448,7 +448,7 @@ namespace App.Consumption
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "提成统计--示例软件";
-            this.Load += new System.EventHandler(this.FrmYgTctjLoad);
+            this.Load += new System.EventHandler(this.CommissionReportFormLoad);
             this.myPanel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.myC1FlexGrid1)).EndInit();
             this.myPanel3.ResumeLayout(false);

@@ -76,7 +76,7 @@ namespace App.Consumption
             }
         }
 
-        private void FrmYgTcMxLoad(object sender, EventArgs e)
+        private void ConsumptionDetailFormLoad(object sender, EventArgs e)
         {
             _bsMx.DataSource = _dtMx;
             // The name is escaped by doubling single quotes for the filter expression.

@@ -201,7 +201,7 @@ namespace App.Consumption
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "员工销售提成明细";
-            this.Load += new System.EventHandler(this.FrmYgTcMxLoad);
+            this.Load += new System.EventHandler(this.DetailFormLoad);
             this.myPanel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.myC1FlexGrid1)).EndInit();
             this.myPanel1.ResumeLayout(false);

@@ -46,7 +46,7 @@ namespace App.Consumption
             }
         }
 
-        private void FrmYgTcMxLoad(object sender, EventArgs e)
+        private void DetailFormLoad(object sender, EventArgs e)
         {
             _bsMx.DataSource = _dtMx;
             _bsMx.Filter = string.Format("FWY = '{0}'", _strMc);

@@ -53,7 +53,7 @@ namespace App.Consumption
         #region 窗体事件
 
         /// <summary>展现窗体载入</summary>
-        private void FrmHyglCzBrowLoad(object sender, EventArgs e)
+        private void GridBrowseFormLoad(object sender, EventArgs e)
         {
             myGridQuery1.MyCaption = "FrmSpJttj__商品进销统计表_蓝色框_货物名称";
             myGridQuery1.MyDtGrid = _myDtGrid;
@@ -311,7 +311,7 @@ namespace App.Consumption
             ShowIcon = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "商品进销统计表";
-            Load += FrmHyglCzBrowLoad;
+            Load += GridBrowseFormLoad;
             myPanel2.ResumeLayout(false);
             myPanel2.PerformLayout();
             ((ISupportInitialize)McfgRkzb).EndInit();

@@ -59,7 +59,7 @@ namespace App.Consumption
                         else if (dr["SPZKMXLY"].ToString() == @"指定金额方式")
                         {
                             //指定金额方式
-                            dr["TCJE"] = Math.Round(DataConversion.GetValueDecimal(arrs[1])*(decimal) 0.01, 2);
+                            dr["TCJE"] = Math.Round(DataConversion.GetValueDecimal(arrs[1])*0.01m, 2);
                         }
                     }
                 }

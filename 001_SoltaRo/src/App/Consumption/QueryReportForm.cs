@@ -41,7 +41,7 @@ namespace App.Consumption
             _myDtGrid = null;
         }
 
-        private void FrmHyglCzBrowLoad(object sender, System.EventArgs e)
+        private void QueryReportFormLoad(object sender, System.EventArgs e)
         {
             myGridQuery1.MyCaption = ("搜索供应商");  //标题
             myGridQuery1.MyDtGrid = _myDtGrid;
@@ -361,7 +361,7 @@ namespace App.Consumption
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "商品消费统计";
-            this.Load += new System.EventHandler(this.FrmHyglCzBrowLoad);
+            this.Load += new System.EventHandler(this.QueryReportFormLoad);
             this.myPanel2.ResumeLayout(false);
             this.myPanel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.McfgRkzb)).EndInit();

@@ -43,7 +43,7 @@ namespace App.Consumption
             _myDtGrid = null;
         }
 
-        private void FrmHyglCzBrowLoad(object sender, EventArgs e)
+        private void RecordQueryFormLoad(object sender, EventArgs e)
         {
             myGridQuery1.MyCaption = @"合约往来统计";
 
@@ -391,7 +391,7 @@ namespace App.Consumption
             ShowIcon = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "客户往来统计";
-            Load += FrmHyglCzBrowLoad;
+            Load += RecordQueryFormLoad;
             myPanel2.ResumeLayout(false);
             myPanel2.PerformLayout();
             ((ISupportInitialize)McfgRkzb).EndInit();

@@ -45,7 +45,7 @@ namespace App.Consumption
             this.InitializeComponent();
         }
 
-        private void FrmHyglCzBrowLoad(object sender, EventArgs e)
+        private void StockReportFormLoad(object sender, EventArgs e)
         {
             this.myQuery1.MyC1FlexGrid1 = this.McfgRkzb;
             this.myQuery1.MyDictFiels = new Dictionary<string, string>
@@ -332,7 +332,7 @@ namespace App.Consumption
             base.ShowIcon = false;
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = StringTable.Get(16674);
-            this.Load += new EventHandler(this.FrmHyglCzBrowLoad);
+            this.Load += new EventHandler(this.StockReportFormLoad);
             this.myPanel2.ResumeLayout(false);
             this.myPanel2.PerformLayout();
             this.McfgRkzb.EndInit();

@@ -56,8 +56,7 @@ namespace App.Reports
 				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,'{0}' TableName,{2} from {0} WHERE {1}{3}", tableName, condition, fields, groupBy);
 			}
 			sqlText = sqlText.TrimStart(" union all ".ToCharArray());
-			string sql = sqlText;
-			return _runsqlcommon.GetDataTableSql(sql, "");
+			return _runsqlcommon.GetDataTableSql(sqlText, "");
 		}
 
 		private static string UpXsFiel(string strFiel, string strUp)
@@ -132,8 +131,7 @@ namespace App.Reports
 				sqlText += string.Format(" union all SELECT '' WorkStation_CodeName,'{0}' TableName{2}  from {3} A WHERE {1}{4}", tableName.Substring(0, 2), condition, fields, tableName, groupBy);
 			}
 			sqlText = sqlText.TrimStart(" union all ".ToCharArray());
-			string sql = sqlText;
-			return _runsqlcommon.GetDataTableSql(sql, "");
+			return _runsqlcommon.GetDataTableSql(sqlText, "");
 		}
 
 		public static DataTable GetAuxiliaryDetail(string strWhere, string strRc)
@@ -164,8 +162,7 @@ namespace App.Reports
 			}
 			sqlText = sqlText.TrimStart(" union all ".ToCharArray());
 			sqlText = string.Format(" SELECT A.GYSID,A.GYSMC Remark, REMARKS,B.WarehousingGoods_XuHao,(Case WHEN B.WarehousingGoods_XuHao IS NULL THEN A.JE ELSE B.WarehousingGoods_Money END) JE,B.kc,B.CSLY FROM ({0}) A OUTER APPLY   \r\n\t\t\t\t\t(SELECT TOP 1 * FROM \r\n\t\t\t\t\t(SELECT B.WarehousingGoods_XuHao,B.WarehousingGoods_Money,JE*-1 JE,KC,(CASE WHEN B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%' THEN 1 ELSE 0 END) CSLY  \r\n\t\t\t\t\tFROM {1} B WHERE B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%'\r\n\t\t\t\t\tUNION\r\n\t\t\t\t\tSELECT B.WarehousingGoods_XuHao,B.WarehousingGoods_Money,JE*-1,KC,(CASE WHEN B.Warehousing_Code=A.GYSID and B.REMARKS like '%'+A.REMARKS+'%' THEN 1 ELSE 0 END) CSLY \r\n\t\t\t\t\tFROM {1} B WHERE B.Warehousing_Code=A.GYSID and ({2}-JE)<0.10) T WHERE T.WarehousingGoods_XuHao IS NOT NULL \r\n\t\t\t\t\t ORDER BY CSLY DESC) B", sqlText, "sr_warehousinggoods", "A.JE");
-			string sql = sqlText;
-			DataTable resultTable = _runsqlcommon.GetDataTableSql(sql, "");
+			DataTable resultTable = _runsqlcommon.GetDataTableSql(sqlText, "");
 			if (!resultTable.Columns.Contains("Rate"))
 			{
 				resultTable.Columns.Add("Rate", typeof(decimal));
@@ -210,9 +207,8 @@ namespace App.Reports
 			}
 			DataTable resultTable = _runsqlcommon.GetDataTableSql(sqlText.TrimStart(" union all ".ToCharArray()), "");
 			DataTable summaryTable = ZnCommon.ZnClass.MySql.GetSY_SYSGRIDSEU("dwmc");
-			foreach (object obj in resultTable.Rows)
+			foreach (DataRow sourceRow in resultTable.Rows)
 			{
-				DataRow sourceRow = (DataRow)obj;
 				DataRow[] matches = summaryTable.Select(string.Format("dwmc='{0}'", sourceRow["adv"].ToString().Replace("'", "''")));
 				DataRow targetRow;
 				if (matches.Length == 0)
@@ -270,9 +266,8 @@ namespace App.Reports
 			for (int i = 0; i < dt1.Rows.Count; i++)
 			{
 				DataRow newRow = dt2.NewRow();
-				foreach (object obj in dt1.Columns)
+				foreach (DataColumn column in dt1.Columns)
 				{
-					DataColumn column = (DataColumn)obj;
 					if (dt2.Columns.Contains(column.ColumnName) && column.ColumnName.ToUpper() != "ID")
 					{
 						newRow[column.ColumnName] = dt1.Rows[i][column.ColumnName];
@@ -347,9 +342,8 @@ namespace App.Reports
 		{
 			DataTable schemaTable = MySql.GetDataTable("Select * ", strTable, " WHERE 1<>1");
 			string result = "";
-			foreach (object obj in schemaTable.Columns)
+			foreach (DataColumn column in schemaTable.Columns)
 			{
-				DataColumn column = (DataColumn)obj;
 				if (strFiel1.IndexOf("," + column.ColumnName.ToUpper() + ",") == -1 && column.ColumnName.ToUpper() != "ID" && column.ColumnName.ToUpper() != "CS")
 				{
 					result += string.Format(",{0}", column.ColumnName);
@@ -371,9 +365,8 @@ namespace App.Reports
 			}
 			string sql = string.Format("select isnull(Jbr,'') Jbr From ({0}) T Group by Jbr", sqlText.TrimStart("union ALL ".ToCharArray()));
 			DataTable resultTable = _runsqlcommon.GetDataTableSql(sql, "");
-			foreach (object obj in resultTable.Rows)
+			foreach (DataRow dataRow in resultTable.Rows)
 			{
-				DataRow dataRow = (DataRow)obj;
 				cb.Items.Add(dataRow["Jbr"].ToString());
 			}
 			cb.Items.Add("");

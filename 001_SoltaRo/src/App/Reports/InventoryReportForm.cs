@@ -119,7 +119,7 @@ namespace App.Reports
             InitializeComponent();
         }
 
-        private void FrmRghsLoad(object sender, EventArgs e)
+        private void InventoryReportFormLoad(object sender, EventArgs e)
         {
             JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
             Tck.Items.Add("");
@@ -1418,7 +1418,7 @@ namespace App.Reports
             Name = "InventoryReportForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "收货统计";
-            Load += new EventHandler(FrmRghsLoad);
+            Load += new EventHandler(InventoryReportFormLoad);
             splitContainer2.Panel1.ResumeLayout(false);
             splitContainer2.Panel2.ResumeLayout(false);
             splitContainer2.Panel2.PerformLayout();

@@ -52,8 +52,8 @@ namespace App.Reports
 
         private bool isLoad = true;
 
-        #region FrmCywyLoad
-        private void FrmCywyLoad(object sender, EventArgs e)
+        #region ProcurementReportFormLoad
+        private void ProcurementReportFormLoad(object sender, EventArgs e)
         {
             //客户
             JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
@@ -1143,7 +1143,7 @@ namespace App.Reports
             this.Name = "ProcurementReportForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "业务员汇总表";
-            this.Load += new EventHandler(this.FrmCywyLoad);
+            this.Load += new EventHandler(this.ProcurementReportFormLoad);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);

@@ -544,7 +544,7 @@ namespace App.Reports
 			this.Name = "FrmRyp";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "零工人员汇总表";
-			this.Load += new System.EventHandler(this.FrmRypLoad);
+			this.Load += new System.EventHandler(this.PurchaseReportFormLoad);
 			this.myPanel3.ResumeLayout(false);
 			this.myPanel3.PerformLayout();
 			this.tabControl1.ResumeLayout(false);

@@ -28,7 +28,7 @@ namespace App.Reports
             _bsRypfl = new BindingSource();
         }
         private DataTable _dtLb;
-        private void FrmRypLoad(object sender, EventArgs e)
+        private void PurchaseReportFormLoad(object sender, EventArgs e)
         {
             JxcMyCommon.GetDict(Tck, (int)GridDict.V_SY_CK);
             // "全部" is added after the dictionary items. GetWhere treats it as no warehouse filter.

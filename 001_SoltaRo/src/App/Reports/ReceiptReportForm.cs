@@ -256,7 +256,7 @@ namespace App.Reports
             Name = StringTable.GetString(30726);
             StartPosition = FormStartPosition.CenterParent;
             Text = StringTable.GetString(30750);
-            Load += FrmRkTjbbzLoad;
+            Load += ReceiptReportFormLoad;
             toolStrip2.ResumeLayout(false);
             toolStrip2.PerformLayout();
             ((ISupportInitialize)McfgRkzb).EndInit();
@@ -268,7 +268,7 @@ namespace App.Reports
 
         #endregion
 
-        private void FrmRkTjbbzLoad(object sender, EventArgs e)
+        private void ReceiptReportFormLoad(object sender, EventArgs e)
         {
             //账簿名称
             JxcMyCommon.GetDict(ComCkmc, (int)GridDict.V_SY_CK);
@@ -318,13 +318,13 @@ namespace App.Reports
         private void SetComFzfs()
         {
             ComFzfs.Items.Clear();
-            foreach (var var in _dictFzfs.Keys)
+            foreach (var key in _dictFzfs.Keys)
             {
                 // Keys that are blank after trimming are not offered as choices. A blank key could
                 // not be chosen, so its expression would never be used.
-                if (!string.IsNullOrEmpty(var.Trim()))
+                if (!string.IsNullOrEmpty(key.Trim()))
                 {
-                    ComFzfs.Items.Add(var.Trim());
+                    ComFzfs.Items.Add(key.Trim());
                 }
             }
             ComFzfs.Text = StringTable.GetString(29214);
@@ -348,13 +348,13 @@ namespace App.Reports
             // Both statements run against the same period and warehouse filter and the same
             // grouping expression, so their keys line up for the merge in SumQuery.
             string[] arr = { _strQzbk, _strQzbt };
-            foreach (string var in arr)
+            foreach (string strQz in arr)
             {
                 // The grouping expression comes from _dictFzfs. ComFzfs is a drop-down list filled
                 // only from that dictionary's keys, so the lookup finds a match as long as an item
                 // is selected.
-                string strSql = string.Format(StringTable.GetString(30396), var, strQjtj, _dictFzfs[ComFzfs.Text]);
-                SumQuery(strSql, var.Substring(1, 1));
+                string strSql = string.Format(StringTable.GetString(30396), strQz, strQjtj, _dictFzfs[ComFzfs.Text]);
+                SumQuery(strSql, strQz.Substring(1, 1));
             }
             _bsQuery.DataSource = _dtQuery;
             MyC1GridClass.GetC1FlexGrid(McfgRkzb, _bsQuery, _strQuery, new string[0], StringTable.GetString(12712));
@@ -364,12 +364,12 @@ namespace App.Reports
         private void SumQuery(string strSql, string strKt)
         {
             DataTable dtXj = _runsqlcommon.GetDataTableSql(strSql, "");
-            foreach (DataRow var in dtXj.Rows)
+            foreach (DataRow drXj in dtXj.Rows)
             {
                 // Rows are merged by key, so each key has at most one row in _dtQuery. The first
                 // result set to return a key creates the row, and later sets add to it. The key
                 // value is placed into the filter text unescaped.
-                DataRow[] arr = _dtQuery.Select(String.Format(StringTable.GetString(6692), var[StringTable.GetString(6494)]));
+                DataRow[] arr = _dtQuery.Select(String.Format(StringTable.GetString(6692), drXj[StringTable.GetString(6494)]));
                 DataRow dr;
                 if (arr.Length == 0)
                 {
@@ -377,7 +377,7 @@ namespace App.Reports
                     // to both sides of each sum so that the first addition reads them as a
                     // starting value.
                     dr = _dtQuery.NewRow();
-                    dr[StringTable.GetString(6494)] = var[StringTable.GetString(6494)];
+                    dr[StringTable.GetString(6494)] = drXj[StringTable.GetString(6494)];
                     _dtQuery.Rows.Add(dr);
                 }
                 else
@@ -387,15 +387,15 @@ namespace App.Reports
                 //库存标志
                 if (strKt == StringTable.GetString(7972))
                 {
-                    dr[StringTable.GetString(29910)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(29910)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(var[StringTable.GetString(8540)]);
-                    dr[StringTable.GetString(30586)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(30586)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(var[StringTable.GetString(13154)]);
-                    dr[StringTable.GetString(22862)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(22862)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(var[StringTable.GetString(7082)]);
+                    dr[StringTable.GetString(29910)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(29910)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drXj[StringTable.GetString(8540)]);
+                    dr[StringTable.GetString(30586)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(30586)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drXj[StringTable.GetString(13154)]);
+                    dr[StringTable.GetString(22862)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(22862)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drXj[StringTable.GetString(7082)]);
                 }
                 else
                 {
-                    dr[StringTable.GetString(29922)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(29922)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(var[StringTable.GetString(8540)]);
-                    dr[StringTable.GetString(30598)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(30598)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(var[StringTable.GetString(13154)]);
-                    dr[StringTable.GetString(30610)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(30610)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(var[StringTable.GetString(7082)]);
+                    dr[StringTable.GetString(29922)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(29922)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drXj[StringTable.GetString(8540)]);
+                    dr[StringTable.GetString(30598)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(30598)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drXj[StringTable.GetString(13154)]);
+                    dr[StringTable.GetString(30610)] = ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(dr[StringTable.GetString(30610)]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(drXj[StringTable.GetString(7082)]);
                 }
                 // The balance columns are recomputed from the running totals after every merged
                 // row, not added up. When a key appears in both result sets, the second pass

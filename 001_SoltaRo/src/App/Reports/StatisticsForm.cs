@@ -67,7 +67,7 @@ namespace App.Reports
         }
 
         #region 事件
-        private void FrmCxsyy_Load(object sender, EventArgs e)
+        private void StatisticsForm_Load(object sender, EventArgs e)
         {
             JxcMyCommon.GetDict(this.Tck, (int)GridDict.V_SY_CK);
             Tck.Items.Add("全部");
@@ -798,7 +798,7 @@ namespace App.Reports
             base.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             base.Name = "FrmCxsyy";
             this.Text = "统计图表";
-            this.Load += new EventHandler(FrmCxsyy_Load);
+            this.Load += new EventHandler(StatisticsForm_Load);
             this.myTabControlE1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.myPanel1.ResumeLayout(false);

@@ -240,7 +240,7 @@ namespace App.Reports
         /// <summary>
         /// 打印
         /// </summary>
-        private void 打印ToolStripMenuItem1Click(object sender, EventArgs e)
+        private void ButPrtClick(object sender, EventArgs e)
         {
             // The print template follows the report code: 51 for YRK and 52 for ZRK.
             ZnGeneral.MyPrint(myC1FlexGrid1, _iPrint, new Hashtable { { "strQsrq", mydatetime011.Value }, { "strCk", ComboCk.Text } });
@@ -487,7 +487,7 @@ namespace App.Reports
             ButPrt.Name = "ButPrt";
             ButPrt.Size = new Size(67, 21);
             ButPrt.Text = "打印";
-            ButPrt.Click += 打印ToolStripMenuItem1Click;
+            ButPrt.Click += ButPrtClick;
             //
             // ButGrid
             //

@@ -57,10 +57,9 @@ namespace Inventory.DocumentSelection
             this.InitializeComponent();
         }
 
-        private void FrmWldwSel_Load(object sender, EventArgs e)
+        private void CounterpartySelectForm_Load(object sender, EventArgs e)
         {
-            string s = this._strWldwLb;
-            switch (s)
+            switch (this._strWldwLb)
             {
                 case "供货商":
                     this.radGhs.Checked = true;
@@ -127,7 +126,7 @@ namespace Inventory.DocumentSelection
             base.Close();
         }
 
-        private void FrmWldwSel_Shown(object sender, EventArgs e)
+        private void CounterpartySelectForm_Shown(object sender, EventArgs e)
         {
             this.TxtDwmc.myTextBox1.Focus();
         }
@@ -295,8 +294,8 @@ namespace Inventory.DocumentSelection
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "往来单位查选";
-            base.Load += new EventHandler(this.FrmWldwSel_Load);
-            base.Shown += new EventHandler(this.FrmWldwSel_Shown);
+            base.Load += new EventHandler(this.CounterpartySelectForm_Load);
+            base.Shown += new EventHandler(this.CounterpartySelectForm_Shown);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.panel1.ResumeLayout(false);

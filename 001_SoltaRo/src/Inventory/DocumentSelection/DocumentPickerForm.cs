@@ -75,7 +75,7 @@ namespace Inventory.DocumentSelection
         /// <summary>
         /// 窗口初始化
         /// </summary>
-        private void FrmDdhd_Load(object sender, EventArgs e)
+        private void DocumentPickerForm_Load(object sender, EventArgs e)
         {
             myQuery1.MyC1FlexGrid1 = myC1FlexGrid1;
             if (_strLx == "QT")
@@ -254,7 +254,7 @@ namespace Inventory.DocumentSelection
             JxcMyCommon.GetHelp(0x40);
         }
 
-        private void FrmDdhd_Shown(object sender, EventArgs e)
+        private void DocumentPickerForm_Shown(object sender, EventArgs e)
         {
             // Focus goes to the text filter only once the form is visible, so typing can start at
             // once.
@@ -433,8 +433,8 @@ namespace Inventory.DocumentSelection
             Name = "DocumentPickerForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = @"单据引用";
-            Load += FrmDdhd_Load;
-            Shown += FrmDdhd_Shown;
+            Load += DocumentPickerForm_Load;
+            Shown += DocumentPickerForm_Shown;
             myPanel1.ResumeLayout(false);
             myPanel1.PerformLayout();
             myPanel2.ResumeLayout(false);

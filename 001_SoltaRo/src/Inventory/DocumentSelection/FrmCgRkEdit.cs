@@ -380,7 +380,7 @@ namespace Inventory.DocumentSelection {
                 if (_dtRkmx.Select().Length == 0) {
                     SkqExtensions.SkqMess.Message(Strings.GetString(23492));
                     return false;
-                } else if (!SoltaRo.ZnClass.JxcClass.CheckGridQuantities(myC1FlexGrid1)) {
+                } else if (!SoltaRo.ZnClass.JxcClass.CheckGridAmounts(myC1FlexGrid1)) {
                     return false;
                 } else {
                     return true;

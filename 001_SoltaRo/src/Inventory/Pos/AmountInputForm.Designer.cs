@@ -109,8 +109,8 @@ namespace Inventory.Pos
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "金额录入";
-            Load += FrmValue1_Load;
-            Shown += FrmValue1_Shown;
+            Load += AmountInputForm_Load;
+            Shown += AmountInputForm_Shown;
             myPanel1.ResumeLayout(false);
             myPanel1.PerformLayout();
             ResumeLayout(false);

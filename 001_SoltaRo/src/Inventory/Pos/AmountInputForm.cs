@@ -45,13 +45,13 @@ namespace Inventory.Pos
         }
 
         //************************************************************
-        private void FrmValue1_Load(object sender, EventArgs e)
+        private void AmountInputForm_Load(object sender, EventArgs e)
         {
 
         }
 
         //**************************************************************
-        private void FrmValue1_Shown(object sender, EventArgs e)
+        private void AmountInputForm_Shown(object sender, EventArgs e)
         {
             // Done on Shown, since the box cannot take focus before the form is visible.
             myTextNumBox1.Focus();

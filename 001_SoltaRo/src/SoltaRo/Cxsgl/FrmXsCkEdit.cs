@@ -60,7 +60,7 @@ namespace SoltaRo.Cxsgl
         private MyC1FlexGrid myC1FlexGrid1;
         private MyTextBox TxtPjhm;
         private Label label1;
-        private ToolStripLabel TxtBBBBB;
+        private ToolStripLabel LabDh;
         private MyDateTimePicker TxtRq;
         private Label label3;
         private MyComboBox TxtPjlx;
@@ -473,7 +473,7 @@ namespace SoltaRo.Cxsgl
                 SkqMess.Message("没有药品信息，不能保存!");
                 return false;
             }
-            if (!JxcClass.CheckGridQuantities(myC1FlexGrid1)) return false;
+            if (!JxcClass.CheckGridAmounts(myC1FlexGrid1)) return false;
             return true;
         }
 
@@ -796,7 +796,7 @@ namespace SoltaRo.Cxsgl
             this.ButHelp = new ToolStripButton();
             this.ButExit = new ToolStripButton();
             this.toolStripSeparator1 = new ToolStripSeparator();
-            this.TxtBBBBB = new ToolStripLabel();
+            this.LabDh = new ToolStripLabel();
             this.TxtDh = new ToolStripTextBox();
             this.panel2 = new Panel();
             this.myPanel2 = new MyPanel();
@@ -1017,7 +1017,7 @@ namespace SoltaRo.Cxsgl
             this.ButHelp,
             this.ButExit,
             this.toolStripSeparator1,
-            this.TxtBBBBB,
+            this.LabDh,
             this.TxtDh});
             this.toolStrip1.Location = new Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
@@ -1086,12 +1086,12 @@ namespace SoltaRo.Cxsgl
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new Size(6, 23);
             // 
-            // TxtBBBBB
+            // LabDh
             // 
-            this.TxtBBBBB.Margin = new Padding(15, 5, 5, 5);
-            this.TxtBBBBB.Name = "TxtBBBBB";
-            this.TxtBBBBB.Size = new Size(44, 23);
-            this.TxtBBBBB.Text = "单号：";
+            this.LabDh.Margin = new Padding(15, 5, 5, 5);
+            this.LabDh.Name = "LabDh";
+            this.LabDh.Size = new Size(44, 23);
+            this.LabDh.Text = "单号：";
             // 
             // TxtDh
             // 

@@ -36,7 +36,7 @@ namespace SoltaRo.Dzwgl {
             this.ButHelp = new System.Windows.Forms.ToolStripButton();
             this.ButExit = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.TxtBBBBB = new System.Windows.Forms.ToolStripLabel();
+            this.LabDh = new System.Windows.Forms.ToolStripLabel();
             this.TxtDh = new System.Windows.Forms.ToolStripTextBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.myPanel2 = new ZnCommon.MyControl.MyPanel();
@@ -83,7 +83,7 @@ namespace SoltaRo.Dzwgl {
             this.ButHelp,
             this.ButExit,
             this.toolStripSeparator1,
-            this.TxtBBBBB,
+            this.LabDh,
             this.TxtDh});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
@@ -152,12 +152,12 @@ namespace SoltaRo.Dzwgl {
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 23);
             // 
-            // TxtBBBBB
+            // LabDh
             // 
-            this.TxtBBBBB.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
-            this.TxtBBBBB.Name = "TxtBBBBB";
-            this.TxtBBBBB.Size = new System.Drawing.Size(44, 23);
-            this.TxtBBBBB.Text = "单　号";
+            this.LabDh.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
+            this.LabDh.Name = "LabDh";
+            this.LabDh.Size = new System.Drawing.Size(44, 23);
+            this.LabDh.Text = "单　号";
             // 
             // TxtDh
             // 
@@ -502,7 +502,7 @@ namespace SoltaRo.Dzwgl {
         private System.Windows.Forms.ToolStrip toolStrip2;
         private MyC1FlexGrid myC1FlexGrid1;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.ToolStripLabel TxtBBBBB;
+        private System.Windows.Forms.ToolStripLabel LabDh;
         private MyDateTimePicker TxtRq;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label12;

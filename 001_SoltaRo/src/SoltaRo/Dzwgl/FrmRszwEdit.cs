@@ -283,7 +283,7 @@ namespace SoltaRo.Dzwgl
             JxcClass.EditYgDict(new [] { TxtJbr });
         }
 
-        private void label15_Click_1(object sender, EventArgs e)
+        private void label15_Click(object sender, EventArgs e)
         {
             JxcMyCommon.SetDict(TxtKx, 999025);
         }
@@ -404,7 +404,7 @@ namespace SoltaRo.Dzwgl
             label15.Size = new Size(56, 17);
             label15.TabIndex = 54;
             label15.Text = "";
-            label15.Click += new EventHandler(label15_Click_1);
+            label15.Click += new EventHandler(label15_Click);
             // 
             // label18
             // 

@@ -61,7 +61,7 @@ namespace SoltaRo.Dzwgl
         /// <summary>
         /// 窗体加载
         /// </summary>
-        private void FrmRszwBrowLoad(object sender, EventArgs e)
+        private void FrmRszwQueryLoad(object sender, EventArgs e)
         {
             if (_strSz == "RS-ZY")
             {
@@ -481,7 +481,7 @@ namespace SoltaRo.Dzwgl
             Name = "FrmRszwQuery";
             StartPosition = FormStartPosition.CenterParent;
             Text = "统计查询";
-            Load += FrmRszwBrowLoad;
+            Load += FrmRszwQueryLoad;
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel2.ResumeLayout(false);
             splitContainer1.ResumeLayout(false);

@@ -52,7 +52,7 @@ namespace SoltaRo.Dzwgl {
             InitializeComponent();
         }
 
-        private void FrmRszwBrowLoad(object sender, EventArgs e) {
+        private void RecordBrowseFormLoad(object sender, EventArgs e) {
             myQuery1.MyC1FlexGrid1 = McfgRkzb;
             Dictionary<string, string> di = new Dictionary<string, string> {
                                                                                {"DRZW_RQ", "日期"},
@@ -384,7 +384,7 @@ namespace SoltaRo.Dzwgl {
             Name = "RecordBrowseForm";
             StartPosition = FormStartPosition.CenterParent;
             Text = "收支纸列表";
-            Load += FrmRszwBrowLoad;
+            Load += RecordBrowseFormLoad;
             myPanel3.ResumeLayout(false);
             myPanel3.PerformLayout();
             myPanel1.ResumeLayout(false);

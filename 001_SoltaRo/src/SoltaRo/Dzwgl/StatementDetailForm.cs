@@ -78,7 +78,7 @@ namespace SoltaRo.Dzwgl
             this._strFs = strFs.ToUpper().Trim();
         }
 
-        private void FrmFsTjMxLoad(object sender, EventArgs e)
+        private void StatementDetailFormLoad(object sender, EventArgs e)
         {
             // Any value other than RK or CK leaves the table names null and the print ids at 0, so
             // querying and printing have nothing valid to work with.
@@ -608,7 +608,7 @@ namespace SoltaRo.Dzwgl
             Name = "StatementDetailForm";
             StartPosition = FormStartPosition.CenterParent;
             Text = @"复式统计";
-            Load += FrmFsTjMxLoad;
+            Load += StatementDetailFormLoad;
             toolStrip2.ResumeLayout(false);
             toolStrip2.PerformLayout();
             myPanel2.ResumeLayout(false);

@@ -91,8 +91,8 @@ namespace SoltaRo.Ekcgl {
             // The search box is emptied on every requery, so a fresh load never carries a filter
             // typed against the previous result set.
             this.myQuery1.TextQuery.Text = "";
-            string zhizhidate = ZnGeneral.GetQzrq(mydatetime011, "Datetimes", ZnDatabaseConnection.Model.SkqEnum.DateTimeType.NoZore);
-            _dtCkZb = MySql.GetDataTable("PKG_SOLTARO.p_ptCkZbQuery",_strZb, zhizhidate);
+            string strQzrq = ZnGeneral.GetQzrq(mydatetime011, "Datetimes", ZnDatabaseConnection.Model.SkqEnum.DateTimeType.NoZore);
+            _dtCkZb = MySql.GetDataTable("PKG_SOLTARO.p_ptCkZbQuery",_strZb, strQzrq);
             _bsCkZb.DataSource = _dtCkZb;
             _bsCkZb.Sort = "datetimes"; // as PostgreSQL names it: Mono's BindingSource sorts by the exact name
             this.McfgCkzb.GetC1FlexGrid(_bsCkZb, _strZb);

@@ -273,7 +273,7 @@ namespace SoltaRo.Ekcgl
                 SkqMess.Message("请输入单据明细!");
                 return false;
             }
-            if (!JxcClass.CheckGridQuantities(myC1FlexGrid1)) return false;
+            if (!JxcClass.CheckGridAmounts(myC1FlexGrid1)) return false;
             return true;
         }
 
@@ -437,7 +437,7 @@ namespace SoltaRo.Ekcgl
         private ToolStripButton ButAdd;
         private ToolStripButton ButDelete;
         private MyC1FlexGrid myC1FlexGrid1;
-        private ToolStripLabel TxtBBBBB;
+        private ToolStripLabel LabDh;
         private MyDateTimePicker TxtRq;
         private Label label8;
         private Label label12;
@@ -503,7 +503,7 @@ namespace SoltaRo.Ekcgl
             ButHelp = new ToolStripButton();
             ButExit = new ToolStripButton();
             toolStripSeparator1 = new ToolStripSeparator();
-            TxtBBBBB = new ToolStripLabel();
+            LabDh = new ToolStripLabel();
             TxtDh = new ToolStripTextBox();
             toolStripLabel1 = new ToolStripLabel();
             panel2.SuspendLayout();
@@ -783,7 +783,7 @@ namespace SoltaRo.Ekcgl
             toolStrip1.BackgroundImage = Properties.Resources.tool;
             toolStrip1.BackgroundImageLayout = ImageLayout.Stretch;
             toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
-            toolStrip1.Items.AddRange(new ToolStripItem[] {ButNew, ButSave, ButPrint, ButHelp, ButExit, toolStripSeparator1, TxtBBBBB, TxtDh, toolStripLabel1});
+            toolStrip1.Items.AddRange(new ToolStripItem[] {ButNew, ButSave, ButPrint, ButHelp, ButExit, toolStripSeparator1, LabDh, TxtDh, toolStripLabel1});
             toolStrip1.Location = new Point(0, 0);
             toolStrip1.Name = "toolStrip1";
             toolStrip1.Size = new Size(768, 33);
@@ -851,12 +851,12 @@ namespace SoltaRo.Ekcgl
             toolStripSeparator1.Name = "toolStripSeparator1";
             toolStripSeparator1.Size = new Size(6, 23);
             // 
-            // TxtBBBBB
+            // LabDh
             // 
-            TxtBBBBB.Margin = new Padding(15, 5, 5, 5);
-            TxtBBBBB.Name = "TxtBBBBB";
-            TxtBBBBB.Size = new Size(44, 23);
-            TxtBBBBB.Text = "单号";
+            LabDh.Margin = new Padding(15, 5, 5, 5);
+            LabDh.Name = "LabDh";
+            LabDh.Size = new Size(44, 23);
+            LabDh.Text = "单号";
             // 
             // TxtDh
             // 

@@ -171,8 +171,8 @@ namespace SoltaRo.Ekcgl
 
         private void McfgCkzbMouseDoubleClick(object sender, MouseEventArgs e)
         {
-            var drmymv = _bsCkZb.Current as DataRowView;
-            if (drmymv != null)     //有记录存在
+            var drv = _bsCkZb.Current as DataRowView;
+            if (drv != null)     //有记录存在
                 ButEditClick(sender, e);
         }
 

@@ -45,7 +45,7 @@ namespace SoltaRo.Ekcgl
         private ToolStripButton ButAdd;
         private ToolStripButton ButDelete;
         private MyC1FlexGrid myC1FlexGrid1;
-        private ToolStripLabel TxtBBBBB;
+        private ToolStripLabel LabDh;
         private MyDateTimePicker TxtRq;
         private Label label8;
         private Label label12;
@@ -534,7 +534,7 @@ namespace SoltaRo.Ekcgl
             ButHelp = new System.Windows.Forms.ToolStripButton();
             ButExit = new System.Windows.Forms.ToolStripButton();
             toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            TxtBBBBB = new System.Windows.Forms.ToolStripLabel();
+            LabDh = new System.Windows.Forms.ToolStripLabel();
             TxtDh = new System.Windows.Forms.ToolStripTextBox();
             toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
             panel2.SuspendLayout();
@@ -824,7 +824,7 @@ namespace SoltaRo.Ekcgl
             ButHelp,
             ButExit,
             toolStripSeparator1,
-            TxtBBBBB,
+            LabDh,
             TxtDh,
             toolStripLabel1});
             toolStrip1.Location = new System.Drawing.Point(0, 0);
@@ -894,12 +894,12 @@ namespace SoltaRo.Ekcgl
             toolStripSeparator1.Name = "toolStripSeparator1";
             toolStripSeparator1.Size = new System.Drawing.Size(6, 23);
             // 
-            // TxtBBBBB
+            // LabDh
             // 
-            TxtBBBBB.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
-            TxtBBBBB.Name = "TxtBBBBB";
-            TxtBBBBB.Size = new System.Drawing.Size(44, 23);
-            TxtBBBBB.Text = "";
+            LabDh.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
+            LabDh.Name = "LabDh";
+            LabDh.Size = new System.Drawing.Size(44, 23);
+            LabDh.Text = "";
             // 
             // TxtDh
             // 

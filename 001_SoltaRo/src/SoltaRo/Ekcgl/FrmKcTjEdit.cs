@@ -400,7 +400,7 @@ namespace SoltaRo.Ekcgl
             this.ButHelp = new System.Windows.Forms.ToolStripButton();
             this.ButExit = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.TxtBBBBB = new System.Windows.Forms.ToolStripLabel();
+            this.LabDh = new System.Windows.Forms.ToolStripLabel();
             this.TxtDh = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
             this.panel2.SuspendLayout();
@@ -678,7 +678,7 @@ namespace SoltaRo.Ekcgl
             this.ButHelp,
             this.ButExit,
             this.toolStripSeparator1,
-            this.TxtBBBBB,
+            this.LabDh,
             this.TxtDh,
             this.toolStripLabel1});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
@@ -748,12 +748,12 @@ namespace SoltaRo.Ekcgl
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 23);
             // 
-            // TxtBBBBB
+            // LabDh
             // 
-            this.TxtBBBBB.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
-            this.TxtBBBBB.Name = "TxtBBBBB";
-            this.TxtBBBBB.Size = new System.Drawing.Size(44, 23);
-            this.TxtBBBBB.Text = "单号：";
+            this.LabDh.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
+            this.LabDh.Name = "LabDh";
+            this.LabDh.Size = new System.Drawing.Size(44, 23);
+            this.LabDh.Text = "单号：";
             // 
             // TxtDh
             // 
@@ -814,7 +814,7 @@ namespace SoltaRo.Ekcgl
         private System.Windows.Forms.ToolStripButton ButAdd;
         private System.Windows.Forms.ToolStripButton ButDelete;
         private ZnCommon.MyControl.MyC1FlexGrid myC1FlexGrid1;
-        private System.Windows.Forms.ToolStripLabel TxtBBBBB;
+        private System.Windows.Forms.ToolStripLabel LabDh;
         private ZnCommon.MyControl.MyDateTimePicker TxtRq;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label12;

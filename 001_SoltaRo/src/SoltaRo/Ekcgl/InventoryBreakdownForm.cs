@@ -64,7 +64,7 @@ namespace SoltaRo.Ekcgl
             myTreeViewEx1.MyTree.MouseClick += MyTree_MouseClick;
         }
 
-        private void FrmQkcfzmxbLoad(object sender, EventArgs e)
+        private void InventoryBreakdownFormLoad(object sender, EventArgs e)
         {
             // Only "C" and "D" set the grid name, print and help numbers; any other value leaves
             // them unset.
@@ -181,7 +181,7 @@ namespace SoltaRo.Ekcgl
             Close();
         }
 
-        private void 打印ToolStripMenuItem1Click(object sender, EventArgs e)
+        private void ButPrtClick(object sender, EventArgs e)
         {
             ZnGeneral.MyPrint(myC1FlexGrid1, _iPrint, new Hashtable() { { "库存", ComboCk.Text } });
         }
@@ -699,7 +699,7 @@ namespace SoltaRo.Ekcgl
             ButPrt.Name = "ButPrt";
             ButPrt.Size = new Size(67, 21);
             ButPrt.Text = "打印";
-            ButPrt.Click += 打印ToolStripMenuItem1Click;
+            ButPrt.Click += ButPrtClick;
             // 
             // ButGrid
             // 
@@ -747,7 +747,7 @@ namespace SoltaRo.Ekcgl
             Name = "InventoryBreakdownForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "期初库存明细";
-            Load += FrmQkcfzmxbLoad;
+            Load += InventoryBreakdownFormLoad;
             splitContainer2.Panel1.ResumeLayout(false);
             splitContainer2.Panel2.ResumeLayout(false);
             splitContainer2.ResumeLayout(false);

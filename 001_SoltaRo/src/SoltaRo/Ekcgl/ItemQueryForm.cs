@@ -54,7 +54,7 @@ namespace SoltaRo.Ekcgl
             myTreeViewEx1.MyTree.MouseClick += new MouseEventHandler(MyTree_MouseClick);
         }
 
-        private void FrmBjSxxLoad(object sender, EventArgs e)
+        private void ItemQueryFormLoad(object sender, EventArgs e)
         {
             myQuery1.MyC1FlexGrid1 = myC1FlexGrid1;
             myQuery1.MyDictFiels = new Dictionary<string, string>
@@ -153,7 +153,7 @@ namespace SoltaRo.Ekcgl
             Close();
         }
 
-        private void 打印ToolStripMenuItem1Click(object sender, EventArgs e)
+        private void ButPrtClick(object sender, EventArgs e)
         {
             ZnGeneral.MyPrint(myC1FlexGrid1, 69, 
             new Hashtable { { "TJMC", ComboCk.Text }, { "TITLE", radioButton1.Checked ? "库存结算表" : "成品库成本库存表" } });
@@ -413,7 +413,7 @@ namespace SoltaRo.Ekcgl
             ButPrt.Name = "ButPrt";
             ButPrt.Size = new Size(67, 21);
             ButPrt.Text = "打印";
-            ButPrt.Click += new EventHandler(打印ToolStripMenuItem1Click);
+            ButPrt.Click += new EventHandler(ButPrtClick);
             //
             // ButGrid
             //
@@ -475,7 +475,7 @@ namespace SoltaRo.Ekcgl
             Name = "FrmBjSxx";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "库存成本查询";
-            Load += new EventHandler(FrmBjSxxLoad);
+            Load += new EventHandler(ItemQueryFormLoad);
             splitContainer2.Panel1.ResumeLayout(false);
             splitContainer2.Panel2.ResumeLayout(false);
             splitContainer2.ResumeLayout(false);

@@ -53,7 +53,7 @@ namespace SoltaRo.Ekcgl
             this.myTreeViewEx1.MyTree.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.MyTreeView1NodeMouseClick);
         }
 
-        private void FrmBjXqLoad(object sender, EventArgs e)
+        private void QueryReportFormLoad(object sender, EventArgs e)
         {
             // The search box needs the grid and this field-to-caption map; the computed keys are
             // SQL expressions over alias AA.
@@ -109,7 +109,7 @@ namespace SoltaRo.Ekcgl
                     // Moves the lower bound forward, so the future view starts after today plus N
                     // days. Example: today the 10th with N = 3 gives BILLDT > the 13th. Only used
                     // when the checkbox is ticked; unticked, the bound is today.
-                    tmpDate = JxcMyCommon.DateTimeToString(DateTime.Now.AddDays((double)((int)this.numericUpDown1.Value)), 10);
+                    tmpDate = JxcMyCommon.DateTimeToString(DateTime.Now.AddDays((int)this.numericUpDown1.Value), 10);
                 }
                 strWhere = string.Format("AA.BILLDT>'{0}'", tmpDate);
             }
@@ -136,7 +136,7 @@ namespace SoltaRo.Ekcgl
             base.Close();
         }
 
-        private void 打印ToolStripMenuItem1Click(object sender, EventArgs e)
+        private void ButPrtClick(object sender, EventArgs e)
         {
             Hashtable myHashtable = new Hashtable();
             myHashtable["AA.WGXC"] = this.ComboCk.Text;
@@ -408,7 +408,7 @@ namespace SoltaRo.Ekcgl
             this.ButPrt.Name = "ButPrt";
             this.ButPrt.Size = new Size(0x43, 0x19);
             this.ButPrt.Text = "打印(&P)";
-            this.ButPrt.Click += new EventHandler(this.打印ToolStripMenuItem1Click);
+            this.ButPrt.Click += new EventHandler(this.ButPrtClick);
             this.ButGrid.AccessibleRole = AccessibleRole.None;
             this.ButGrid.Image = Resources.jb988;
             this.ButGrid.ImageTransparentColor = Color.Magenta;
@@ -455,7 +455,7 @@ namespace SoltaRo.Ekcgl
             base.Name = "FrmYshRep_YjRq";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "即将到期的应收货款明细";
-            base.Load += new EventHandler(this.FrmBjXqLoad);
+            base.Load += new EventHandler(this.QueryReportFormLoad);
             this.splitContainer2.Panel1.ResumeLayout(false);
             this.splitContainer2.Panel2.ResumeLayout(false);
             this.splitContainer2.ResumeLayout(false);

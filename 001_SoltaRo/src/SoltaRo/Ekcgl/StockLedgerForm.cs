@@ -68,7 +68,7 @@ namespace SoltaRo.Ekcgl
             _strBm = strBm;
             InitializeComponent();
         }
-        private void FrmKctzLoad(object sender, EventArgs e)
+        private void StockLedgerFormLoad(object sender, EventArgs e)
         {
             // The warehouse list comes from dictionary V_SY_CK, and '全部' is added to mean all
             // warehouses.
@@ -856,7 +856,7 @@ WHERE YPBM='{strYpbmSafe}' and {strWhere}";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "";
             WindowState = FormWindowState.Maximized;
-            Load += FrmKctzLoad;
+            Load += StockLedgerFormLoad;
             toolStrip2.ResumeLayout(false);
             toolStrip2.PerformLayout();
             splitContainer1.Panel1.ResumeLayout(false);

@@ -38,7 +38,7 @@ namespace SoltaRo.Elnovio
             myTreeViewEx1.MyTree.MouseClick += MyTree_MouseClick;
         }
 
-        private void FrmGdzcLoad(object sender, EventArgs e)
+        private void AssetBrowseFormLoad(object sender, EventArgs e)
         {
             myQuery1.MyC1FlexGrid1 = myC1FlexGrid1;
 
@@ -89,7 +89,7 @@ namespace SoltaRo.Elnovio
         {
             Close();
         }
-        private void toolStripButton3_Click_1(object sender, EventArgs e)
+        private void ButPrint_Click(object sender, EventArgs e)
         {
             ZnCommon.ZnClass.ZnGeneral.MyPrint(myC1FlexGrid1, 106);
         }
@@ -360,7 +360,7 @@ namespace SoltaRo.Elnovio
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(67, 21);
             this.toolStripButton3.Text = "打印";
-            this.toolStripButton3.Click += new EventHandler(this.toolStripButton3_Click_1);
+            this.toolStripButton3.Click += new EventHandler(this.ButPrint_Click);
             // 
             // ButExit
             // 
@@ -398,7 +398,7 @@ namespace SoltaRo.Elnovio
             this.Name = "AssetBrowseForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "固定资产";
-            this.Load += new EventHandler(this.FrmGdzcLoad);
+            this.Load += new EventHandler(this.AssetBrowseFormLoad);
             this.splitContainer2.Panel1.ResumeLayout(false);
             this.splitContainer2.Panel2.ResumeLayout(false);
             this.splitContainer2.ResumeLayout(false);

@@ -189,7 +189,7 @@ namespace SoltaRo.Elnovio
         TextToDr(_drZb);
         _dtZb.Rows.Add(_drZb);
         //运行数据库  增加 
-        _drZb["ZvXh"] = _runsqlcommon.RunDataAdd(UpDataorw(ref _drZb));
+        _drZb["ZvXh"] = _runsqlcommon.RunDataAdd(UpDataRow(ref _drZb));
         SkqMess.Message("成功保存！", 1, null);
         TextEmpty(i);
       }
@@ -197,7 +197,7 @@ namespace SoltaRo.Elnovio
       {
          TextToDr(_drZb);
         //运行数据库  编辑
-        _runsqlcommon.RunDataEdit(UpDataorw(ref _drZb));
+        _runsqlcommon.RunDataEdit(UpDataRow(ref _drZb));
         SkqMess.Message("成功保存！", 1, null);
         Close();
       }
@@ -205,7 +205,7 @@ namespace SoltaRo.Elnovio
     /// <summary>
     /// Builds a one-row copy of the table without ZvCode and ZvName for the database call.
     /// </summary>
-    private DataRow UpDataorw(ref DataRow drUp)
+    private DataRow UpDataRow(ref DataRow drUp)
     {
       DataTable dt = _dtZb.Clone();
       drUp["ZvCodeType"] = drUp["ZvName"];
@@ -240,14 +240,14 @@ namespace SoltaRo.Elnovio
         return true;
       }
       // Single quotes are doubled so a code containing ' stays inside the literal.
-      string swhele = string.Format(@"ZvBm='{0}'", TxtBm.Text.Trim().Replace("'", "''"));
+      string strWhere = string.Format(@"ZvBm='{0}'", TxtBm.Text.Trim().Replace("'", "''"));
       if (_strAe == "edit2")
       {
         // When editing, the record's own ZvXh is excluded so keeping its current code does not
         // count as a duplicate.
-        swhele+= string.Format(@"and ZvXh <> {0}",_drZb["ZvXh"]);
+        strWhere+= string.Format(@"and ZvXh <> {0}",_drZb["ZvXh"]);
       }
-      DataTable dtcf = ZnCommon.ZnClass.MySql.GetDataTable("ZvBm", _dtZb.TableName, swhele);
+      DataTable dtcf = ZnCommon.ZnClass.MySql.GetDataTable("ZvBm", _dtZb.TableName, strWhere);
       if (dtcf.Rows.Count>0)
       {
         SkqMess.Message("该编码<"+ TxtBm.Text .Trim ()+"> 已经存在！");

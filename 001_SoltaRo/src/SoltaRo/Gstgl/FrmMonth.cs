@@ -65,18 +65,14 @@ namespace SoltaRo.Gstgl
             DateTime db = da.AddMonths(1).AddDays(-1);
             // FillBalanceTotals' documents carry their date in RQ and the 可强制 flag in YSFBZ.
             string qzrq = ZnGeneral.GetQzrq(new[] { da.DateTimeToString(), db.DateTimeToString() }, "RQ");
-            // bq, bq1 and bq3 keep only vouchers whose 可强制 flag is false. bq2 is the bare date
-            // range, so that total includes the flagged vouchers too.
+            // bq keeps only vouchers whose 可强制 flag is false. The third total takes the bare
+            // date range qzrq, so it includes the flagged vouchers too.
             string bq = qzrq + " AND YSFBZ='" + MySql.SqlBit(false) + "'";
-            string bq1 = bq;
-            string bq2 = qzrq;
-            string bq3 = bq;
 
-            string yuf = "";
             // 记录号 holds the date range only while the totals are filled. It is replaced afterwards
             // with the yyyy-MM key that identifies the stored row, and 月份签字 is cleared again.
             _hsTj = new Hashtable { { "记录号", da.DateTimeToString() + "～" + db.DateTimeToString() }, { "月份签字", "" } };
-            FtjClass.FillBalanceTotals(ref _hsTj, bq, bq1, bq2, bq3, yuf);
+            FtjClass.FillBalanceTotals(ref _hsTj, bq, bq, qzrq, bq, "");
             _hsTj["记录号"] = zynd;
             _hsTj["月份签字"] = "";
             DataRow row;
@@ -149,7 +145,7 @@ namespace SoltaRo.Gstgl
             }
             // This key set must match the one built for the query dialog and the columns written
             // by the calculation. 记录号 here carries the 年月份 column.
-            Hashtable hhh = new Hashtable
+            Hashtable hsPrint = new Hashtable
             {
                 {"记录号", op["年月份"].ToString()},
                 {"月份签字", ""},
@@ -196,14 +192,14 @@ namespace SoltaRo.Gstgl
             dt.Columns.Add("bb", typeof(String));
             // Hashtable has no defined enumeration order, so the printed rows follow hash order,
             // not the order in which the keys are listed above.
-            foreach (DictionaryEntry de in hhh)
+            foreach (DictionaryEntry de in hsPrint)
             {
                 DataRow row = dt.NewRow();
                 row["aa"] = de.Key;
                 row["bb"] = de.Value;
                 dt.Rows.Add(row);
             }
-            ZnGeneral.MyPrint(dt, 100, hhh);
+            ZnGeneral.MyPrint(dt, 100, hsPrint);
         }
 
         //表格定义

@@ -26,7 +26,7 @@ namespace SoltaRo.Gstgl {
 			_runsqlcommon = new RunSqlCommon();
 		}
 
-		private void FrmSgg_Load(object sender, EventArgs e) {
+		private void NoticeForm_Load(object sender, EventArgs e) {
 			dt = MySql.GetDataTable("*", "SOLTARO_MRLR", "1=1");
 			if (dt != null && dt.Rows.Count > 0) {
 				textBox1.Text = dt.Rows[0]["BZ"].ToString();
@@ -133,7 +133,7 @@ namespace SoltaRo.Gstgl {
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "";
-			Load += FrmSgg_Load;
+			Load += NoticeForm_Load;
 			toolStrip1.ResumeLayout(false);
 			toolStrip1.PerformLayout();
 			ResumeLayout(false);

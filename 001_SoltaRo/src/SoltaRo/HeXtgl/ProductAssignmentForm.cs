@@ -51,7 +51,7 @@ namespace SoltaRo.HeXtgl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmJfdfSetLoad(object sender, EventArgs e)
+        private void ProductAssignmentFormLoad(object sender, EventArgs e)
         {
             // Only items whose yptybz flag is true are loaded.
             _dtYpxxb=ZnCommon.ZnClass.MySql.GetDataTable("ypbm,ypmc,ypgg,yptydj","药品信息表", string.Format("yptybz={0}", ZnCommon.ZnClass.MySql.SqlBit(true)));
@@ -511,7 +511,7 @@ namespace SoltaRo.HeXtgl
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "复方计费定义";
-            this.Load += new System.EventHandler(this.FrmJfdfSetLoad);
+            this.Load += new System.EventHandler(this.ProductAssignmentFormLoad);
             this.myPanel1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

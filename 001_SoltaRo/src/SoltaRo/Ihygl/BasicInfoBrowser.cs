@@ -41,7 +41,7 @@ namespace SoltaRo.Ihygl
             _bsZb = new BindingSource();
         }
 
-        private void FrmHyjbBrowLoad(object sender, EventArgs e)
+        private void BasicInfoBrowserLoad(object sender, EventArgs e)
         {
             // Loaded once on Load. The binding source and the grid share this table.
             _dtZb = MySql.GetDataTable(TableName.Tb_Hyxx);
@@ -272,7 +272,7 @@ namespace SoltaRo.Ihygl
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "会员基本信息浏览";
-            Load += FrmHyjbBrowLoad;
+            Load += BasicInfoBrowserLoad;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)McfgRkzb).EndInit();

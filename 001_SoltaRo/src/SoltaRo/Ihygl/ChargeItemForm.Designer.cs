@@ -375,8 +375,8 @@ namespace SoltaRo.Ihygl
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "精简简拼算法 -超市版v11.0 - 授权使用:daldetia";
-            this.Load += new System.EventHandler(this.FrmRkTkLoad);
-            this.Shown += new System.EventHandler(this.FrmRkTkShown);
+            this.Load += new System.EventHandler(this.ChargeItemFormLoad);
+            this.Shown += new System.EventHandler(this.ChargeItemFormShown);
             this.myPanel1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

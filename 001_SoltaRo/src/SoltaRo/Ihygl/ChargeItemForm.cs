@@ -24,9 +24,9 @@ namespace SoltaRo.Ihygl
 
         private readonly BindingSource _bsJcHyjfdx;
 
-        private readonly DataTable _dtJxdxOwer;
+        private readonly DataTable _dtJfdxOwner;
 
-        public ChargeItemForm(DataRow drMain,DataTable dtJxdxOwer)
+        public ChargeItemForm(DataRow drMain,DataTable dtJfdxOwner)
         {
             _runsqlcommon = new RunSqlCommon();
             _bsJfxmb = new BindingSource(); 
@@ -35,11 +35,11 @@ namespace SoltaRo.Ihygl
 
             // Saved lines are appended to this table, so a caller's own table sees them after the
             // form closes.
-            _dtJxdxOwer = dtJxdxOwer ?? MySql.GetDataTable(Strsql.GetJcHyjfdx, ConnClass.Sqlc, "");
+            _dtJfdxOwner = dtJfdxOwner ?? MySql.GetDataTable(Strsql.GetJcHyjfdx, ConnClass.Sqlc, "");
             InitializeComponent();
         }
 
-        private void FrmRkTkLoad(object sender, EventArgs e)
+        private void ChargeItemFormLoad(object sender, EventArgs e)
         {
             TBM.Text = _drMain["岗号"].ToString();
             TXM.Text = _drMain["姓名"].ToString();
@@ -47,7 +47,7 @@ namespace SoltaRo.Ihygl
             _dtJfxmb = _runsqlcommon.GetDataTableSql(Strsql.GetIhyjfxm, "");
             _bsJfxmb.DataSource = _dtJfxmb;
             // Clone copies columns only, so the pending list starts empty.
-            _dtJcHyjfdx = _dtJxdxOwer.Clone();
+            _dtJcHyjfdx = _dtJfdxOwner.Clone();
             _bsJcHyjfdx.DataSource = _dtJcHyjfdx;
             myC1FlexGrid1.DataSource = _bsJfxmb;
             // This keeps just the first column so that only the columns added below are shown.
@@ -68,7 +68,7 @@ namespace SoltaRo.Ihygl
             myC1FlexGrid2.AllowEditing = false;
         }
 
-        private void FrmRkTkShown(object sender, EventArgs e)
+        private void ChargeItemFormShown(object sender, EventArgs e)
         {
             TxtXmQuery.Focus();
         }
@@ -183,7 +183,7 @@ namespace SoltaRo.Ihygl
                 // The pending table is a schema clone of the owner table, so ItemArray lines up
                 // column by column. The copy happens after the insert, so it carries the returned
                 // 流水编码, and before 岗号 is overwritten, so it keeps the member's code.
-                _dtJxdxOwer.Rows.Add(dr.ItemArray);
+                _dtJfdxOwner.Rows.Add(dr.ItemArray);
                 // From here on 岗号 holds the item code from 发放批次, which the stock update below
                 // receives instead of the member code.
                 dr["岗号"] = dr["发放批次"];

@@ -45,11 +45,11 @@ namespace SoltaRo.Ihygl
             _drMain = drMain;
         }
 
-        private void FrmRkTkLoad(object sender, EventArgs e)
+        private void FrmHyJfAddLoad(object sender, EventArgs e)
         {
             myHyQuery1.RunDrHyxxb = _drMain;
         }
-        private void FrmRkTkShown(object sender, EventArgs e)
+        private void FrmHyJfAddShown(object sender, EventArgs e)
         {
             // With no preset member the cursor starts in the member search box instead of the
             // amount.
@@ -337,8 +337,8 @@ namespace SoltaRo.Ihygl
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "会员缴费";
-            Load += FrmRkTkLoad;
-            Shown += FrmRkTkShown;
+            Load += FrmHyJfAddLoad;
+            Shown += FrmHyJfAddShown;
             myPanel1.ResumeLayout(false);
             myPanel1.PerformLayout();
             panel1.ResumeLayout(false);

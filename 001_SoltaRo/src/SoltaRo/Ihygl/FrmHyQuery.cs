@@ -22,11 +22,11 @@ namespace SoltaRo.Ihygl
             InitializeComponent();
         }
 
-        private void FrmRkTkLoad(object sender, EventArgs e)
+        private void FrmHyQueryLoad(object sender, EventArgs e)
         {
         }
 
-        private void FrmRkTkShown(object sender, EventArgs e)
+        private void FrmHyQueryShown(object sender, EventArgs e)
         {
             // Focus can only move once the form is visible, so this runs on Shown rather than
             // Load.
@@ -82,8 +82,8 @@ namespace SoltaRo.Ihygl
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = StringTable.Get(69178);
-            Load += FrmRkTkLoad;
-            Shown += FrmRkTkShown;
+            Load += FrmHyQueryLoad;
+            Shown += FrmHyQueryShown;
             myPanel1.ResumeLayout(false);
             ResumeLayout(false);
         }

@@ -141,9 +141,9 @@ namespace SoltaRo.Ihygl
             // The new row is created from the main table's schema but is not added here;
             // FrmHyglEdit receives it in the AddRow mode.
             DataRow drNew = _dtMain.NewRow();
-            var from = new FrmHyglEdit(drNew, "AddRow");
-            from.ShowDialog();
-            from.Dispose();
+            var frm = new FrmHyglEdit(drNew, "AddRow");
+            frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
 
@@ -155,9 +155,9 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new FrmHyglEdit(ddr.Row, "EditRow");
-                from.ShowDialog();
-                from.Dispose();
+                var frm = new FrmHyglEdit(ddr.Row, "EditRow");
+                frm.ShowDialog();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -187,9 +187,9 @@ namespace SoltaRo.Ihygl
                 SkqMess.Message("请选择需要操作的行！");
                 return;
             }
-            var from = new ChargeItemForm(ddr.Row, null);
-            from.ShowDialog();
-            from.Dispose();
+            var frm = new ChargeItemForm(ddr.Row, null);
+            frm.ShowDialog();
+            frm.Dispose();
             ButRefClick();
         }
 
@@ -201,9 +201,9 @@ namespace SoltaRo.Ihygl
             {
                 // The history lists the member's rows of a journal: RunLsCz the top-ups, RunLsJfdx
                 // and RunLsJf below the points cash-outs and the points top-ups.
-                var from = new FrmGridSel(0, 0, "历史充值", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsCz, "", ddr["vwLsgs"].ToString().Trim()));
-                from.ShowDialog();
-                from.Dispose();
+                var frm = new FrmGridSel(0, 0, "历史充值", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsCz, "", ddr["vwLsgs"].ToString().Trim()));
+                frm.ShowDialog();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -213,9 +213,9 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new FrmGridSel(0, 0, "历史积分兑现", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsJfdx, "", ddr["vwLsgs"].ToString().Trim()));
-                from.ShowDialog();
-                from.Dispose();
+                var frm = new FrmGridSel(0, 0, "历史积分兑现", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsJfdx, "", ddr["vwLsgs"].ToString().Trim()));
+                frm.ShowDialog();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -256,14 +256,14 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new MemberRechargeForm(ddr.Row);
-                if (from.ShowDialog() == DialogResult.OK)
+                var frm = new MemberRechargeForm(ddr.Row);
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     // The current edit is committed only when the dialog returns OK; on cancel,
                     // whatever the dialog did to the row stays pending.
                     _bsMain.EndEdit();
                 }
-                from.Dispose();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -276,12 +276,12 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new RecordEditorForm(ddr.Row);
-                if (from.ShowDialog() == DialogResult.OK)
+                var frm = new RecordEditorForm(ddr.Row);
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     _bsMain.EndEdit();
                 }
-                from.Dispose();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -294,12 +294,12 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new FrmHyHk(ddr.Row);
-                if (from.ShowDialog() == DialogResult.OK)
+                var frm = new FrmHyHk(ddr.Row);
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     _bsMain.EndEdit();
                 }
-                from.Dispose();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -315,12 +315,12 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new FrmHyJfAdd(ddr.Row);
-                if (from.ShowDialog() == DialogResult.OK)
+                var frm = new FrmHyJfAdd(ddr.Row);
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     _bsMain.EndEdit();
                 }
-                from.Dispose();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }
@@ -333,9 +333,9 @@ namespace SoltaRo.Ihygl
             var ddr = _bsMain.Current as DataRowView;
             if (ddr != null)
             {
-                var from = new FrmGridSel(0, 0, "积分充值历程", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsJf, "", ddr["vwLsgs"].ToString().Trim()));
-                from.ShowDialog();
-                from.Dispose();
+                var frm = new FrmGridSel(0, 0, "积分充值历程", "", _runsqlcommon.GetDataTableSql(RunInfo.RunLsJf, "", ddr["vwLsgs"].ToString().Trim()));
+                frm.ShowDialog();
+                frm.Dispose();
             }
             else SkqMess.Message("请选择需要操作的行！");
         }

@@ -31,7 +31,7 @@ namespace SoltaRo.Ihygl
             InitializeComponent();
         }
 
-        private void FrmHyglBrowLoad(object sender, EventArgs e)
+        private void HygieneSearchFormLoad(object sender, EventArgs e)
         {
             // An unmatched kind keeps the designer label texts.
             if (_strLx == "OB卡")
@@ -67,13 +67,13 @@ namespace SoltaRo.Ihygl
 
             // Loading runs the query once with the passed threshold, so the grid is filled before
             // the first re-query click.
-            ButAddClick1(sender, e);
+            ButAddClick(sender, e);
         }
 
         /// <summary>
         /// 根据条件查询会员，并显示
         /// </summary>
-        private void ButAddClick1(object sender, EventArgs e)
+        private void ButAddClick(object sender, EventArgs e)
         {
             string strWhere = ZnTcProc.MyClass.HyClass.GetHyWhere(_strLx, (int)numericUpDown1.Value);
 
@@ -232,7 +232,7 @@ namespace SoltaRo.Ihygl
             this.ButAdd.Name = "ButAdd";
             this.ButAdd.Size = new System.Drawing.Size(92, 21);
             this.ButAdd.Text = "重新查询撒";
-            this.ButAdd.Click += new System.EventHandler(this.ButAddClick1);
+            this.ButAdd.Click += new System.EventHandler(this.ButAddClick);
             // 
             // ButSmc
             // 
@@ -326,7 +326,7 @@ namespace SoltaRo.Ihygl
             this.Name = "FrmHyglSr";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "【卡号+积分】查询";
-            this.Load += new System.EventHandler(this.FrmHyglBrowLoad);
+            this.Load += new System.EventHandler(this.HygieneSearchFormLoad);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.myC1FlexGrid1)).EndInit();

@@ -36,7 +36,7 @@ namespace SoltaRo.Ihygl
             InitializeComponent();
         }
 
-        void FrmHyYfBrowLoad(object sender, EventArgs e)
+        void MemberBrowseFormLoad(object sender, EventArgs e)
         {
             _dtZb = MySql.GetDataTable("T_HyYfXxb");
             // The table must be bound before GetC1FlexGrid runs, because the grid builds its
@@ -232,7 +232,7 @@ namespace SoltaRo.Ihygl
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "会员预付浏览";
-            Load += FrmHyYfBrowLoad;
+            Load += MemberBrowseFormLoad;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)McfgRkzb).EndInit();

@@ -38,12 +38,12 @@ namespace SoltaRo.Ihygl
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private void FrmRkTkLoad(object sender, EventArgs e)
+        private void MemberCardFormLoad(object sender, EventArgs e)
         {
             this.myHyQuery1.RunDrHyxxb = this._drMain;
         }
 
-        private void FrmRkTkShown(object sender, EventArgs e)
+        private void MemberCardFormShown(object sender, EventArgs e)
         {
             if (_drMain != null)
             {
@@ -315,8 +315,8 @@ namespace SoltaRo.Ihygl
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "会员卡号变更";
-            this.Load += new EventHandler(this.FrmRkTkLoad);
-            this.Shown += new EventHandler(this.FrmRkTkShown);
+            this.Load += new EventHandler(this.MemberCardFormLoad);
+            this.Shown += new EventHandler(this.MemberCardFormShown);
             this.myPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -93,7 +93,7 @@ namespace SoltaRo.Ihygl
             this.myTextBox1.Size = new System.Drawing.Size(239, 23);
             this.myTextBox1.TabIndex = 4;
             this.myTextBox1.Click += new System.EventHandler(this.B推荐人Click);
-            this.myTextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MyTextBox1KeyPress1);
+            this.myTextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MyTextBox1KeyPress);
             // 
             // button1
             // 
@@ -278,8 +278,8 @@ namespace SoltaRo.Ihygl
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "充值卡消费";
-            this.Load += new System.EventHandler(this.FrmRkTkLoad);
-            this.Shown += new System.EventHandler(this.FrmRkTkShown);
+            this.Load += new System.EventHandler(this.MemberRechargeFormLoad);
+            this.Shown += new System.EventHandler(this.MemberRechargeFormShown);
             this.myPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -37,7 +37,7 @@ namespace SoltaRo.Ihygl
             _drMain = drMain;
             InitializeComponent();
         }
-        private void FrmRkTkLoad(object sender, EventArgs e)
+        private void MemberRechargeFormLoad(object sender, EventArgs e)
         {
             _dtYg = MySql.GetDataTable("*", "JXC_YGB", string.Format("BZ='A' OR BZ='Y' OR BZ='B'", MySql.SqlBit(true)));
             _dtYg.Columns.Add("BM_XM",typeof(string));
@@ -53,7 +53,7 @@ namespace SoltaRo.Ihygl
                 _decCzbl = dt.Rows[0]["CSZ"].GetValueDecimal();
             }
         }
-        private void FrmRkTkShown(object sender, EventArgs e)
+        private void MemberRechargeFormShown(object sender, EventArgs e)
         {
             if (_drMain==null)
                 myHyQuery1.myGridQuery1.myTextBox1.Focus();
@@ -201,7 +201,7 @@ namespace SoltaRo.Ihygl
         }
         #endregion
 
-        private void MyTextBox1KeyPress1(object sender, KeyPressEventArgs e)
+        private void MyTextBox1KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter in the read-only salesperson box opens the same picker as clicking it.
             if (e.KeyChar == '\r')

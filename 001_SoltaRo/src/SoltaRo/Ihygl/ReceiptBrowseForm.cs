@@ -103,7 +103,7 @@ namespace SoltaRo.Ihygl
             base.Dispose(disposing);
         }
 
-        private void FrmHyjbbzBrowLoad(object sender, EventArgs e)
+        private void ReceiptBrowseFormLoad(object sender, EventArgs e)
         {
             // _dtZb stays null until Load runs. The Add and Delete handlers use it.
             this._dtZb = MySql.GetDataTable("hyjbbz");
@@ -210,7 +210,7 @@ namespace SoltaRo.Ihygl
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "会员基本班组";
-            base.Load += new EventHandler(this.FrmHyjbbzBrowLoad);
+            base.Load += new EventHandler(this.ReceiptBrowseFormLoad);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             ((ISupportInitialize) this.McfgRkzb).EndInit();

@@ -46,7 +46,7 @@ namespace SoltaRo.Ihygl
             return Convert.ToString(value).Replace("'", "''");
         }
 
-        private void FrmRkTkLoad(object sender, EventArgs e)
+        private void RecordEditorFormLoad(object sender, EventArgs e)
         {
             // Handing the passed row to the query control comes before the table is built, so any
             // code change it fires returns early on the null check.
@@ -100,7 +100,7 @@ namespace SoltaRo.Ihygl
             _bsBak.EndEdit();
         }
 
-        private void FrmRkTkShown(object sender, EventArgs e)
+        private void RecordEditorFormShown(object sender, EventArgs e)
         {
             // With no member passed in, focus goes to the member lookup box; otherwise straight to
             // the item grid.
@@ -395,8 +395,8 @@ namespace SoltaRo.Ihygl
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = StringTable.Get(0xE942);
-            Load += FrmRkTkLoad;
-            Shown += FrmRkTkShown;
+            Load += RecordEditorFormLoad;
+            Shown += RecordEditorFormShown;
             myPanel1.ResumeLayout(false);
             myPanel1.PerformLayout();
             myC1FlexGrid1.EndInit();

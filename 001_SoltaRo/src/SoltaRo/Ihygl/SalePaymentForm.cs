@@ -113,7 +113,7 @@ namespace SoltaRo.Ihygl
             _strXm = strXm;
         }
 
-        private void FrmQtSfLoad(object sender, EventArgs e)
+        private void SalePaymentFormLoad(object sender, EventArgs e)
         {
             // Without a member row, the sale is handled as a non-member sale, even if the caller
             // passed isHy = true.
@@ -197,7 +197,7 @@ namespace SoltaRo.Ihygl
             _blPosPrint = checkBox1.Checked;
         }
 
-        private void FrmQtSfShown(object sender, EventArgs e)
+        private void SalePaymentFormShown(object sender, EventArgs e)
         {
             Txj.Focus();
             Refresh();
@@ -232,7 +232,7 @@ namespace SoltaRo.Ihygl
             Close();
         }
 
-        private void FrmQtSfKeyDown(object sender, KeyEventArgs e)
+        private void SalePaymentFormKeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -637,7 +637,7 @@ namespace SoltaRo.Ihygl
         }
 
 
-        private void FrmQtSfFormClosing(object sender, FormClosingEventArgs e)
+        private void SalePaymentFormFormClosing(object sender, FormClosingEventArgs e)
         {
             DialogResult = ButSave.Enabled ? DialogResult.Cancel : DialogResult.OK;
         }
@@ -658,13 +658,13 @@ namespace SoltaRo.Ihygl
         {
             if (_isSound)
             {
-                decimal ansdc = DataConversion.GetValueDecimal(label16.Text);
+                decimal decSs = DataConversion.GetValueDecimal(label16.Text);
                 // Received, and then any positive change, are announced only when something has
                 // been received.
-                if (ansdc > 0)
+                if (decSs > 0)
                 {
                     ZnGeneral.SoundPlay1("TheActualRecipe.mp3");
-                    ZnGeneral.SoundPlay1("Audio//" + ZnGeneral.RmbDx(ansdc));
+                    ZnGeneral.SoundPlay1("Audio//" + ZnGeneral.RmbDx(decSs));
                     decimal decZl = DataConversion.GetValueDecimal(label18.Text);
                     if (decZl > 0)
                     {
@@ -1220,10 +1220,10 @@ namespace SoltaRo.Ihygl
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "收款结算";
-            this.FormClosing += new FormClosingEventHandler(this.FrmQtSfFormClosing);
-            this.Load += new EventHandler(this.FrmQtSfLoad);
-            this.Shown += new EventHandler(this.FrmQtSfShown);
-            this.KeyDown += new KeyEventHandler(this.FrmQtSfKeyDown);
+            this.FormClosing += new FormClosingEventHandler(this.SalePaymentFormFormClosing);
+            this.Load += new EventHandler(this.SalePaymentFormLoad);
+            this.Shown += new EventHandler(this.SalePaymentFormShown);
+            this.KeyDown += new KeyEventHandler(this.SalePaymentFormKeyDown);
             this.myPanel1.ResumeLayout(false);
             this.myPanel1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -48,7 +48,7 @@ namespace SoltaRo.Ihygl
         /// <summary>
         /// 显示风格 
         /// </summary>
-        private void FrmQtfwySelLoad(object sender, EventArgs e)
+        private void StaffSelectDialogLoad(object sender, EventArgs e)
         {
             string zsjhgs = "";
             string zsjhgsname = "";
@@ -150,7 +150,7 @@ namespace SoltaRo.Ihygl
         /// <summary>
         /// 显示
         /// </summary>
-        private void FrmQtfwySelShown(object sender, EventArgs e)
+        private void StaffSelectDialogShown(object sender, EventArgs e)
         {
            myC1FlexGrid1.Focus();
         }
@@ -431,8 +431,8 @@ namespace SoltaRo.Ihygl
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "其它服务员选择";
-            Load += new EventHandler(FrmQtfwySelLoad);
-            Shown += new EventHandler(FrmQtfwySelShown);
+            Load += new EventHandler(StaffSelectDialogLoad);
+            Shown += new EventHandler(StaffSelectDialogShown);
             KeyDown += new KeyEventHandler(FrmQtfwySelKeyDown);
             myPanel1.ResumeLayout(false);
             myPanel1.PerformLayout();

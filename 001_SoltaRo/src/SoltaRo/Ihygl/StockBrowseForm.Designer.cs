@@ -221,7 +221,7 @@ namespace SoltaRo.Ihygl
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "经办人员查询";
-            this.Load += new System.EventHandler(this.FrmHyglCzBrowLoad);
+            this.Load += new System.EventHandler(this.StockBrowseFormLoad);
             this.myPanel2.ResumeLayout(false);
             this.myPanel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.McfgRkzb)).EndInit();

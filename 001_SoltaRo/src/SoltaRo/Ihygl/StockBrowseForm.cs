@@ -37,7 +37,7 @@ namespace SoltaRo.Ihygl
         /// <summary>
         /// 加载程序
         /// </summary>
-        private void FrmHyglCzBrowLoad(object sender, EventArgs e)
+        private void StockBrowseFormLoad(object sender, EventArgs e)
         {
             myGridQuery1.MyCaption = @"操作人";
             myGridQuery1.MyDtGrid = _myDtGrid;

@@ -66,7 +66,7 @@ namespace SoltaRo.Meltavex
             _strJt = strJt;
         }
 
-        private void FrmYpPrtLoad(object sender, EventArgs e)
+        private void DrugPrintFormLoad(object sender, EventArgs e)
         {
             // The mode string picks the window title, the print template number and the table the
             // list lives in. Only barcode mode adds PRINT_ZT to the grid's readable columns.
@@ -206,7 +206,7 @@ namespace SoltaRo.Meltavex
             }
         }
 
-        private void FrmYpPrtFormClosing(object sender, FormClosingEventArgs e)
+        private void DrugPrintFormFormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is passed the list so FrmCloseSave can act on unsaved changes and cancel the
             // close.
@@ -536,8 +536,8 @@ namespace SoltaRo.Meltavex
             StartPosition = FormStartPosition.CenterScreen;
             Text = "药品打印";
             WindowState = FormWindowState.Maximized;
-            FormClosing += FrmYpPrtFormClosing;
-            Load += FrmYpPrtLoad;
+            FormClosing += DrugPrintFormFormClosing;
+            Load += DrugPrintFormLoad;
             panel2.ResumeLayout(false);
             myPanel2.ResumeLayout(false);
             myPanel2.PerformLayout();

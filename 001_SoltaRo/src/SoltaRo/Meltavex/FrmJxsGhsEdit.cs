@@ -238,7 +238,7 @@ namespace SoltaRo.Meltavex
                 _dtZb.Rows.Add(_drZb);
                 // The row joins _dtZb before the insert so the caller's table shows it at once;
                 // the key returned by RunDataAdd is then written back into ZBJID.
-                _drZb[@"ZBJID"] = _runsqlcommon.RunDataAdd(UpDataorw(ref _drZb));
+                _drZb[@"ZBJID"] = _runsqlcommon.RunDataAdd(UpDataRow(ref _drZb));
 
                 SkqMess.Message(@"保存成功！", 1, null);
                 // i comes from the button: 0 (Save) clears every field, 1 (Save and Add) keeps
@@ -251,7 +251,7 @@ namespace SoltaRo.Meltavex
                 // Editing writes into the row the caller passed in, so its grid reflects the
                 // change.
                 TextToDr(_drZb);
-                _runsqlcommon.RunDataEdit(UpDataorw(ref _drZb));
+                _runsqlcommon.RunDataEdit(UpDataRow(ref _drZb));
                 SkqMess.Message(@"保存成功！", 1, null);
                 // Only editing closes the form; adding keeps it open for the next entry.
                 Close();
@@ -262,7 +262,7 @@ namespace SoltaRo.Meltavex
         /// is detached from _dtZb. LBBM and LBMC are dropped from the copy only; the form's own row
         /// keeps both.
         /// </summary>
-        private DataRow UpDataorw(ref DataRow drUp)
+        private DataRow UpDataRow(ref DataRow drUp)
         {
             DataTable dt = _dtZb.Clone();
             drUp[@"CHANGE_TYPE"] = _drZb[@"LBMC"];

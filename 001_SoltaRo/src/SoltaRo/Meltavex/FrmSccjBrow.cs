@@ -107,7 +107,7 @@ namespace SoltaRo.Meltavex
         /// <summary>
         /// 打印
         /// </summary>
-        private void toolStripButton3_Click_1(object sender, EventArgs e)
+        private void ButPrint_Click(object sender, EventArgs e)
         {
             ZnGeneral.MyPrint(myC1FlexGrid1, 30);
         }
@@ -413,7 +413,7 @@ namespace SoltaRo.Meltavex
             toolStripButton3.Name = "";
             toolStripButton3.Size = new Size(67, 21);
             toolStripButton3.Text = "";
-            toolStripButton3.Click += toolStripButton3_Click_1;
+            toolStripButton3.Click += ButPrint_Click;
             // ButExit
             ButExit.AutoToolTip = false;
             ButExit.Image = SoltaRo.Properties.Resources.exit;

@@ -135,7 +135,7 @@ namespace SoltaRo.Meltavex
             dr[StrAppName._Website] = TxtWebsite.Text.Trim();
             dr[StrAppName._Email] = TxtEmail.Text.Trim();
             // The category code goes into both _Dm1 and _Dm; _Dm and _Mc are the display copies
-            // that UpDataorw drops before writing.
+            // that UpDataRow drops before writing.
             dr[StrAppName._Dm1] = TxtLb.Text.Split('.')[0];
             dr[StrAppName._Py] = TxtPy.Text.Trim();
             dr[StrAppName._Wb] = TxtWb.Text.Trim();
@@ -173,14 +173,14 @@ namespace SoltaRo.Meltavex
                 _drZb = _dtZb.NewRow();
                 TextToDr(_drZb);
                 _dtZb.Rows.Add(_drZb);
-                _drZb[StrAppName._Id] = _runsqlcommon.RunDataAdd(UpDataorw(ref _drZb));
+                _drZb[StrAppName._Id] = _runsqlcommon.RunDataAdd(UpDataRow(ref _drZb));
                 SkqMess.Message("保存成功", 1, null);
                 TextEmpty(i);
             }
             else
             {
                 TextToDr(_drZb);
-                _runsqlcommon.RunDataEdit(UpDataorw(ref _drZb));
+                _runsqlcommon.RunDataEdit(UpDataRow(ref _drZb));
                 SkqMess.Message("保存成功", 1, null);
                 // Edit mode closes after one save; Save-and-add is hidden in this mode.
                 Close();
@@ -190,7 +190,7 @@ namespace SoltaRo.Meltavex
         /// Writes go through a one-row copy, because the table's _Dm and _Mc columns must not reach
         /// the database table named _TableName.
         /// </summary>
-        private DataRow UpDataorw(ref DataRow drUp)
+        private DataRow UpDataRow(ref DataRow drUp)
         {
             DataTable dataTable = _dtZb.Clone();
             dataTable.ImportRow(drUp);

@@ -23,7 +23,7 @@ namespace SoltaRo.Meltavex
             this.ButHelp = new System.Windows.Forms.ToolStripButton();
             this.ButExit = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.TxtBBBBB = new System.Windows.Forms.ToolStripLabel();
+            this.LabDh = new System.Windows.Forms.ToolStripLabel();
             this.TxtDh = new System.Windows.Forms.ToolStripTextBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.myPanel2 = new ZnCommon.MyControl.MyPanel();
@@ -71,7 +71,7 @@ namespace SoltaRo.Meltavex
             this.ButHelp,
             this.ButExit,
             this.toolStripSeparator1,
-            this.TxtBBBBB,
+            this.LabDh,
             this.TxtDh});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
@@ -139,12 +139,12 @@ namespace SoltaRo.Meltavex
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 31);
             // 
-            // TxtBBBBB
+            // LabDh
             // 
-            this.TxtBBBBB.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
-            this.TxtBBBBB.Name = "TxtBBBBB";
-            this.TxtBBBBB.Size = new System.Drawing.Size(44, 21);
-            this.TxtBBBBB.Text = "单号：";
+            this.LabDh.Margin = new System.Windows.Forms.Padding(15, 5, 5, 5);
+            this.LabDh.Name = "LabDh";
+            this.LabDh.Size = new System.Drawing.Size(44, 21);
+            this.LabDh.Text = "单号：";
             // 
             // TxtDh
             // 
@@ -492,7 +492,7 @@ namespace SoltaRo.Meltavex
         private System.Windows.Forms.ToolStripButton ButAdd;
         private System.Windows.Forms.ToolStripButton ButDelete;
         private ZnCommon.MyControl.MyC1FlexGrid myC1FlexGrid1;
-        private System.Windows.Forms.ToolStripLabel TxtBBBBB;
+        private System.Windows.Forms.ToolStripLabel LabDh;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.ToolStripButton ButPrint;
         private ZnCommon.MyControl.MyComboBox myComboBox1;

@@ -275,7 +275,7 @@ namespace SoltaRo.Meltavex
                 return false;
             }
 
-            if (!JxcClass.CheckGridQuantities(myC1FlexGrid1)) return false;
+            if (!JxcClass.CheckGridAmounts(myC1FlexGrid1)) return false;
 
             return true;
         }

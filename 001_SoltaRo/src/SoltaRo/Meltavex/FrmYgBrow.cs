@@ -44,7 +44,7 @@ namespace SoltaRo.Meltavex
         /// <summary>
         /// Loads yginfo and binds it, then wires the query box before the grid is built.
         /// </summary>
-        private void FrmJcCkLoad(object sender, EventArgs e)
+        private void FrmYgBrowLoad(object sender, EventArgs e)
         {
             _dtZb = MySql.GetDataTable("yginfo");
             _bsZb.DataSource = _dtZb;
@@ -114,7 +114,7 @@ namespace SoltaRo.Meltavex
 
         }
 
-        private void ButGrid_Click_1(object sender, EventArgs e)
+        private void ButGrid_Click(object sender, EventArgs e)
         {
 
             // The grid is rebuilt only when the column dialog returns OK.
@@ -270,7 +270,7 @@ namespace SoltaRo.Meltavex
             this.ButGrid.Name = "ButGrid";
             this.ButGrid.Size = new System.Drawing.Size(69, 21);
             this.ButGrid.Text = "列设置";
-            this.ButGrid.Click += new System.EventHandler(this.ButGrid_Click_1);
+            this.ButGrid.Click += new System.EventHandler(this.ButGrid_Click);
             // 
             // ButPrint
             // 
@@ -307,7 +307,7 @@ namespace SoltaRo.Meltavex
             this.Name = "FrmYgBrow";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "员工信息";
-            this.Load += new System.EventHandler(this.FrmJcCkLoad);
+            this.Load += new System.EventHandler(this.FrmYgBrowLoad);
             ((System.ComponentModel.ISupportInitialize)(this.myC1FlexGrid1)).EndInit();
             this.myPanel1.ResumeLayout(false);
             this.myPanel1.PerformLayout();

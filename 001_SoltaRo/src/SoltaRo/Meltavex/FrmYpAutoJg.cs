@@ -163,7 +163,7 @@ namespace SoltaRo.Meltavex
                 }
                 i++;
                 // Percent done after each row: row 3 of 8 gives 37.
-                mMyProgressBar.PtValue((int)((decimal)i / d * 100));
+                mMyProgressBar.PtValue((int)(i / d * 100));
             }
             // Commits any pending edit on the binding source after all rows are set.
             _bsYpxxb.EndEdit();

@@ -386,7 +386,7 @@ namespace SoltaRo.Meltavex
                 TextToDr(_drZb);
                 _dtZb.Rows.Add(_drZb);
 
-                _drZb[StringTable.StringTable.GetString(21830)] = _runsqlcommon.RunDataAdd(UpDataorw(ref _drZb));
+                _drZb[StringTable.StringTable.GetString(21830)] = _runsqlcommon.RunDataAdd(UpDataRow(ref _drZb));
                 SkqMess.Message(StringTable.StringTable.GetString(21838), 1);
 
                 // Each add replaces _drZb with the newly added row, so later saves in this session
@@ -399,13 +399,13 @@ namespace SoltaRo.Meltavex
                 // In edit mode the caller's row is changed in place before RunDataEdit runs. Any
                 // value other than the add marker takes this branch.
                 TextToDr(_drZb);
-                _runsqlcommon.RunDataEdit(UpDataorw(ref _drZb));
+                _runsqlcommon.RunDataEdit(UpDataRow(ref _drZb));
                 SkqMess.Message(StringTable.StringTable.GetString(21838), 1);
                 Close();
             }
         }
 
-        private DataRow UpDataorw(ref DataRow drUp)
+        private DataRow UpDataRow(ref DataRow drUp)
         {
             // The row sent to the database is a copy in a cloned table, so the two columns removed
             // below stay on _dtZb's row for the list that shows it. Changes to the returned row do
@@ -431,7 +431,7 @@ namespace SoltaRo.Meltavex
             }
 
             // The category must split on '.' into at least two parts with a non-empty first part.
-            // Both TextToDr and UpDataorw's callers depend on this.
+            // Both TextToDr and UpDataRow's callers depend on this.
             string[] lb = TxtLb.Text.Split('.');
             if (lb.Length < 2 || string.IsNullOrEmpty(lb[0]))
             {

@@ -58,7 +58,7 @@ namespace SoltaRo.Meltavex
             MyTreeViewEx1.MyTree.MouseClick += MyTree_MouseClick;
         }
 
-        private void FrmJxsGhsLoad(object sender, EventArgs e)
+        private void RecordBrowseFormLoad(object sender, EventArgs e)
         {
             ButSel.Visible = _strSelTf == "YES";
 
@@ -122,7 +122,7 @@ namespace SoltaRo.Meltavex
             Close();
         }
 
-        private void ToolStripButton3Click1(object sender, EventArgs e)
+        private void ButPrintClick(object sender, EventArgs e)
         {
             ZnGeneral.MyPrint(MyC1FlexGrid1, _iPrint);
         }
@@ -455,7 +455,7 @@ namespace SoltaRo.Meltavex
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new Size(67, 21);
             this.toolStripButton3.Text = "打印";
-            this.toolStripButton3.Click += new EventHandler(this.ToolStripButton3Click1);
+            this.toolStripButton3.Click += new EventHandler(this.ButPrintClick);
             // 
             // ButExit
             // 
@@ -493,7 +493,7 @@ namespace SoltaRo.Meltavex
             this.Name = "RecordBrowseForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "进销商对应查询";
-            this.Load += new EventHandler(this.FrmJxsGhsLoad);
+            this.Load += new EventHandler(this.RecordBrowseFormLoad);
             this.splitContainer2.Panel1.ResumeLayout(false);
             this.splitContainer2.Panel2.ResumeLayout(false);
             this.splitContainer2.Panel2.PerformLayout();

@@ -141,7 +141,7 @@ namespace SoltaRo.ZnClass
                     intT++;
                     // Progress is the share of lines done, scaled to 0-100; decimal division keeps
                     // it from truncating to 0 before the last line.
-                    mpb1.PtValue((int)((decimal)intT / decCount * 100));
+                    mpb1.PtValue((int)(intT / decCount * 100));
                 }
                 mpb1.PtValue(100); //满100
             }
@@ -159,7 +159,7 @@ namespace SoltaRo.ZnClass
             // document number.
             string strTableNameMx = Regex.Replace(drMain.Table.TableName, "zb", "mx", RegexOptions.IgnoreCase);
 
-            DataTable dtRkck = MySql.GetDataTable("DB", strTableNameMx, string.Format(@"Djh='{0}'", SqlStr(drMain[DelFiel(drMain, 1)])));
+            DataTable dtRkck = MySql.GetDataTable("DB", strTableNameMx, string.Format(@"Djh='{0}'", SqlStr(drMain[DelField(drMain, 1)])));
             KcUpdate(dtRkck, drMain["仓库名"].ToString(), strJj);
         }
 
@@ -233,7 +233,7 @@ namespace SoltaRo.ZnClass
                     drPd["zsl"] = Math.Abs(decSl);
                     if (decSl != 0) JxcClass.KcUpdate(drPd, strCkmc, strJj);
                     intT++;
-                    mpb1.PtValue((int)((decimal)intT / decCount * 100));
+                    mpb1.PtValue((int)(intT / decCount * 100));
                 }
                 // The lines keep their own table's name, under which the editor saves them.
                 dtRkmxZ.TableName = strTableName;
@@ -261,7 +261,7 @@ namespace SoltaRo.ZnClass
                     drRkmxZ.Table.TableName = "rkdb";
                     KcUpdate(drRkmxZ, strRCkmc, strJj);
                     intT++;
-                    mpb1.PtValue((int)((decimal)intT / decCount * 50));
+                    mpb1.PtValue((int)(intT / decCount * 50));
                 }
                 intT = 0;
                 foreach (DataRow drRkmxZ in dtRkmxZ.Rows)
@@ -269,7 +269,7 @@ namespace SoltaRo.ZnClass
                     drRkmxZ.Table.TableName = "CkDb";
                     KcUpdate(drRkmxZ, strCCkmc, strJj);
                     intT++;
-                    mpb1.PtValue((int)((decimal)intT / decCount * 50 + 50));
+                    mpb1.PtValue((int)(intT / decCount * 50 + 50));
                 }
                 // The lines keep their own table's name, under which the editor saves them.
                 dtRkmxZ.TableName = strTableName;
@@ -587,7 +587,7 @@ namespace SoltaRo.ZnClass
             return "";
         }
 
-        public static bool CheckGridQuantities(MyC1FlexGrid myC1FlexGrid1)
+        public static bool CheckGridAmounts(MyC1FlexGrid myC1FlexGrid1)
         {
             for (int intR = myC1FlexGrid1.Rows.Fixed; intR < myC1FlexGrid1.Rows.Count; intR++)
             {
@@ -616,8 +616,8 @@ namespace SoltaRo.ZnClass
             DataRow drMain = MyC1GridClass.IsBsCurrent(bsCkZb);
             if (drMain != null)
             {
-                string strDjh = DelFiel(drMain, 1);
-                if (! DataConversion.GetValueBool(drMain[DelFiel(drMain, 0)]))
+                string strDjh = DelField(drMain, 1);
+                if (! DataConversion.GetValueBool(drMain[DelField(drMain, 0)]))
                 {
                     //是否是债务付款单,客户收款单
                     if (JxcClass.IsPaymentOrReceipt(drMain[strDjh].ToString(), strKt))//kdkh='客户'
@@ -643,9 +643,9 @@ namespace SoltaRo.ZnClass
             DataRow drMain = MyC1GridClass.IsBsCurrent(bsCkZb);
             if (drMain != null)
             {
-                if (DataConversion.GetValueBool(drMain[DelFiel(drMain, 0)]))
+                if (DataConversion.GetValueBool(drMain[DelField(drMain, 0)]))
                 {
-                    if (!SkqMess.MessageOKCancel(string.Format("本单号{0}将被恢复，请确认是否要恢复", drMain[DelFiel(drMain, 1)])))
+                    if (!SkqMess.MessageOKCancel(string.Format("本单号{0}将被恢复，请确认是否要恢复", drMain[DelField(drMain, 1)])))
                     {
                         return;
                     }
@@ -662,14 +662,14 @@ namespace SoltaRo.ZnClass
         /// The lists name the void flag and the document number in their own way: Isdel/Djh,
         /// SFZF/SHDH (purchase receipts) and CkD_bDel/CkD_DjH (issues). i 0 gives the flag, 1 the number.
         /// </summary>
-        private static string DelFiel(DataRow drMain, int i)
+        private static string DelField(DataRow drMain, int i)
         {
-            string[][] strFiels = { new[] { "SFZF", "SHDH" }, new[] { "CkD_bDel", "CkD_DjH" }, new[] { "Isdel", "Djh" } };
-            foreach (string[] strFiel in strFiels)
+            string[][] strFields = { new[] { "SFZF", "SHDH" }, new[] { "CkD_bDel", "CkD_DjH" }, new[] { "Isdel", "Djh" } };
+            foreach (string[] strField in strFields)
             {
-                if (drMain.Table.Columns.Contains(strFiel[0])) return strFiel[i];
+                if (drMain.Table.Columns.Contains(strField[0])) return strField[i];
             }
-            return strFiels[2][i];
+            return strFields[2][i];
         }
 
         /// <summary>
@@ -679,8 +679,8 @@ namespace SoltaRo.ZnClass
         /// <param name="isDel"></param>
         private static void DelDrMain(ref DataRow drMain,  bool isDel, string strKt)
         {
-            string strDel = DelFiel(drMain, 0);
-            string strDjh = DelFiel(drMain, 1);
+            string strDel = DelField(drMain, 0);
+            string strDjh = DelField(drMain, 1);
 
             // The row is flagged in the table the list read it from, by its document number.
             _runsqlcommon.ExecuteNonQuery(string.Format(@"Update {0} Set {1}={2} Where {3}='{4}'",
@@ -971,7 +971,7 @@ namespace SoltaRo.ZnClass
                 strBz += string.Format("其它{0}", decQt);
                 _runsqlcommon.ExecuteNonQuery(string.Format("Update [YK_DwZl] Set [Remark]='{1}' where dwdm='{0}'", SqlStr(dr["dwdm"]), SqlStr(strBz)));
                 intT++;
-                mpb.PtValue((int)((decimal)intT / decCount * 100));
+                mpb.PtValue((int)(intT / decCount * 100));
             }
             mpb.PtValue(100); //满100
             // The progress bar form is disposed here, unlike in the stock update methods.
