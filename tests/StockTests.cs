@@ -58,7 +58,6 @@ namespace ErpTests
             Ui.Key(g, Keys.F10);
         }
 
-        /// <summary>Queries the list over every date and narrows it to the rows that hold the text.</summary>
         /// <summary>Clicks the category tree's node of the code, as the user does.</summary>
         private static void ClickNode(Form f, string code)
         {
@@ -69,6 +68,7 @@ namespace ErpTests
             typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, at.X, at.Y) });
         }
 
+        /// <summary>Queries the list over every date and narrows it to the rows that hold the text.</summary>
         private static void Search(Form list, string text, string field = null)
         {
             list.Find<MyDateTime10>("mydatetime011").Value = "";

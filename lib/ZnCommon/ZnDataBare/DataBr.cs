@@ -42,7 +42,7 @@ namespace ZnCommon.ZnDataBare
         /// Puts back the tables of a backup: each table in the file is emptied and takes the
         /// file's rows; its numbering goes on after the largest number restored.
         /// </summary>
-        public void DataResume(string strFile)
+        public void DataRestore(string strFile)
         {
             var ds = new DataSet();
             ds.ReadXml(strFile, XmlReadMode.ReadSchema);

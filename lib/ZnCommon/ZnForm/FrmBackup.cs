@@ -89,7 +89,7 @@ namespace ZnCommon.ZnForm
                 return;
             }
             if (!"恢复将以备份文件中的数据替换现有数据，确定吗？".MessageOKCancel()) return;
-            _db.DataResume(file);
+            _db.DataRestore(file);
             "数据恢复成功!".Message();
             Close();
         }

@@ -65,16 +65,16 @@ namespace ZnTcProc.MyClass
             return (MyMenuClass.StrQx ?? "").Split(',').Select(s => s.Trim()).Contains((strQx ?? "").Trim(), StringComparer.OrdinalIgnoreCase);
         }
 
-        /// <summary>
-        /// As FindTsqx(right); without the right the grid's columns strColRead become read-only
-        /// and the columns strColHide are hidden. A null grid or list changes nothing.
-        /// </summary>
         /// <summary>As FindTsqx(right); without the right the grid's columns strColHide are hidden.</summary>
         public static bool FindTsqx(string strQx, MyC1FlexGrid myC1FlexGrid1, string[] strColHide)
         {
             return FindTsqx(strQx, myC1FlexGrid1, null, strColHide);
         }
 
+        /// <summary>
+        /// As FindTsqx(right); without the right the grid's columns strColRead become read-only
+        /// and the columns strColHide are hidden. A null grid or list changes nothing.
+        /// </summary>
         public static bool FindTsqx(string strQx, MyC1FlexGrid myC1FlexGrid1, string[] strColRead, string[] strColHide)
         {
             bool right = FindTsqx(strQx);
