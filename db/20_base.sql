@@ -9,7 +9,7 @@
 -- and RunDataEdit must set only the columns that changed (Current vs Original).
 
 ------------------------------------------------------------------------------------------
--- System settings (Meltavex/FrmSysSet; also opened by 003 FrmPosMain)
+-- System settings (Meltavex/FrmSysSet; also opened by JalveNo FrmPosMain)
 ------------------------------------------------------------------------------------------
 
 -- Select * From t_Config Where Ord=1; Update t_Config Set Setval=... Where BM=... And Ord=1
@@ -89,7 +89,7 @@ CREATE TABLE fs (
 
 ------------------------------------------------------------------------------------------
 -- Grid column layouts (MyC1GridClass.GetC1FlexGrid / ButGridColSet, MySql.GetSY_SYSGRIDSEU)
--- 002 WxClass reads SY_SYSGRIDSET(TABLENAME, FIELNAME, CAPTION). 001 names SY_SYSGRIDSEU.
+-- PribeVel WxClass reads SY_SYSGRIDSET(TABLENAME, FIELNAME, CAPTION). ErpMain names SY_SYSGRIDSEU.
 -- Both names are kept for one table.
 -- TABLENAME is the grid key (e.g. 'yginfo', 'TC_SET_ZXMX').
 -- GRIDLB is the layout variant (e.g. 'MX'). COLTYPE is a .NET type name; GetSY_SYSGRIDSEU

@@ -1,4 +1,4 @@
--- 41_accounts.sql: accounts, vouchers and assets (001 SoltaRo/Dzwgl, SoltaRo/Elnovio).
+-- 41_accounts.sql: accounts, vouchers and assets (ErpMain SoltaRo/Dzwgl, SoltaRo/Elnovio).
 --
 --   FrmFkdBrow + FrmFkdEdit   scrap (废) and defective-goods (残) receipts
 --   RecordBrowseForm + FrmRszwEdit   income and expense ledger

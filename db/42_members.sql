@@ -1,4 +1,4 @@
--- 42_members.sql: members (001 SoltaRo/Ihygl) and the member and POS settings (SoltaRo/HeXtgl).
+-- 42_members.sql: members (ErpMain SoltaRo/Ihygl) and the member and POS settings (SoltaRo/HeXtgl).
 --
 -- One member table, POS_HYXXB (MemberRechargeForm, FrmHyglEdit, FrmHyHk). The forms name it
 -- seven other ways, each with its own column names; those are views of it below:

@@ -1,4 +1,4 @@
--- 44_reports.sql: the tables and views that the reports read (001 App/Consumption, App/Reports).
+-- 44_reports.sql: the tables and views that the reports read (ErpMain App/Consumption, App/Reports).
 -- Names and columns as the reports' SQL spells them. Where a report names a table that another
 -- job already keeps (staff, sales issues, products, warehouses), it is a view over that table.
 

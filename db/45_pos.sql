@@ -1,4 +1,4 @@
--- 45_pos.sql: the point of sale (003_JalveNo).
+-- 45_pos.sql: the point of sale (JalveNo).
 -- Its sales (tills A and B), held orders, shortcut keys, members as the till reads them, the shift
 -- handover, the takings views and the list of tables that upload and download move.
 -- Loaded after 00..30 into the same database. Flags are smallint 0/1.

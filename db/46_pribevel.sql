@@ -1,4 +1,4 @@
--- 46_pribevel.sql: the second program (002_PribeVel): its settings, input codes, repair module,
+-- 46_pribevel.sql: the second program (PribeVel): its settings, input codes, repair module,
 -- data-initialisation groups, customer returns and the member queries it adds.
 -- Conventions as in 30_stock.sql: unquoted names, money numeric(18,4), flags smallint 0/1.
 

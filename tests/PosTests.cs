@@ -12,7 +12,7 @@ using ZnTcProc.MyForm;
 
 namespace ErpTests
 {
-    /// <summary>The point of sale (003): the sale and its checkout, the shift handover, the takings, upload and download.</summary>
+    /// <summary>The point of sale (JalveNo): the sale and its checkout, the shift handover, the takings, upload and download.</summary>
     public class PosTests
     {
         private const string Ck = "POS仓";

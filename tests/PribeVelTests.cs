@@ -16,7 +16,7 @@ using ZnTcProc.MyClass;
 
 namespace ErpTests
 {
-    /// <summary>The second program (002_PribeVel): its main window, hubs and the forms they open.</summary>
+    /// <summary>The second program (PribeVel): its main window, hubs and the forms they open.</summary>
     public class PribeVelTests
     {
         public PribeVelTests()

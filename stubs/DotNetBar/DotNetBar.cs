@@ -1,5 +1,5 @@
 // Stand-in for DevComponents DotNetBar (commercial, not served): ButtonX and PanelEx over
-// Windows Forms' Button and Panel, with the properties and enums that 002's designers set.
+// Windows Forms' Button and Panel, with the properties and enums that PribeVel's designers set.
 using System.Drawing;
 using System.Windows.Forms;
 
