@@ -46,7 +46,7 @@ namespace JalveNo {
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e) {
+        private void FrmPosMain_Load(object sender, EventArgs e) {
             // This flag is static, so it stops the cross-thread access check for every control in
             // the process, not only this form.
             Control.CheckForIllegalCrossThreadCalls = false;
@@ -464,7 +464,7 @@ namespace JalveNo {
             this.MinimumSize = new Size(540, 380);
             this.Name = ResourceHost.StringTable.GetString(1114);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Load += new EventHandler(this.Form1_Load);
+            this.Load += new EventHandler(this.FrmPosMain_Load);
             this.Shown += new EventHandler(this.FrmPosMain_Shown);
             this.KeyDown += new KeyEventHandler(this.FrmPosMain_KeyDown);
             this.statusStrip1.ResumeLayout(false);

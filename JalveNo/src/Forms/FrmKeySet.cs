@@ -95,7 +95,7 @@ namespace JalveNo.Forms
             t仓库.Focus();
         }
 
-        private void myTextBox1_KeyDown(object sender, KeyEventArgs e)
+        private void KeyBox_KeyDown(object sender, KeyEventArgs e)
         {
             MyTextBox tbox = (MyTextBox)sender;
             // Space, Caps Lock and modifier keys cannot be shortcuts. Pressing one clears the box.
@@ -142,7 +142,7 @@ namespace JalveNo.Forms
             }
         }
 
-        private void myTextBox1_TextChanged(object sender, EventArgs e)
+        private void KeyBox_TextChanged(object sender, EventArgs e)
         {
             MyTextBox tbox = (MyTextBox)sender;
             // Red text marks a function with no key.
@@ -280,8 +280,8 @@ namespace JalveNo.Forms
             t结帐.Size = new Size(86, 23);
             t结帐.TabIndex = 4;
             t结帐.TextAlign = HorizontalAlignment.Center;
-            t结帐.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t结帐.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t结帐.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t结帐.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label2
             // 
@@ -304,8 +304,8 @@ namespace JalveNo.Forms
             t修改.Size = new Size(86, 23);
             t修改.TabIndex = 5;
             t修改.TextAlign = HorizontalAlignment.Center;
-            t修改.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t修改.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t修改.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t修改.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label3
             // 
@@ -327,8 +327,8 @@ namespace JalveNo.Forms
             t全清.Size = new Size(86, 23);
             t全清.TabIndex = 7;
             t全清.TextAlign = HorizontalAlignment.Center;
-            t全清.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t全清.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t全清.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t全清.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label4
             // 
@@ -350,8 +350,8 @@ namespace JalveNo.Forms
             t删行.Size = new Size(86, 23);
             t删行.TabIndex = 6;
             t删行.TextAlign = HorizontalAlignment.Center;
-            t删行.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t删行.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t删行.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t删行.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label5
             // 
@@ -373,8 +373,8 @@ namespace JalveNo.Forms
             t会员.Size = new Size(86, 23);
             t会员.TabIndex = 8;
             t会员.TextAlign = HorizontalAlignment.Center;
-            t会员.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t会员.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t会员.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t会员.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label7
             // 
@@ -396,8 +396,8 @@ namespace JalveNo.Forms
             t帮助.Size = new Size(86, 23);
             t帮助.TabIndex = 15;
             t帮助.TextAlign = HorizontalAlignment.Center;
-            t帮助.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t帮助.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t帮助.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t帮助.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label8
             // 
@@ -419,8 +419,8 @@ namespace JalveNo.Forms
             t挂单.Size = new Size(86, 23);
             t挂单.TabIndex = 10;
             t挂单.TextAlign = HorizontalAlignment.Center;
-            t挂单.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t挂单.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t挂单.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t挂单.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label6
             // 
@@ -442,8 +442,8 @@ namespace JalveNo.Forms
             t表列.Size = new Size(86, 23);
             t表列.TabIndex = 9;
             t表列.TextAlign = HorizontalAlignment.Center;
-            t表列.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t表列.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t表列.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t表列.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label9
             // 
@@ -465,8 +465,8 @@ namespace JalveNo.Forms
             t解挂.Size = new Size(86, 23);
             t解挂.TabIndex = 11;
             t解挂.TextAlign = HorizontalAlignment.Center;
-            t解挂.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t解挂.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t解挂.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t解挂.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label10
             // 
@@ -488,8 +488,8 @@ namespace JalveNo.Forms
             t锁机.Size = new Size(86, 23);
             t锁机.TabIndex = 13;
             t锁机.TextAlign = HorizontalAlignment.Center;
-            t锁机.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t锁机.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t锁机.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t锁机.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label11
             // 
@@ -511,8 +511,8 @@ namespace JalveNo.Forms
             t钱箱.Size = new Size(86, 23);
             t钱箱.TabIndex = 12;
             t钱箱.TextAlign = HorizontalAlignment.Center;
-            t钱箱.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t钱箱.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t钱箱.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t钱箱.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label12
             // 
@@ -534,8 +534,8 @@ namespace JalveNo.Forms
             t字号.Size = new Size(86, 23);
             t字号.TabIndex = 14;
             t字号.TextAlign = HorizontalAlignment.Center;
-            t字号.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t字号.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t字号.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t字号.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label13
             // 
@@ -611,8 +611,8 @@ namespace JalveNo.Forms
             t仓库.Size = new Size(86, 23);
             t仓库.TabIndex = 0;
             t仓库.TextAlign = HorizontalAlignment.Center;
-            t仓库.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t仓库.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t仓库.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t仓库.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label17
             // 
@@ -634,8 +634,8 @@ namespace JalveNo.Forms
             t导购.Size = new Size(86, 23);
             t导购.TabIndex = 1;
             t导购.TextAlign = HorizontalAlignment.Center;
-            t导购.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t导购.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t导购.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t导购.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label14
             // 
@@ -657,8 +657,8 @@ namespace JalveNo.Forms
             t商品.Size = new Size(86, 23);
             t商品.TabIndex = 2;
             t商品.TextAlign = HorizontalAlignment.Center;
-            t商品.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t商品.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t商品.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t商品.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // label15
             // 
@@ -680,8 +680,8 @@ namespace JalveNo.Forms
             t数量.Size = new Size(86, 23);
             t数量.TabIndex = 3;
             t数量.TextAlign = HorizontalAlignment.Center;
-            t数量.TextChanged += new EventHandler(myTextBox1_TextChanged);
-            t数量.KeyDown += new KeyEventHandler(myTextBox1_KeyDown);
+            t数量.TextChanged += new EventHandler(KeyBox_TextChanged);
+            t数量.KeyDown += new KeyEventHandler(KeyBox_KeyDown);
             // 
             // FrmKeySet
             // 

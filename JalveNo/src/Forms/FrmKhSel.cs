@@ -58,12 +58,12 @@ namespace JalveNo.Forms
 			this.textBox1.Focus();
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void ButOk_Click(object sender, EventArgs e)
 		{
 			this.GetDr();
 		}
 
-		private void button2_Click(object sender, EventArgs e)
+		private void ButCanel_Click(object sender, EventArgs e)
 		{
 			base.DialogResult = DialogResult.Cancel;
 			base.Close();
@@ -135,7 +135,7 @@ namespace JalveNo.Forms
 			this.ButOk.Text = "确 认(&S)";
 			this.ButOk.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.ButOk.UseVisualStyleBackColor = true;
-			this.ButOk.Click += new EventHandler(this.button1_Click);
+			this.ButOk.Click += new EventHandler(this.ButOk_Click);
 			this.ButCanel.AutoSize = true;
 			this.ButCanel.DialogResult = DialogResult.Cancel;
 			this.ButCanel.Location = new Point(141, 89);
@@ -145,7 +145,7 @@ namespace JalveNo.Forms
 			this.ButCanel.Text = "取 消(&C)";
 			this.ButCanel.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.ButCanel.UseVisualStyleBackColor = true;
-			this.ButCanel.Click += new EventHandler(this.button2_Click);
+			this.ButCanel.Click += new EventHandler(this.ButCanel_Click);
 			this.myPanel1.BackgroundImage = Resources.tool;
 			this.myPanel1.BackgroundImageLayout = ImageLayout.Stretch;
 			this.myPanel1.Controls.Add(this.ButOk);

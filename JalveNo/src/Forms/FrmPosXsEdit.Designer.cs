@@ -295,7 +295,7 @@ namespace JalveNo.Forms
             this.MyNum.TabIndex = 2;
             this.MyNum.Text = "1";
             this.MyNum.Version = "1.0";
-            this.MyNum.Validated += new System.EventHandler(this.myTextNumBox1_Validated);
+            this.MyNum.Validated += new System.EventHandler(this.MyNum_Validated);
             // 
             // label9
             // 
@@ -332,7 +332,7 @@ namespace JalveNo.Forms
             this.T帮助.Text = "帮助";
             this.T帮助.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.T帮助.UseVisualStyleBackColor = false;
-            this.T帮助.Click += new System.EventHandler(this.button1_Click);
+            this.T帮助.Click += new System.EventHandler(this.T帮助_Click);
             // 
             // statusStrip1
             // 
@@ -467,7 +467,7 @@ namespace JalveNo.Forms
             this.L导购.Size = new System.Drawing.Size(32, 17);
             this.L导购.TabIndex = 48;
             this.L导购.Text = "导购";
-            this.L导购.Click += new System.EventHandler(this.label11_Click_1);
+            this.L导购.Click += new System.EventHandler(this.L导购_Click);
             // 
             // TxtCkmc
             // 
@@ -532,7 +532,7 @@ namespace JalveNo.Forms
             this.T退出.TabIndex = 66;
             this.T退出.Text = "退出";
             this.T退出.UseVisualStyleBackColor = false;
-            this.T退出.Click += new System.EventHandler(this.myButton16_Click);
+            this.T退出.Click += new System.EventHandler(this.T退出_Click);
             // 
             // T结帐
             // 

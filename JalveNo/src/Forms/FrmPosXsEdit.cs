@@ -86,7 +86,7 @@ namespace JalveNo.Forms
             // three fields are ignored.
             _strKey = ZnCommon.ZnClass.MySql.GetDataTable("JXC_USERINFO", "usr", "usr='xt_A'").Rows[0]["biaozhi"].ToString().Split('\t');
             // The ini flag stores "hidden", so the panel's visibility is its inverse.
-            // button1_Click saves it the same way.
+            // T帮助_Click saves it the same way.
             myPanel2.Visible = !ZnDatabaseConnection.ZnPub.DataConversion.GetValueBool(
                 ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniReadN("User", "xyxsymp"));
 
@@ -204,7 +204,7 @@ namespace JalveNo.Forms
             DataRef();
         }
 
-        private void label11_Click_1(object sender, EventArgs e)
+        private void L导购_Click(object sender, EventArgs e)
         {
             ZnTcProc.MyClass.JxcMyCommon.SetDict(myComboBox1, 999028);
             myComboBox1.Items.Add("");
@@ -292,7 +292,7 @@ namespace JalveNo.Forms
                         MyNum.Focus();
                         break;
                     case "帮助":
-                        button1_Click(sender, new EventArgs());
+                        T帮助_Click(sender, new EventArgs());
                         MyQuery.Focus();
                         break;
                     case "结帐":
@@ -368,14 +368,14 @@ namespace JalveNo.Forms
             MyQuery.Focus();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void T帮助_Click(object sender, EventArgs e)
         {
             myPanel2.Visible = !myPanel2.Visible;
             ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("User", "xyxsymp", !myPanel2.Visible);
             MyQuery.Focus();
         }
 
-        private void myButton16_Click(object sender, EventArgs e)
+        private void T退出_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -396,7 +396,7 @@ namespace JalveNo.Forms
             MyQuery.Focus();
         }
 
-        private void myTextNumBox1_Validated(object sender, EventArgs e)
+        private void MyNum_Validated(object sender, EventArgs e)
         {
             // A zero or negative quantity is reset to 1.
             if (MyNum.Value <= 0)

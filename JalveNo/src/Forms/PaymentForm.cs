@@ -172,7 +172,7 @@ namespace JalveNo.Forms
             }
         }
 
-        private void Button1Click(object sender, EventArgs e)
+        private void ButMl_Click(object sender, EventArgs e)
         {
             var fsf_ml = new AmountInputForm(_decHj);
             if (fsf_ml.ShowDialog() == DialogResult.OK)
@@ -187,7 +187,7 @@ namespace JalveNo.Forms
             Txj.Focus();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void ButExit_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -199,13 +199,13 @@ namespace JalveNo.Forms
             switch (e.KeyCode)
             {
                 case Keys.Escape:
-                    button3_Click(sender, new EventArgs());
+                    ButExit_Click(sender, new EventArgs());
                     break;
                 case Keys.F3:
-                     button2_Click(sender, new EventArgs());
+                     ButSave_Click(sender, new EventArgs());
                     break;
                 case Keys.F4:
-                    Button1Click(sender, new EventArgs());
+                    ButMl_Click(sender, new EventArgs());
                     break;
                 case Keys.F5:
                     Txj.Focus();
@@ -292,7 +292,7 @@ namespace JalveNo.Forms
             label18.Text = (DataConversion.GetValueDecimal(label16.Text) - DataConversion.GetValueDecimal(label15.Text)).ToString("f2");
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void ButSave_Click(object sender, EventArgs e)
         {
             var ddsk = Tml.Value + Txj.Value + Tsk.Value + Tczk.Value + Tdjq.Value;
             // Rounding counts toward the total here. Example: total 100, rounding 0.50, cash 99.50
@@ -971,7 +971,7 @@ namespace JalveNo.Forms
             ButExit.TabIndex = 4;
             ButExit.Text = "";
             ButExit.UseVisualStyleBackColor = true;
-            ButExit.Click += button3_Click;
+            ButExit.Click += ButExit_Click;
             // 
             // ButSave
             // 
@@ -982,7 +982,7 @@ namespace JalveNo.Forms
             ButSave.TabIndex = 2;
             ButSave.Text = "";
             ButSave.UseVisualStyleBackColor = true;
-            ButSave.Click += button2_Click;
+            ButSave.Click += ButSave_Click;
             // 
             // ButMl
             // 
@@ -993,7 +993,7 @@ namespace JalveNo.Forms
             ButMl.TabIndex = 3;
             ButMl.Text = "";
             ButMl.UseVisualStyleBackColor = true;
-            ButMl.Click += Button1Click;
+            ButMl.Click += ButMl_Click;
             // 
             // PaymentForm
             // 
