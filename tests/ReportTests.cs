@@ -442,7 +442,7 @@ namespace ErpTests
         public void StatisticsSetTheDaysActualFreightAgainstThePlan()
         {
             string g = Code();
-            Run("insert into JXC_YSTJ (RQ, GYSID, GYSMC, YHHE, SPHE, YSF, ZYSF, JSF, KYSF) values ('2001-02-03', @p0, @p0, 100, 80, 10, 20, 5, 7)", g);
+            Run("insert into JXC_YSTJ (RQ, GYSID, GYSMC, YHHE, SPHE, YSF, ZYSF, JSF, KYSF) values ('2001-02-03', @p0, @p0, 100, 80, 10, 25, 5, 7)", g);
             Warehouse(g);
             using (var frm = Ui.Menu("T18"))
             {
@@ -453,7 +453,12 @@ namespace ErpTests
                 Assert.Equal(new[] { "SPHE", "YHHE" }, rows.Select(r => r["ZNAME"].ToString()).OrderBy(x => x));
                 // the actual items (JSF, KYSF, YSF, ZYSF) come in that order onto the first plan line
                 var r0 = rows.Single(r => r["ZNAME2"] != DBNull.Value);
-                Assert.Equal(new[] { 20m, 10m, 10m, 50m }, new[] { "数量2", "实际运输费", "对比数", "对比数%" }.Select(c => Dec(r0[c])));
+                Assert.Equal(new[] { 25m, 10m, 15m, 60m }, new[] { "数量2", "实际运输费", "对比数", "对比数%" }.Select(c => Dec(r0[c])));
+                // the chart shows the supplier's plan quantities, then its actual freight
+                Func<decimal> bars = () => Ui.Field<MyChar>(frm, "myChar1").CharData.Select("GYSMC='" + g + "'").Sum(b => Dec(b["金额"]));
+                Assert.Equal(180m, bars());
+                frm.Find<RadioButton>("radioButton3").Checked = true;
+                Assert.Equal(10m, bars());
             }
         }
 

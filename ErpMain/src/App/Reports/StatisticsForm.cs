@@ -309,7 +309,7 @@ namespace App.Reports
             switch (rb.Text)
             {
                 case "数量":
-                    field = "ZNAME2";
+                    field = "数量";
                     break;
 
                 case "数量2":
@@ -317,7 +317,7 @@ namespace App.Reports
                     break;
 
                 case "实际运输费":
-                    field = "对比数";
+                    field = "实际运输费";
                     break;
             }
             // Sorting by GYSMC orders the bars by supplier name, whatever order the grid is in.
