@@ -295,7 +295,7 @@ namespace ErpTests
             {
                 Query(frm, Feb, "ButSum");
                 var r = Row(frm, "_bsQuery", "YPPC", code + "P");
-                Assert.Equal(new[] { 10m, 4m, 3m, 1m, 7m, 3m }, new[] { "RKSLHG", "CKSLHG", "RKSLBHG", "CKSLBHG", "RKSL_SUM", "CKSL_SUM" }.Select(c => Dec(r[c])));
+                Assert.Equal(new[] { 10m, 4m, 3m, 1m, 13m, 5m }, new[] { "RKSLHG", "CKSLHG", "RKSLBHG", "CKSLBHG", "RKSL_SUM", "CKSL_SUM" }.Select(c => Dec(r[c])));
             }
         }
 

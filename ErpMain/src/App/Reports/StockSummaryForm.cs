@@ -208,11 +208,11 @@ namespace App.Reports
                 // The totals pass runs over every row of the result table after each SumQuery
                 // call. Rows from the earlier pass are therefore recomputed with the latest
                 // qualified and unqualified sums, so the last call settles the final values.
-                drN["RKSL_SUM"] = DataConversion.GetValueDecimal(drN["RKSLHG"]) - DataConversion.GetValueDecimal(drN["RKSLBHG"]);
-                drN["CKSL_SUM"] = DataConversion.GetValueDecimal(drN["CKSLHG"]) - DataConversion.GetValueDecimal(drN["CKSLBHG"]);
+                drN["RKSL_SUM"] = DataConversion.GetValueDecimal(drN["RKSLHG"]) + DataConversion.GetValueDecimal(drN["RKSLBHG"]);
+                drN["CKSL_SUM"] = DataConversion.GetValueDecimal(drN["CKSLHG"]) + DataConversion.GetValueDecimal(drN["CKSLBHG"]);
                 if (_strRc.Substring(0, 1) == "Z")
                 {
-                    // ZKKSL is the net received quantity less the pending quantity, e.g. 200 - 175
+                    // ZKKSL is the total received quantity less the pending quantity, e.g. 200 - 175
                     // = 25. It is computed only for the pending-stock report, which is the only
                     // one that carries ZKSL.
                     drN["ZKKSL"] = DataConversion.GetValueDecimal(drN["RKSL_SUM"]) - DataConversion.GetValueDecimal(drN["ZKSL"]);
