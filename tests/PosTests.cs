@@ -108,7 +108,9 @@ namespace ErpTests
                 f.Find<MyTextNumBox>("Tsk").Text = card.ToString();
                 f.Find<MyTextNumBox>("Txj").Text = cash.ToString();
                 f.Press("ButSave");
-                f.Close();
+                // F3 once more saves nothing more
+                try { Key(f, f.Find<MyTextNumBox>("Txj"), Keys.F3); }
+                finally { f.Close(); }
             });
         }
 

@@ -202,7 +202,8 @@ namespace JalveNo.Forms
                     ButExit_Click(sender, new EventArgs());
                     break;
                 case Keys.F3:
-                     ButSave_Click(sender, new EventArgs());
+                    // A saved sale (ButSave disabled) is not saved again.
+                    if (ButSave.Enabled) ButSave_Click(sender, new EventArgs());
                     break;
                 case Keys.F4:
                     ButMl_Click(sender, new EventArgs());
