@@ -146,6 +146,7 @@ namespace ErpTests
         {
             string partner = Code();
             Issue(Code(), 12, partner);
+            Issue(Code(), 5, partner);
             var list = Ui.Menu("B71");
             Assert.Equal("废品库废品单据查阅", list.Text);
             var bs = Bs(list, "_bsFkMx");
@@ -155,15 +156,18 @@ namespace ErpTests
                 Click(f, "ButSave");
             }, Ui.Ok);
             string dh = (string)Db.Scalar("select rkdjh from skqj_废_rkzb where rylx=@p0", partner);
-            Assert.Equal(12m, Db.Scalar("select sum(本次结算) from t废mx where 单号=@p0", dh));
+            Assert.Equal(17m, Db.Scalar("select sum(本次结算) from t废mx where 单号=@p0", dh));
             Assert.Equal(0L, Db.Scalar("select count(*) from skqj_残_rkzb where rylx=@p0", partner));
             bs.Position = bs.Find("rkdjh", dh);
             Ui.Answer(() => Click(list, "ButEdit"), f =>
             {
                 f.Find<TextBox>("TxtBz").Text = "改";
+                // a stored line set to nothing is deleted
+                Ui.Edit(f, 1, "本次结算", 0m);
                 Click(f, "ButSave");
             }, Ui.Ok);
             Assert.Equal("改", Db.Scalar("select bz from skqj_废_rkzb where rkdjh=@p0", dh));
+            Assert.Equal(1L, Db.Scalar("select count(*) from t废mx where 单号=@p0", dh));
             Ui.Answer(() => Click(list, "本单作废ToolStripMenuItem"), Ui.Ok, Ui.Ok);
             Assert.Equal((short)1, Db.Scalar("select isdel from skqj_废_rkzb where rkdjh=@p0", dh));
             list.Find<RadioButton>("radioButton2").PerformClick();

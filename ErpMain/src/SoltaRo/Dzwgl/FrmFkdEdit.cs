@@ -310,12 +310,12 @@ namespace SoltaRo.Dzwgl {
                 SkqExtensions.SkqMess.Message("金额不能为空");
                 return false;
             }
-            // Rows with a zero allocation are dropped before saving, so only items actually
-            // settled are stored. This runs after the zero-total check, so at least one row has a
-            // non-zero value in total.
+            // Rows with a zero allocation are marked deleted before saving, so only items actually
+            // settled are stored and a stored line set to zero is deleted. This runs after the
+            // zero-total check, so at least one row has a non-zero value in total.
             DataRow[] drs = _dtRkmx.Select("本次结算=0");
             foreach (DataRow dr in drs) {
-                _dtRkmx.Rows.Remove(dr);
+                dr.Delete();
             }
             return true;
         }
