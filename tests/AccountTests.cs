@@ -344,7 +344,8 @@ namespace ErpTests
             Db.Sql.ExecuteNonQuery("insert into SF_XSBZ (RWID, PZHM, RECID, DWBM, DWMC, SF_SL, SF_JE) values (@p0, @p1, @p2, @p2, @p2, 2, 30), (@p0 + 1, @p1, @p2, @p2, @p2, 1, 20), (@p0 + 2, @p3, @p2, @p2, @p2, 5, 70)", rwid, pz, partner, Code());
             Db.Sql.ExecuteNonQuery("insert into SF_XSBZM select g from generate_series(@p0, @p0 + 2) g; insert into SF_RKDZBM select g from generate_series(@p0, @p0 + 2) g; insert into XT_XTCS select g from generate_series(@p0, @p0 + 2) g", rwid);
             Db.Sql.ExecuteNonQuery("insert into SF_RKDZB (RWID, PZID, BM, MCDM, SL, JJ, JE) select RWID, RWID, DWBM, @p1, SF_SL, 10, SF_JE from SF_XSBZ where RWID between @p0 and @p0 + 2", rwid, pz);
-            Db.Sql.ExecuteNonQuery("insert into TCS_MC (MCDM, RECID, MCMC) values (@p0, @p1, '纸')", pz, partner);
+            // the product's name for this partner, and for another partner
+            Db.Sql.ExecuteNonQuery("insert into TCS_MC (MCDM, RECID, MCMC) values (@p0, @p1, '纸'), (@p0, @p2, '纸')", pz, partner, Code());
             Db.Sql.ExecuteNonQuery("insert into SF_BBHJD (RECID, RQ) values (@p0, localtimestamp)", partner);
             var f = Ui.Menu("M72");
             Assert.Equal("入库复式统计", f.Text);

@@ -251,7 +251,7 @@ namespace SoltaRo.Dzwgl
                                "XT_XTCS.PZID,TCS_MC.MCBH,TCS_MC.RECID,TCS_MC.MCMC,TCS_MC.GG,TCS_MC.LB,TCS_MC.TXM,TCS_MC.XS,M.MJBM,M.MMBM,M.MJMC,M.MMMC" +
                                " from {2} INNER JOIN " +
                                "{0} ON {0}.RWID = {2}.RWID INNER JOIN XT_XTCS ON {2}.PZID = XT_XTCS.PZID INNER JOIN " +
-                               "TCS_MC ON {2}.MCDM = TCS_MC.MCDM AND TCS_MC.RECID = TCS_MC.RECID inner join {2}M on {2}.RWID=" +
+                               "TCS_MC ON {2}.MCDM = TCS_MC.MCDM AND TCS_MC.RECID = {0}.RECID inner join {2}M on {2}.RWID=" +
                                "{2}M.RWID LEFT OUTER JOIN" +
                                "(SELECT RWID, MJDM AS MJBM, MJMC, MGDM AS MMBM, MGMC AS MMMC FROM " +
                                "{2}MD WHERE (HH = 0)) M ON {2}.RWID = M.RWID inner join SF_BBHJD on SF_BBHJD.RECID={0}.RECID WHERE {1}",
