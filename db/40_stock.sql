@@ -305,7 +305,7 @@ create view o_cldlbqy as select distinct left(ypdm, 2) as li002, left(ypdm, 2) a
 ------------------------------------------------------------------------------------------------
 -- KCKCDTB: one row a product (YPID) and warehouse (CKID) with its opening figures. The rebuild
 -- sums each opening document kind ({X}MX, X = QCYS .. QCJCFP, the amount in the column {X}ZB)
--- into the column {X}AAA (QCKFJG into KCSL/KCSLK) and KCCB is the cost sum QCKCCBAAA; the list's
+-- into the column {X}AAA (the opening quantity QCSL into KCSL/KCSLK) and KCCB is the cost sum QCKCCBAAA; the list's
 -- 报表总差异 takes JxcClass.SumKc of the row, over the opening quantities 期初数量 .. 委出数量. cb 1
 -- marks the rows the rebuild writes (the AB detail, C), 0 the auxiliary ones (D).
 create table KCKCDTB (
@@ -316,7 +316,7 @@ create table KCKCDTB (
     税39费 numeric(18,4) default 0, 税39调整 numeric(18,4) default 0, 税9费 numeric(18,4) default 0,
     税9调整 numeric(18,4) default 0, 税3费 numeric(18,4) default 0, 税3调整 numeric(18,4) default 0,
     QCYSAAA numeric(18,4) default 0, QCFPAAA numeric(18,4) default 0, QCDATA1AAA numeric(18,4) default 0,
-    QCDATA2AAA numeric(18,4) default 0, QCKCCBAAA numeric(18,4) default 0, QCSLAAA numeric(18,4) default 0,
+    QCDATA2AAA numeric(18,4) default 0, QCKCCBAAA numeric(18,4) default 0, QCKFJGAAA numeric(18,4) default 0,
     QCKFJKAAA numeric(18,4) default 0, QCKFCBJAAA numeric(18,4) default 0, QCKCCBJAAA numeric(18,4) default 0,
     QCKCCBPSAAA numeric(18,4) default 0,
     期初数量 numeric(18,4) default 0, 调出数量 numeric(18,4) default 0, 采购退货数量 numeric(18,4) default 0,

@@ -438,7 +438,7 @@ namespace ErpTests
         {
             var goods = Goods();
             int id = (int)Db.Scalar("select id from ypxxb where ypdm=@p0", goods[2]);
-            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCKFJG', @p0, @p1, 5), ('QCKFJG', @p0, @p1, -2), ('QCYS', @p0, @p1, 7), ('QCKCCB', @p0, @p1, 30)", id, goods[0]);
+            Db.Sql.ExecuteNonQuery("insert into qc_mx_all (kt, YPID, CKID, AMT) values ('QCSL', @p0, @p1, 5), ('QCSL', @p0, @p1, -2), ('QCKFJG', @p0, @p1, 100), ('QCYS', @p0, @p1, 7), ('QCKCCB', @p0, @p1, 30)", id, goods[0]);
             using (var f = Ui.Menu("M103"))
             {
                 Ui.Answer(() => Click(f, "toolStripButton1"), Ui.Ok, Ui.Ok);

@@ -421,9 +421,9 @@ namespace SoltaRo.Ekcgl
                 }
                 var dSum = DataConversion.GetValueDecimal(drKc["AAA"]);
 
-                // For QCKFJG a positive sum goes to KCSL and a negative one to KCSLK as a positive
-                // amount; e.g. -5 adds 5 to KCSLK.
-                if (strRcx == "QCKFJG")
+                // For QCSL (the opening quantity) a positive sum goes to KCSL and a negative one to
+                // KCSLK as a positive amount; e.g. -5 adds 5 to KCSLK.
+                if (strRcx == "QCSL")
                 {
                     if (dSum > 0)
                         drnew["KCSL"] = DataConversion.GetValueDecimal(drnew["KCSL"]) + dSum;
