@@ -518,9 +518,9 @@ namespace SoltaRo.Ihygl
             //更新促销表库存数量 //更新价格库存表
             HyClass.JjKcUpdate(drA, ref _dtYpxxb);
             //更新存储金额
-            DataRow[] drA2 = _dtHyMx.Select("xslx<>'3'");
-            // Every line except type '3' reduces the stored quantity, when a matching row exists,
-            // and always adds a log row for it.
+            DataRow[] drA2 = _drHyxxb == null ? new DataRow[0] : _dtHyMx.Select("xslx<>'3'");
+            // In a member's sale every line except type '3' reduces the stored quantity, when a
+            // matching row exists, and always adds a log row for it; a sale without a member has none.
             foreach (DataRow dr in drA2)
             {
                 DataTable dtA = MySql.GetDataTable("*", "up_h_bill_cunchu", string.Format("hykh='{0}' and ypbm='{1}'", _drHyxxb["hykh"].ToString().Replace("'", "''"), dr["ypbm"].ToString().Replace("'", "''")));
