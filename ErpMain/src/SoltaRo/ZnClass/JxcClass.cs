@@ -832,7 +832,7 @@ namespace SoltaRo.ZnClass
                 // for that account name.
                 DataTable dt = MySql.GetDataTable("CW", dtFskMx.TableName, string.Format("select Sum(CrAmt-dBamt) as NUM from pzmx where PzClass='转' and IsDel={1} and KmName='{0}'", SqlStr(dr["KmName"]), MySql.SqlBit(false)));
                 decimal dEjk = DataConversion.GetValueDecimal(dt.Rows[0]["NUM"]);                
-                UpdateBalance(dEjk, dr["KmName"].ToString());
+                UpdateBalance(dEjk, dr["Djh"].ToString());
             }
         }
 
