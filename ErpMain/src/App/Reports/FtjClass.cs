@@ -67,7 +67,7 @@ namespace App.Reports
 			});
 			for (int i = 0; i < fieldNames.Length; i++)
 			{
-				strFiel = strFiel.Replace(string.Format("case when len(cast(@{0} as int))=0 then 0 else @{0} end", fieldNames[i]), string.Format("@{0}", new object[0]));
+				strFiel = strFiel.Replace(string.Format("case when len(cast(@{0} as int))=0 then 0 else @{0} end", fieldNames[i]), string.Format("@{0}", fieldNames[i]));
 			}
 			return strFiel;
 		}
