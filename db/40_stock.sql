@@ -372,11 +372,11 @@ from (values ('期初库存_期初单AB单明细'), ('辅助数量_期初单明�
 -- 7. Product stock ledger (StockLedgerForm)
 ------------------------------------------------------------------------------------------------
 -- The products (JXC_YPXXB) and their batches (JXC_YPPHB): YPBM is the product's id as text, the
--- code InventoryBreakdownForm's ledger button hands on; stock is not kept by batch, so each
--- product has the one batch 全部.
+-- code InventoryBreakdownForm's ledger button hands on; stock is not kept by batch, so no
+-- product has a batch of its own and the ledger's own row 全部 (all batches) stands for them.
 create view JXC_YPXXB as select id::varchar as YPBM, YPMC, ypdm as XPBM, GG, zjm as PZWH, BZDW as JX, left(ypdm, 2) as FLBM
     from ypxxb order by id;
-create view JXC_YPPHB as select id::varchar as YPBM, '全部'::varchar as PH from ypxxb;
+create view JXC_YPPHB as select id::varchar as YPBM, '全部'::varchar as PH from ypxxb where false;
 
 -- Every stock movement as a ledger line, by the ledger's code (DJBM = code and document number):
 --   D02 opening stock (期初数量)     M01 transfer in (RCKMC)      M02 transfer out (CCKMC)

@@ -390,8 +390,8 @@ WHERE YPBM='{strYpbmSafe}' and {strWhere}";
             DataRowView drvYpxx = _bsYpxxb.Current as DataRowView;
             if (drvYpxx != null)
             {
-                // Limits the batch list to the selected drug's batches.
-                _bsPh.Filter = $@" (YPBM ='{drvYpxx["YPBM"]}')  ";
+                // Limits the batch list to the selected drug's batches and the all-batches row 全部.
+                _bsPh.Filter = $@" (YPBM ='{drvYpxx["YPBM"]}' or YPBM ='全部')  ";
                 _bsPh.MoveFirst();
             }
         }
