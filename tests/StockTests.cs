@@ -493,6 +493,16 @@ namespace ErpTests
                     Assert.Equal(4m, Ui.Field<DataTable>(e, "_dtRkmx").Rows[0]["KCSL"]);
                     e.Close();
                 });
+                // the product picked in the whole list, and then a batch of it with no lines (stock here
+                // is not kept by batch, so the list gets one as a batch table would give it): no lines show
+                Ui.Field<DataTable>(f, "_dtPh").Rows.Add(id, "B1");
+                f.Find<MyQuery>("myQuerz1").TextQuery.Text = "";
+                var products = Bs(f, "_bsYpxxb");
+                products.Position = products.Find("YPBM", id);
+                var batches = Bs(f, "_bsPh");
+                batches.Position = batches.Find("PH", "全部");
+                batches.Position = batches.Find("PH", "B1");
+                Assert.Empty(Bs(f, "_bsQuery"));
             }
         }
 

@@ -419,11 +419,11 @@ WHERE YPBM='{strYpbmSafe}' and {strWhere}";
                     // adds each line to the one before it. Any other order would give wrong
                     // intermediate balances.
                     DataRow[] drQueryBaks = _dtQueryBak.Select(strFilter, "FIELD_YWRQ");
+                    _dtQuery.Rows.Clear();
                     if (drQueryBaks.Length > 0)
                     {
                         int i = 0;
                         decimal dTemp = drQueryBaks.Length;
-                        _dtQuery.Rows.Clear();
                         // The grid and binding source are detached while rows are added, and
                         // reattached with the grid layout rebuilt once the loop finishes.
                         _bsQuery.DataSource = null;
