@@ -124,7 +124,8 @@ namespace ErpTests
         public void MonthIsComputedFromItsVouchersSavedListedAndShown()
         {
             Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where RQ < '2002-01-01'; " +
-                "insert into ktbb_zb (RQ, YSFBZ, JE) values ('2001-03-01', 0, 100), ('2001-03-31 18:00', 0, 20.5), ('2001-03-10', 1, 50), ('2001-04-01', 0, 7)");
+                "insert into ktbb_zb (RQ, YSFBZ, JE) values ('2001-03-01', 0, 100), ('2001-03-31 18:00', 0, 20.5), ('2001-03-10', 1, 50), ('2001-04-01', 0, 7); " +
+                "delete from zw_sr_warehousinggoods where RQ < '2002-01-01'; insert into zw_sr_warehousinggoods (RQ, YSFBZ, JE, CSLY) values ('2001-03-05', 0, 8, 3)");
             Form f = Ui.Menu("m42");
             try
             {
@@ -133,6 +134,7 @@ namespace ErpTests
                 Assert.Equal(2m, row["资金借"]);
                 Assert.Equal(120.5m, row["资金贷"]);
                 Assert.Equal(2001, row["年度"]);
+                Assert.Equal(new object[] { 1m, 8m, 3m }, new[] { row["损益借"], row["损益贷"], row["调汇借"] });
 
                 var bs = Ui.Field<BindingSource>(f, "_bsJs");
                 bs.Position = bs.Find("年月份", "2001-03");
@@ -147,7 +149,7 @@ namespace ErpTests
             finally
             {
                 f.Close();
-                Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where RQ < '2002-01-01'");
+                Db.Sql.ExecuteNonQuery("delete from gstjszb where 年月份='2001-03'; delete from ktbb_zb where RQ < '2002-01-01'; delete from zw_sr_warehousinggoods where RQ < '2002-01-01'");
             }
         }
 

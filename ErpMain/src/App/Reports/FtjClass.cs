@@ -412,7 +412,7 @@ namespace App.Reports
 			}
 			table = MySql.GetDataTable("Select Count(1) djs,sum(JE) Je,sum(CSLY) Csly", "zw_sr_warehousinggoods", strWrd);
 			otherTable = MySql.GetDataTable("Select Count(1) djs,sum(JE) Je,sum(CSLY) Csly", "zw_sr_warehousinggoods", strWrd);
-			_hsTj.Add("Zw", ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(table.Rows[0]["djs"]) + ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(otherTable.Rows[0]["djs"]));
+			_hsTj.Add("Zw", ZnDatabaseConnection.ZnPub.DataConversion.GetValueInt(table.Rows[0]["djs"]));
 			_hsTj.Add("ZwJe", ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(otherTable.Rows[0]["Je"]).ToString("#0.00"));
 			_hsTj.Add("ZwCsly", ZnDatabaseConnection.ZnPub.DataConversion.GetValueDecimal(table.Rows[0]["Csly"]).ToString("#0.00"));
 			table = MySql.GetDataTable("Select Count(1) djs,sum(JE) Je,sum(CSLY) Csly", "zwth_sr_warehousinggoods", strWrcd);
