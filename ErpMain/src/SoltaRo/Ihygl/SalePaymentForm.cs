@@ -341,6 +341,19 @@ namespace SoltaRo.Ihygl
                     dtHy.TableName = "jc_hy_hyxxb";
                     _drHyxxb = dtHy.Rows[0];
                 }
+                // Stored value and points to redeem are checked again against the reloaded row.
+                if (Tczk.Value > DataConversion.GetValueDecimal(_drHyxxb["czye"]))
+                {
+                    SkqMess.Message("储值卡上余额不足！");
+                    Tczk.Focus();
+                    return;
+                }
+                if (Math.Ceiling(Tjf.Value * DataConversion.GetValueDecimal(_strJfcsA[7])) > DataConversion.GetValueDecimal(_drHyxxb["jyjf"]))
+                {
+                    SkqMess.Message("输入的积分抵现大于剩余积分！");
+                    Tjf.Focus();
+                    return;
+                }
             }
             //判断实付的不能小于应收，本处只需要保持储值卡的一致性，即如果是使用储值卡支付的，则储值卡上的余额不能小于预设值
             decimal decSfje = Tyf.Value + Txj.Value + Tsk.Value + Tczk.Value + Tdjq.Value+ Tjf.Value;
