@@ -366,7 +366,7 @@ namespace SoltaRo.Ihygl
                 return;
             }
             //如果不是以现金结算，则现金输入的金额必须小于等于输入时候上的应付金额
-            if(Tsk.Value+Tczk.Value + Tdjq.Value > DataConversion.GetValueDecimal( label15.Text))
+            if(Tsk.Value+Tczk.Value + Tdjq.Value + Tjf.Value > DataConversion.GetValueDecimal( label15.Text))
             {
                 SkqMess.Message("现金+储值卡+抵金券+积分抵现不能大于应付金额！");
                 return;
